@@ -1,0 +1,129 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.ComponentModel.Design;
+using System.Windows.Forms;
+
+namespace Dundas.Charting.WinControl
+{
+	#region Class HotRegion
+
+	/// <summary>
+	/// This class stores information about hotregions.
+	/// </summary>
+	public class HotRegion
+	{
+		#region Fields
+
+        /// <summary>
+        /// A hot region is hit-tested by this path when it is set; the rectangle holds the bounds
+        /// used otherwise.
+        /// </summary>
+        private GraphicsPath				path = null;
+		private bool						visible = true;
+		private RectangleF					boundingRectangle = RectangleF.Empty;
+		private object						element = null;
+		/// <summary>
+		/// -1 means the region is not tied to a specific data point.
+		/// </summary>
+		private int							pointIndex = -1;
+		/// <summary>
+		/// Starts as an empty string rather than null, so a region with no tooltip still yields
+		/// text.
+		/// </summary>
+		private string						tooltip = "";
+		private ChartElementType			elementType;
+		/// <summary>
+		/// Holds the owning object, such as a series, separately from the tagged element itself.
+		/// </summary>
+		private object						seriesRef = null;
+
+		#endregion // Fields
+
+		#region Properties
+
+		internal GraphicsPath GetPath()
+		{
+			return path;
+		}
+
+		internal void SetPath(GraphicsPath value)
+		{
+			path = value;
+		}
+
+		internal bool IsVisible()
+		{
+			return visible;
+		}
+
+		internal void SetVisible(bool value)
+		{
+			visible = value;
+		}
+
+		internal RectangleF GetBounds()
+		{
+			return boundingRectangle;
+		}
+
+		internal void SetBounds(RectangleF value)
+		{
+			boundingRectangle = value;
+		}
+
+		internal object GetTag()
+		{
+			return element;
+		}
+
+		internal void SetTag(object value)
+		{
+			element = value;
+		}
+
+		internal object GetOwner()
+		{
+			return seriesRef;
+		}
+
+		internal void SetOwner(object value)
+		{
+			seriesRef = value;
+		}
+
+		internal int GetIndex()
+		{
+			return pointIndex;
+		}
+
+		internal void SetIndex(int value)
+		{
+			pointIndex = value;
+		}
+
+		internal string GetText()
+		{
+			return tooltip;
+		}
+
+		internal void SetText(string value)
+		{
+			tooltip = value;
+		}
+
+		internal ChartElementType GetElementType()
+		{
+			return elementType;
+		}
+
+		internal void SetElementType(ChartElementType value)
+		{
+			elementType = value;
+		}
+
+		#endregion // Properties
+	}
+
+	#endregion
+
+}
