@@ -158,9 +158,9 @@ namespace App.ChartStyling
                 Series series = customAttributes.Owner is Series ? (Series)customAttributes.Owner : customAttributes.Owner.Series;
                 // Without a chart, service container and chart picture the registry cannot be
                 // reached, and an empty collection is returned.
-                if (series != null && series.chart != null && series.chart.serviceContainer != null && series.chart.serviceContainer.ChartPicture != null) 
+                if (series != null && series.chart != null && series.chart.serviceContainer != null ) 
                 {
-                    CustomAttributeRegistry infoCollection = (CustomAttributeRegistry)series.chart.serviceContainer.ChartPicture.Container.GetService(typeof(CustomAttributeRegistry));
+                    CustomAttributeRegistry infoCollection = (CustomAttributeRegistry)series.chart.serviceContainer.GetService(typeof(CustomAttributeRegistry));
 
                     // Add attribute for all registered properties
                     foreach (CustomAttributeInfo customAttributeInfo in infoCollection.CustomAttributesInfo) 

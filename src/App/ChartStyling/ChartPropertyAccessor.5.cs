@@ -7,45 +7,6 @@ namespace App.ChartStyling
 {
     partial class ChartPropertyAccessor
     {
-        /// <summary>
-        /// Each table below is appended by CollectSerializableProperties for every element whose
-        /// runtime type passes the matching "is" test. A table that a matching type needs must be
-        /// assigned before the first lookup, because ArrayList.AddRange throws
-        /// ArgumentNullException on a null array.
-        /// </summary>
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] ChartProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] NamedImageProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] SeriesProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] DataPointValueProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] DataPointLabelProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] LegendProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] AreaPositionProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] GridColumnProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] GridRowProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] GridCellProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] DockedPanelProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] PageSkinProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] AxisAlignmentProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] AxisScrollProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] AxisGridProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] AxisIntervalProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] ChartStyleProperties; 
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] StripLineProperties; 
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] AxisLabelStyleProperties;
-        internal static  Dundas.Charting.WinControl.Utilities.SerializableProperties[] AxisLabelProperties; 
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] CustomLabelProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] ScaleProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] ScaleBreakProperties; 
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] ChartAreaSizeProperties;
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] ScrollBarProperties; 
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] Area3DStyleProperties; 
-        internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] Area3DProperties; 
-        /// <summary>
-        /// Maps an element's runtime Type to its merged property array.
-        /// CollectSerializableProperties decides only by "is" tests, so the result depends on the
-        /// type alone and caching per type gives the same answer as recomputing.
-        /// </summary>
-        internal static Hashtable ValueCache;
         internal static Dundas.Charting.WinControl.Utilities.SerializableProperties[] GetSerializableProperties(object target)
         {
             // The Hashtable indexer returns null for an unseen type, which triggers the build

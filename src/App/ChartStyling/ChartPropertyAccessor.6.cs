@@ -16,7 +16,7 @@ namespace App.ChartStyling
 	/// <summary>
 	/// Lists of serializable properties for each chart element.
 	/// </summary>
-	internal class ChartPropertyAccessor
+	internal partial class ChartPropertyAccessor
 	{
 		// default list of chart properties for ChartSerializer
 		internal static SerializableProperties[]	ChartProperties = new SerializableProperties[] 

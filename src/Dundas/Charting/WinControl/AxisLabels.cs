@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Security.Permissions;
+using App.ChartStyling;
 
 namespace Dundas.Charting.WinControl
 {
@@ -40,7 +41,7 @@ namespace Dundas.Charting.WinControl
 			{
 				this._labelStyle = value;
 				this._labelStyle._axis = (Axis)this;
-                this.CustomLabels.axis = (Axis)this;
+                this.CustomLabels.OwnerAxis = (Axis)this;
 				this.Invalidate();
 			}
 		}
@@ -287,10 +288,10 @@ namespace Dundas.Charting.WinControl
 				if(pos == 1)
 				{
 					// The end label before the first point is centred on position 0.
-					this.CustomLabels.NativeAdd(
+					this.CustomLabels.AddLabel(
 						-0.5, 
 						0.5, 
-						StringDecoder.LabelTextFormatter.FormatLabel(this.Chart, this, 0, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels), 
+						LabelFormatter.FormatLabel(this.Chart, this, 0, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels), 
 						false);
 				}
 				// Automatically calculate labels locations
@@ -298,19 +299,19 @@ namespace Dundas.Charting.WinControl
 				{
 					// For point index i the label covers i+0.5 to i+1.5, centred on the 1-based
 					// position i+1 that indexed points use.
-					this.CustomLabels.NativeAdd(
+					this.CustomLabels.AddLabel(
 						pointIndex + 0.5, 
 						pointIndex + 1.5, 
-						StringDecoder.LabelTextFormatter.FormatLabel(this.Chart, this, pointIndex + 1, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels), 
+						LabelFormatter.FormatLabel(this.Chart, this, pointIndex + 1, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels), 
 						false);
 				}
 				// Add a label after the last point if ShowEndLabels = true
 				if(pos == 1)
 				{
-					this.CustomLabels.NativeAdd(
+					this.CustomLabels.AddLabel(
 						seriesPointCount + 0.5, 
 						seriesPointCount + 1.5, 
-						StringDecoder.LabelTextFormatter.FormatLabel(this.Chart, this, seriesPointCount + 1, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels), 
+						LabelFormatter.FormatLabel(this.Chart, this, seriesPointCount + 1, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels), 
 						false);
 				}
 
@@ -460,16 +461,16 @@ namespace Dundas.Charting.WinControl
 								// out.
 								if(pos1 <= this.GetLastValue && (pos1 != this.GetLastValue || !this.Chart.Series[seriesIndexes[0]].XValueIndexed))
 								{
-									this.CustomLabels.NativeAdd(
+									this.CustomLabels.AddLabel(
 										pos1 - offsetSize * 0.5, 
 										pos1 + offsetSize * 0.5,
-										StringDecoder.LabelTextFormatter.FormatLabel(this.Chart, this, pos2, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels),
+										LabelFormatter.FormatLabel(this.Chart, this, pos2, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels),
 										false);
 								}
 							}
 							else
 							{
-								this.CustomLabels.NativeAdd(
+								this.CustomLabels.AddLabel(
                                     pos1 - offsetSize * 0.5,
 									pos1 + offsetSize * 0.5,
 									sLabel,
@@ -563,12 +564,12 @@ namespace Dundas.Charting.WinControl
 							{
                                 if (!this.Chart.Series[seriesIndexes[0]].XValueIndexed || !(pos3 > this.GetLastValue))
 								{
-                                    this.CustomLabels.NativeAdd(pos4, pos5, StringDecoder.LabelTextFormatter.FormatLabel(this.Chart, this, minimumLabelPos, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels), false);
+                                    this.CustomLabels.AddLabel(pos4, pos5, LabelFormatter.FormatLabel(this.Chart, this, minimumLabelPos, this.LabelStyle.Format, valueType, ChartElementType.AxisLabels), false);
 								}
 							}
 							else
 							{
-								this.CustomLabels.NativeAdd(pos4, pos5, sLabel, false);
+								this.CustomLabels.AddLabel(pos4, pos5, sLabel, false);
 							}
 						}
 					}
@@ -683,7 +684,7 @@ namespace Dundas.Charting.WinControl
 						// X values exist.
 						if(point.AxisLabel.Length == 0 && zeroXValues)
 						{
-							return StringDecoder.LabelTextFormatter.FormatLabel(this.Chart, this, point.XValue, this.LabelStyle.Format, xAxisSeries.XValueType, ChartElementType.AxisLabels);
+							return LabelFormatter.FormatLabel(this.Chart, this, point.XValue, this.LabelStyle.Format, xAxisSeries.XValueType, ChartElementType.AxisLabels);
 						}
 						else
 						{

@@ -504,16 +504,16 @@ namespace Dundas.Charting.WinControl
 		{
 			// With validSeries null, every chart series is a candidate. During web rendering, only
 			// series with Y value members are candidates.
-			if(enumerable != null && core != null)
+			if(enumerable != null && Common != null)
 			{
 				// Create list of series which will be converted
 				if(validSeries == null)
 				{
 					validSeries = new ArrayList();
-					foreach(Series series in core.Chart.Series )
+					foreach(Series series in Common.Chart.Series )
 					{
 						// On web rendering only series with Y value members are bound
-						if( core.Chart.is_active_web_rendering())
+						if( Common.Chart.is_active_web_rendering())
 						{
 							if( series.ValueMembersY.Length > 0 )
 								validSeries.Add( series );
@@ -697,7 +697,7 @@ namespace Dundas.Charting.WinControl
 									}
 								}
 
-								if (core.Chart.is_active_web_rendering())
+								if (Common.Chart.is_active_web_rendering())
 								{
 									// In web rendering the series is flagged with a custom
 									// property after each bound point.
@@ -745,7 +745,7 @@ namespace Dundas.Charting.WinControl
 					ArrayList dateSeries = new ArrayList();
 
 					// Go thru all series
-					foreach( Series series in core.Chart.Series )
+					foreach( Series series in Common.Chart.Series )
 					{
 						// Only for current area
 						if(series.ChartArea == area.Name || (series.ChartArea == "@asppagearea" && area.Name == defaultChartAreaName) )
@@ -1174,16 +1174,16 @@ namespace Dundas.Charting.WinControl
 				foreach(Series series in groupSeries)
 				{
 					// Check - that series with same name don't exist
-					int index = core.Chart.Series.GetIndex(series.Name);
+					int index = Common.Chart.Series.GetIndex(series.Name);
 					// A series name that already exists in the chart is not added again. Its
 					// points are appended to the existing series.
 					if(index == -1)
 					{
-						core.Chart.Series.Add(series);
+						Common.Chart.Series.Add(series);
 					}
 					else
 					{
-						Series newSeries = core.Chart.Series[index];
+						Series newSeries = Common.Chart.Series[index];
 						foreach(DataPoint point in series.Points)
 						{
 							newSeries.Points.Add(point);
@@ -1260,7 +1260,7 @@ namespace Dundas.Charting.WinControl
 						// points and are not rebound from the data source.
 						dataSeriesAdded.ValueMembersY = String.Empty;
 						dataSeriesAdded.ValueMemberX = String.Empty;
-						this.core.Chart.Series.Add(dataSeriesAdded);
+						this.Common.Chart.Series.Add(dataSeriesAdded);
 					}
 				}
 			}

@@ -8,7 +8,7 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Globalization;
-using DC01;
+using DC01 = Dundas.Charting;
 
 
 

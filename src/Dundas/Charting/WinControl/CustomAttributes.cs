@@ -36,10 +36,10 @@ namespace Dundas.Charting.WinControl
 			string strResult = string.Empty;
 
 			// Get container series
-			Series container = (this.Owner is Series)?(Series)this.Owner:this.Owner.ww;
+			Series container = (this.Owner is Series)?(Series)this.Owner:this.Owner.series;
 
 			// Get registered attributes
-			CustomAttributeRegistry registry = (CustomAttributeRegistry)container.chart.agi.ajf.fv.GetService(typeof(CustomAttributeRegistry));
+			CustomAttributeRegistry registry = (CustomAttributeRegistry)container.chart.serviceContainer.GetService(typeof(CustomAttributeRegistry));
 
 			// Replace back reserved chars
 			strCustomAttributes = strCustomAttributes.Replace(SR.KeySCReplacedReservedChartBackComma, SR.KeySCReplacedReservedChartAsterix);
@@ -88,7 +88,7 @@ namespace Dundas.Charting.WinControl
 					bool	validAttribute = true;
 					// Compared case-insensitively, so a name differing only in letter case still
 					// counts as registered.
-					foreach(CustomAttributeInfo attrib in registry.vj)
+					foreach(CustomAttributeInfo attrib in registry.CustomAttributesInfo)
 					{
 						if(string.Compare(attrib.Name, strNameValue[0], true) == 0)
 						{

@@ -1,4 +1,5 @@
 using System;
+using DC01 = Dundas.Charting;
 
 namespace Dundas.Charting.WinControl
 {
@@ -7,12 +8,12 @@ namespace Dundas.Charting.WinControl
 	/// class should have to be able to react to CommandMessage messages.
 	/// <seealso href="T_Dundas_Charting_WinControl_CommandMessage">CommandMessage enumeration</seealso>
 	/// </summary>
-	public class CommandElement : DC01.s, IDisposable
+	public class CommandElement : DC01.IChartElementWithMigration, IDisposable
 	{
 		/// <summary>
 		/// Parent chart element.
 		/// </summary>
-		DC01.s	parent;
+		DC01.IChartElementWithMigration	parent;
 
 		/// <summary>
 		/// Reference to the <see cref="ChartPicture">ChartPicture</see>.
@@ -37,7 +38,7 @@ namespace Dundas.Charting.WinControl
 		/// Gets or sets the parent <see cref="Dundas.Charting.WinControl.ChartElement">chart element</see> of this object.
 		/// Object/element that contains current chart element.
 		/// </summary>
-		DC01.s DC01.s.Parent
+		DC01.IChartElementWithMigration DC01.IChartElementWithMigration.Parent
 		{
 			get
 			{
@@ -52,7 +53,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Reference to the <see cref="ChartPicture">ChartPicture</see>.
 		/// </summary>
-		ChartPicture DC01.s.Chart
+		ChartPicture DC01.IChartElementWithMigration.Chart
 		{
 			get
 			{

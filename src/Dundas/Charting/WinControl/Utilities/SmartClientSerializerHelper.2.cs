@@ -9,7 +9,7 @@ namespace Dundas.Charting.WinControl.Utilities
 	/// Class that implements helper functions for the SmartClient binary serializer
 	/// for the Charting control.
 	/// </summary>
-	internal class SmartClientSerializerHelper
+	internal partial class SmartClientSerializerHelper
 	{
 		#region Class properties setter and getter
 

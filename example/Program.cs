@@ -1,0 +1,47 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Dundas.Charting.WinControl;
+
+namespace ChartExample
+{
+	/// <summary>
+	/// The library's start: a form with a chart of two stacked column series, a legend and a
+	/// title.
+	/// </summary>
+	internal static class Program
+	{
+		[STAThread]
+		private static void Main()
+		{
+			Application.EnableVisualStyles();
+			Form form = new Form();
+			form.Text = "Chart example";
+			form.ClientSize = new Size(640, 480);
+
+			Chart chart = new Chart();
+			chart.Dock = DockStyle.Fill;
+			chart.ChartAreas.Add("Default").BorderStyle = ChartDashStyle.Solid;
+			chart.Legends.Add("Default");
+			chart.Titles.Add("Title").Text = "Sales by quarter";
+
+			string[] quarters = { "Q1", "Q2", "Q3", "Q4" };
+			double[][] values = { new double[] { 12, 15, 9, 20 }, new double[] { 7, 4, 11, 6 } };
+			Color[] colors = { Color.SteelBlue, Color.Orange };
+			for(int index = 0; index < 2; index++)
+			{
+				Series series = chart.Series.Add("Product " + (index + 1));
+				series.ChartType = "StackedColumn";
+				series.Color = colors[index];
+				for(int point = 0; point < quarters.Length; point++)
+				{
+					series.Points.AddXY(point + 1, values[index][point]);
+					series.Points[point].AxisLabel = quarters[point];
+				}
+			}
+
+			form.Controls.Add(chart);
+			Application.Run(form);
+		}
+	}
+}

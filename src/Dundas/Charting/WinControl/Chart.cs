@@ -1,0 +1,179 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing;
+using System.Windows.Forms;
+using Dundas.Charting.WinControl.ChartTypes;
+
+namespace Dundas.Charting.WinControl
+{
+	/// <summary>
+	/// The chart control: put it on a form, add chart areas, series of points, legends and
+	/// titles, and it paints them.
+	/// </summary>
+	[ToolboxItem(true), Description("Chart control.")]
+	public class Chart : ChartImage
+	{
+		#region Fields
+
+		// Service container of the chart: the chart, its picture and registries
+		internal IServiceContainer serviceContainer;
+
+		private SeriesCollection series;
+		private DataManipulator dataManipulator;
+
+		// Set when the axes need their scale calculated again
+		internal bool requiresRecalculation = true;
+
+		// Running animation of the chart; none runs in this version
+		internal ChartAnimation currentAnimation = null;
+
+		#endregion
+
+		#region Events
+
+		/// <summary>
+		/// Raised for each data point label after it is formatted; a handler may change its text.
+		/// </summary>
+		[Category("Appearance"), Description("Raised after a data point label is formatted.")]
+		public event EventHandler<DataPointLabelTextEventArgs> DataPointLabelText;
+
+		#endregion
+
+		#region Constructor
+
+		public Chart() : base(new ServiceContainer())
+		{
+			this.serviceContainer = this.common.container;
+			this.serviceContainer.AddService(typeof(Chart), this);
+			this.serviceContainer.AddService(typeof(ChartImage), this);
+			this.serviceContainer.AddService(typeof(ChartPicture), this);
+			this.serviceContainer.AddService(typeof(ChartTypeRegistry), new ChartTypeRegistry());
+			this.serviceContainer.AddService(typeof(CustomAttributeRegistry), new CustomAttributeRegistry());
+			this.series = new SeriesCollection(this.serviceContainer);
+			this.dataManipulator = new DataManipulator(this);
+		}
+
+		#endregion
+
+		#region Properties
+
+		[Category("Chart"), Description("Series collection."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public SeriesCollection Series
+		{
+			get { return this.series; }
+		}
+
+		/// <summary>
+		/// Data manipulation of the series: data sets of their points.
+		/// </summary>
+		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public DataManipulator DataManipulator
+		{
+			get { return this.dataManipulator; }
+		}
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Painter of a chart type, by the type's name.
+		/// </summary>
+		internal IChartType GetChartType(string chartTypeName)
+		{
+			return this.common.ChartTypeRegistry.GetChartType(chartTypeName);
+		}
+
+		/// <summary>
+		/// Largest number of points among the named series.
+		/// </summary>
+		internal int GetSeriesPointsStats(string[] seriesNames)
+		{
+			int count = 0;
+			foreach(string name in seriesNames)
+			{
+				count = Math.Max(count, this.series[name].Points.Count);
+			}
+			return count;
+		}
+
+		/// <summary>
+		/// The chart renders into a window; web rendering is never active.
+		/// </summary>
+		internal bool is_active_web_rendering()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// True when a handler of the data point label text event is attached.
+		/// </summary>
+		internal bool e()
+		{
+			return this.DataPointLabelText != null;
+		}
+
+		/// <summary>
+		/// Raises the data point label text event.
+		/// </summary>
+		internal void a(DataPointLabelTextEventArgs e)
+		{
+			if(this.DataPointLabelText != null)
+			{
+				this.DataPointLabelText(this, e);
+			}
+		}
+
+		/// <summary>
+		/// Binds the data source on the first paint, then paints the chart picture.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			if(this.DataSource != null && !this.dataBound)
+			{
+				this.BindDataSource();
+			}
+			this.Paint(e.Graphics, false);
+			base.OnPaint(e);
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// State of a running chart animation.
+	/// </summary>
+	internal class ChartAnimation
+	{
+		// Set when the data point positions of the animation must be calculated again
+		internal bool recalculateDataPointPositions = true;
+	}
+
+	/// <summary>
+	/// Arguments of the data point label text event: the formatted text, which a handler may
+	/// change, and the point.
+	/// </summary>
+	public class DataPointLabelTextEventArgs : EventArgs
+	{
+		private string text;
+		private DataPoint dataPoint;
+
+		public DataPointLabelTextEventArgs(string text, DataPoint dataPoint)
+		{
+			this.text = text;
+			this.dataPoint = dataPoint;
+		}
+
+		public string Text
+		{
+			get { return this.text; }
+			set { this.text = value; }
+		}
+
+		public DataPoint DataPoint
+		{
+			get { return this.dataPoint; }
+		}
+	}
+}

@@ -1,0 +1,252 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace Dundas.Charting.WinControl
+{
+	/// <summary>
+	/// The chart picture: the control that holds the chart areas, legends and titles, lays them
+	/// out and paints them.
+	/// </summary>
+	public class ChartPicture : Control
+	{
+		#region Fields
+
+		// Common elements of the chart
+		internal CommonElements common;
+
+		private ChartAreaCollection chartAreas;
+		private LegendCollection legends;
+		private TitleCollection titles;
+		private BorderSkinAttributes borderSkin;
+		private bool softShadows = true;
+
+		#endregion
+
+		#region Events
+
+		/// <summary>
+		/// Raised before the chart picture and each chart area are painted.
+		/// </summary>
+		[Category("Appearance"), Description("Raised before the chart elements are painted.")]
+		public event EventHandler<ChartPaintEventArgs> PrePaint;
+
+		/// <summary>
+		/// Raised after the chart picture and each chart area are painted.
+		/// </summary>
+		[Category("Appearance"), Description("Raised after the chart elements are painted.")]
+		public event EventHandler<ChartPaintEventArgs> PostPaint;
+
+		#endregion
+
+		#region Constructor
+
+		public ChartPicture(IServiceContainer container)
+		{
+			this.common = new CommonElements(container);
+			this.common.chartPicture = this;
+			container.AddService(typeof(CommonElements), this.common);
+			this.chartAreas = new ChartAreaCollection(this.common);
+			this.legends = new LegendCollection(this.common);
+			this.titles = new TitleCollection(this.common);
+			this.borderSkin = new BorderSkinAttributes();
+			this.borderSkin.common = this.common;
+			this.BackColor = Color.White;
+			this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+		}
+
+		#endregion
+
+		#region Properties
+
+		/// <summary>
+		/// Common elements of the chart.
+		/// </summary>
+		internal CommonElements Common
+		{
+			get { return this.common; }
+		}
+
+		[Category("Chart"), Description("Chart areas collection."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public ChartAreaCollection ChartAreas
+		{
+			get { return this.chartAreas; }
+		}
+
+		[Category("Chart"), Description("Legends collection."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public LegendCollection Legends
+		{
+			get { return this.legends; }
+		}
+
+		[Category("Chart"), Description("Titles collection."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public TitleCollection Titles
+		{
+			get { return this.titles; }
+		}
+
+		[Category("Appearance"), Description("Border skin of the chart."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public BorderSkinAttributes BorderSkinAttributes
+		{
+			get { return this.borderSkin; }
+		}
+
+		[Category("Appearance"), DefaultValue(true), Description("Indicates that soft shadows are drawn.")]
+		public bool SoftShadows
+		{
+			get { return this.softShadows; }
+			set
+			{
+				this.softShadows = value;
+				this.Invalidate();
+			}
+		}
+
+		#endregion
+
+		#region Painting
+
+		/// <summary>
+		/// Paints the chart picture on the graphics.
+		/// </summary>
+		internal void Paint(Graphics graph, bool paintTopLevelElementOnly)
+		{
+			this.Paint(graph, paintTopLevelElementOnly, RenderingType.Gdi, null, null, string.Empty, false, false);
+		}
+
+		/// <summary>
+		/// Paints the chart picture: the background, then the titles, legends and chart areas
+		/// in the places that the layout gives them.
+		/// </summary>
+		internal void Paint(Graphics graph, bool paintTopLevelElementOnly, RenderingType renderingType, XmlTextWriter svgTextWriter, Stream flashStream, string documentTitle, bool resizable, bool preserveAspectRatio)
+		{
+			if(this.Width <= 1 || this.Height <= 1)
+			{
+				return;
+			}
+			ChartGraphics chartGraph = new ChartGraphics(this.common, graph, this.Width, this.Height);
+			this.common.graph = chartGraph;
+
+			ElementPosition picturePosition = new ElementPosition(0, 0, 100, 100);
+			this.OnPrePaint(new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
+
+			// Background of the chart
+			chartGraph.FillRectangleRel(new RectangleF(0, 0, 100, 100), this.BackColor, Color.Empty, 0, ChartDashStyle.NotSet);
+
+			this.ResizeElements(chartGraph);
+
+			foreach(Title title in this.titles)
+			{
+				if(title.Visible)
+				{
+					title.Paint(chartGraph);
+				}
+			}
+			foreach(Legend legend in this.legends)
+			{
+				if(legend.Enabled)
+				{
+					legend.Paint(chartGraph);
+				}
+			}
+			foreach(ChartArea area in this.chartAreas)
+			{
+				if(area.Visible)
+				{
+					this.OnPrePaint(new ChartPaintEventArgs(chartGraph, this.common, area.Position));
+					area.Paint(chartGraph);
+					this.OnPostPaint(new ChartPaintEventArgs(chartGraph, this.common, area.Position));
+				}
+			}
+
+			this.OnPostPaint(new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
+		}
+
+		/// <summary>
+		/// Lays out the elements: titles and legends are docked to the sides of the free space,
+		/// the chart areas that are placed automatically share what remains, one under another.
+		/// </summary>
+		internal void ResizeElements(ChartGraphics chartGraph)
+		{
+			RectangleF free = new RectangleF(0, 0, 100, 100);
+			foreach(Title title in this.titles)
+			{
+				if(title.Visible && title.Position.Auto)
+				{
+					SizeF size = chartGraph.MeasureStringRel(title.Text, title.Font);
+					free = Dock(title.Position, free, (int)title.Docking, size);
+				}
+			}
+			foreach(Legend legend in this.legends)
+			{
+				if(legend.Enabled && legend.Position.Auto)
+				{
+					free = Dock(legend.Position, free, (int)legend.Docking, legend.GetSize(chartGraph));
+				}
+			}
+
+			ArrayList autoAreas = new ArrayList();
+			foreach(ChartArea area in this.chartAreas)
+			{
+				if(area.Visible && area.Position.Auto)
+				{
+					autoAreas.Add(area);
+				}
+			}
+			float areaHeight = (autoAreas.Count > 0) ? free.Height / autoAreas.Count : 0;
+			for(int index = 0; index < autoAreas.Count; index++)
+			{
+				((ChartArea)autoAreas[index]).Position.SetPositionNoAuto(free.X, free.Y + index * areaHeight, free.Width, areaHeight);
+			}
+		}
+
+		/// <summary>
+		/// Docks an element of the given size to a side of the free space (0 top, 1 right,
+		/// 2 bottom, 3 left) and returns the space that remains. An element docked to the left
+		/// or right takes its own height at the top of that side.
+		/// </summary>
+		private static RectangleF Dock(ElementPosition position, RectangleF free, int docking, SizeF size)
+		{
+			float width = Math.Min(size.Width + 2, free.Width);
+			float height = Math.Min(size.Height + 2, free.Height);
+			switch(docking)
+			{
+				case 0:
+					position.SetPositionNoAuto(free.X, free.Y, free.Width, height);
+					return new RectangleF(free.X, free.Y + height, free.Width, free.Height - height);
+				case 1:
+					position.SetPositionNoAuto(free.Right - width, free.Y, width, height);
+					return new RectangleF(free.X, free.Y, free.Width - width, free.Height);
+				case 2:
+					position.SetPositionNoAuto(free.X, free.Bottom - height, free.Width, height);
+					return new RectangleF(free.X, free.Y, free.Width, free.Height - height);
+				default:
+					position.SetPositionNoAuto(free.X, free.Y, width, height);
+					return new RectangleF(free.X + width, free.Y, free.Width - width, free.Height);
+			}
+		}
+
+		protected virtual void OnPrePaint(ChartPaintEventArgs e)
+		{
+			if(this.PrePaint != null)
+			{
+				this.PrePaint(this, e);
+			}
+		}
+
+		protected virtual void OnPostPaint(ChartPaintEventArgs e)
+		{
+			if(this.PostPaint != null)
+			{
+				this.PostPaint(this, e);
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,232 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.Reflection;
+
+namespace Dundas.Charting.WinControl
+{
+	/// <summary>
+	/// A data point: its X value, its Y values and its own attributes.
+	/// </summary>
+	public class DataPoint : DataPointAttributes
+	{
+		#region Fields
+
+		private double xValue = 0;
+		private double[] yValue = new double[1];
+		private string axisLabel = string.Empty;
+		private bool empty = false;
+
+		#endregion
+
+		#region Constructors
+
+		public DataPoint()
+		{
+			this.pointAttributes = true;
+		}
+
+		public DataPoint(Series series) : this()
+		{
+			this.series = series;
+			if(series != null)
+			{
+				this.yValue = new double[series.YValuesPerPoint];
+			}
+		}
+
+		public DataPoint(double xValue, double yValue) : this()
+		{
+			this.xValue = xValue;
+			this.yValue[0] = yValue;
+		}
+
+		public DataPoint(double xValue, double[] yValues) : this()
+		{
+			this.xValue = xValue;
+			this.yValue = yValues;
+		}
+
+		#endregion
+
+		#region Properties
+
+		[Category("Data"), Description("X value of the point.")]
+		public double XValue
+		{
+			get { return this.xValue; }
+			set
+			{
+				this.xValue = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Data"), Description("Y values of the point.")]
+		public double[] YValues
+		{
+			get { return this.yValue; }
+			set
+			{
+				this.yValue = (value == null) ? new double[1] : value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Data"), DefaultValue(""), Description("Label of the point on the X axis.")]
+		public string AxisLabel
+		{
+			get { return this.axisLabel; }
+			set
+			{
+				this.axisLabel = (value == null) ? string.Empty : value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Data"), DefaultValue(false), Description("Indicates that the point has no value.")]
+		public bool Empty
+		{
+			get { return this.empty; }
+			set
+			{
+				this.empty = value;
+				this.Invalidate();
+			}
+		}
+
+		#endregion
+
+		#region Methods
+
+		/// <summary>
+		/// Sets the Y values: numbers and dates (as OLE dates).
+		/// </summary>
+		public void SetValueY(params object[] yValue)
+		{
+			if(yValue.Length == 0 || (this.series != null && yValue.Length > this.series.YValuesPerPoint))
+			{
+				throw new ArgumentOutOfRangeException("yValue", "The number of Y values does not fit the series' Y values per point.");
+			}
+			int count = (this.series != null) ? this.series.YValuesPerPoint : yValue.Length;
+			this.yValue = new double[count];
+			for(int index = 0; index < yValue.Length; index++)
+			{
+				if(yValue[index] is DateTime)
+				{
+					this.yValue[index] = ((DateTime)yValue[index]).ToOADate();
+					if(this.series != null && this.series.YValueType == ChartValueTypes.Auto)
+					{
+						this.series.YValueType = ChartValueTypes.DateTime;
+						this.series.autoYValueType = true;
+					}
+				}
+				else
+				{
+					this.yValue[index] = ConvertValue(yValue[index]);
+				}
+			}
+			this.Invalidate();
+		}
+
+		/// <summary>
+		/// Sets the X value and the Y values. A string X value becomes the axis label of an
+		/// indexed point; a date becomes an OLE date.
+		/// </summary>
+		public void SetValueXY(object xValue, params object[] yValue)
+		{
+			if(xValue is string)
+			{
+				this.AxisLabel = (string)xValue;
+				this.xValue = 0;
+			}
+			else if(xValue is DateTime)
+			{
+				this.xValue = ((DateTime)xValue).ToOADate();
+				if(this.series != null && this.series.XValueType == ChartValueTypes.Auto)
+				{
+					this.series.XValueType = ChartValueTypes.DateTime;
+					this.series.autoXValueType = true;
+				}
+			}
+			else
+			{
+				this.xValue = ConvertValue(xValue);
+			}
+			this.SetValueY(yValue);
+		}
+
+		/// <summary>
+		/// Converts a numeric value, or a number written as a string, to a double.
+		/// </summary>
+		internal static double ConvertValue(object value)
+		{
+			if(value is string)
+			{
+				return double.Parse((string)value, CultureInfo.InvariantCulture);
+			}
+			if(value is DateTime)
+			{
+				return ((DateTime)value).ToOADate();
+			}
+			try
+			{
+				return Convert.ToDouble(value, CultureInfo.InvariantCulture);
+			}
+			catch(InvalidCastException)
+			{
+				throw new ArgumentException(SR.ExceptionDataPointValueIsNotNumeric);
+			}
+		}
+
+		/// <summary>
+		/// Sets a point property of that name (Label, ToolTip ...) or else a custom attribute to
+		/// the value formatted by the format string.
+		/// </summary>
+		internal void SetCustomProperty(object value, string name, string format)
+		{
+			string text = (format != null && format.Length > 0)
+				? string.Format(CultureInfo.CurrentCulture, "{0:" + format + "}", value)
+				: Convert.ToString(value, CultureInfo.CurrentCulture);
+			PropertyInfo property = this.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+			if(property != null && property.CanWrite && property.PropertyType == typeof(string))
+			{
+				property.SetValue(this, text, null);
+			}
+			else
+			{
+				this[name] = text;
+			}
+		}
+
+		/// <summary>
+		/// Replaces the point keywords in a text: #VALX, #VALY, #VALY2 ..., #VAL, #SERIESNAME,
+		/// #SER, #AXISLABEL and #INDEX.
+		/// </summary>
+		internal string ReplaceKeywords(string text, bool escapeKeywords)
+		{
+			if(text == null || text.IndexOf('#') < 0)
+			{
+				return text;
+			}
+			string result = text;
+			for(int index = this.yValue.Length; index > 1; index--)
+			{
+				result = result.Replace("#VALY" + index.ToString(CultureInfo.InvariantCulture), this.yValue[index - 1].ToString(CultureInfo.CurrentCulture));
+			}
+			result = result.Replace("#VALX", this.xValue.ToString(CultureInfo.CurrentCulture));
+			result = result.Replace("#VALY", this.yValue[0].ToString(CultureInfo.CurrentCulture));
+			result = result.Replace("#VAL", this.yValue[0].ToString(CultureInfo.CurrentCulture));
+			result = result.Replace("#AXISLABEL", this.axisLabel);
+			if(this.series != null)
+			{
+				result = result.Replace("#SERIESNAME", this.series.Name);
+				result = result.Replace("#SER", this.series.Name);
+				result = result.Replace("#INDEX", this.series.Points.IndexOf(this).ToString(CultureInfo.InvariantCulture));
+			}
+			return result;
+		}
+
+		#endregion
+	}
+}

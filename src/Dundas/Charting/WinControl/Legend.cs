@@ -1,0 +1,272 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace Dundas.Charting.WinControl
+{
+	/// <summary>
+	/// A legend: a box that lists the series of the chart, and custom items, each with its
+	/// color.
+	/// </summary>
+	public class Legend : ChartElement
+	{
+		#region Fields
+
+		private string name = string.Empty;
+		private bool enabled = true;
+		private LegendDocking docking = LegendDocking.Right;
+		private Color backColor = Color.Empty;
+		private Color borderColor = Color.Black;
+		private Font font = new Font("Microsoft Sans Serif", 8F);
+		private Color fontColor = Color.Black;
+		private LegendItemsCollection customItems;
+
+		#endregion
+
+		#region Constructors
+
+		public Legend()
+		{
+			this.customItems = new LegendItemsCollection();
+			this.customItems.OwnerLegend = this;
+		}
+
+		public Legend(string name) : this()
+		{
+			this.name = name;
+		}
+
+		#endregion
+
+		#region Properties
+
+		[Category("Misc"), Description("Legend name.")]
+		public string Name
+		{
+			get { return this.name; }
+			set
+			{
+				this.name = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), DefaultValue(true), Description("Indicates that the legend is shown.")]
+		public bool Enabled
+		{
+			get { return this.enabled; }
+			set
+			{
+				this.enabled = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Docking"), DefaultValue(LegendDocking.Right), Description("Side of the chart that the legend is docked to.")]
+		public LegendDocking Docking
+		{
+			get { return this.docking; }
+			set
+			{
+				this.docking = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), Description("Background color of the legend.")]
+		public Color BackColor
+		{
+			get { return this.backColor; }
+			set
+			{
+				this.backColor = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), Description("Border color of the legend.")]
+		public Color BorderColor
+		{
+			get { return this.borderColor; }
+			set
+			{
+				this.borderColor = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), Description("Font of the legend items.")]
+		public Font Font
+		{
+			get { return this.font; }
+			set
+			{
+				this.font = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), Description("Color of the legend text.")]
+		public Color FontColor
+		{
+			get { return this.fontColor; }
+			set
+			{
+				this.fontColor = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Items"), Description("Items added to the legend besides the series."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public LegendItemsCollection CustomItems
+		{
+			get
+			{
+				this.customItems.SharedElements = this.common;
+				return this.customItems;
+			}
+		}
+
+		#endregion
+
+		#region Items and painting
+
+		/// <summary>
+		/// Repaints the legend after its items changed.
+		/// </summary>
+		internal void DrawingController(bool appearanceChanged)
+		{
+			this.Invalidate();
+		}
+
+		/// <summary>
+		/// Items that the legend shows: one for each series shown in it, then the custom items.
+		/// </summary>
+		internal LegendItemsCollection GetItems()
+		{
+			LegendItemsCollection items = new LegendItemsCollection();
+			Chart chart = this.GetChart();
+			if(chart != null)
+			{
+				foreach(Series series in chart.Series)
+				{
+					bool inLegend = series.Legend == this.name || (series.Legend.Length == 0 && chart.Legends.Count > 0 && chart.Legends[0] == this);
+					if(series.Enabled && series.ShowInLegend && inLegend)
+					{
+						items.Add(new LegendItem(series.Name, series.Color, string.Empty));
+					}
+				}
+			}
+			foreach(LegendItem item in this.customItems)
+			{
+				items.Add(item);
+			}
+			return items;
+		}
+
+		/// <summary>
+		/// Size of the legend in percents: the widest item and one line an item.
+		/// </summary>
+		internal SizeF GetSize(ChartGraphics graph)
+		{
+			float width = 0;
+			float height = 0;
+			foreach(LegendItem item in this.GetItems())
+			{
+				SizeF size = graph.MeasureStringRel(item.Name, this.font);
+				width = Math.Max(width, size.Width);
+				height += size.Height;
+			}
+			SizeF marker = graph.MeasureStringRel("WW", this.font);
+			return new SizeF(width + marker.Width, height);
+		}
+
+		/// <summary>
+		/// Paints the legend box with a color mark and the name of each item.
+		/// </summary>
+		internal void Paint(ChartGraphics graph)
+		{
+			RectangleF position = this.Position.ToRectangleF();
+			graph.FillRectangleRel(position, this.backColor, this.borderColor, 1, ChartDashStyle.Solid);
+			SizeF marker = graph.MeasureStringRel("WW", this.font);
+			float y = position.Y + 1;
+			foreach(LegendItem item in this.GetItems())
+			{
+				SizeF size = graph.MeasureStringRel(item.Name, this.font);
+				RectangleF mark = new RectangleF(position.X + marker.Width * 0.2F, y + size.Height * 0.25F, marker.Width * 0.5F, size.Height * 0.5F);
+				graph.FillRectangleRel(mark, item.Color, Color.Black, 1, ChartDashStyle.Solid);
+				graph.DrawStringRel(item.Name, this.font, this.fontColor, new RectangleF(position.X + marker.Width, y, size.Width + 1, size.Height), StringFormat.GenericDefault);
+				y += size.Height;
+			}
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// An item of a legend: its name and color.
+	/// </summary>
+	public class LegendItem
+	{
+		#region Fields
+
+		// Common elements and legend of the item
+		internal CommonElements common = null;
+		private Legend legend = null;
+
+		private string name = string.Empty;
+		private Color color = Color.Empty;
+		private string image = string.Empty;
+
+		#endregion
+
+		#region Constructors
+
+		public LegendItem()
+		{
+		}
+
+		public LegendItem(string name, Color color, string image)
+		{
+			this.name = name;
+			this.color = color;
+			this.image = image;
+		}
+
+		#endregion
+
+		#region Properties
+
+		[Category("Misc"), Description("Name of the item, shown as its text.")]
+		public string Name
+		{
+			get { return this.name; }
+			set { this.name = value; }
+		}
+
+		[Category("Appearance"), Description("Color of the item's mark.")]
+		public Color Color
+		{
+			get { return this.color; }
+			set { this.color = value; }
+		}
+
+		[Category("Appearance"), DefaultValue(""), Description("Name of the image of the item's mark.")]
+		public string Image
+		{
+			get { return this.image; }
+			set { this.image = value; }
+		}
+
+		/// <summary>
+		/// Legend that holds the item.
+		/// </summary>
+		public Legend Legend
+		{
+			get { return this.legend; }
+			set { this.legend = value; }
+		}
+
+		#endregion
+	}
+}

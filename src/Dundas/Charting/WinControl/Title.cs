@@ -1,0 +1,149 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace Dundas.Charting.WinControl
+{
+	/// <summary>
+	/// A title of the chart: a text docked to a side of the chart.
+	/// </summary>
+	public class Title : ChartElement
+	{
+		#region Fields
+
+		private string name = string.Empty;
+		private string text = string.Empty;
+		private bool visible = true;
+		private Docking docking = Docking.Top;
+		private Font font = new Font("Microsoft Sans Serif", 10F, FontStyle.Bold);
+		private Color color = Color.Black;
+
+		#endregion
+
+		#region Constructors
+
+		public Title()
+		{
+		}
+
+		public Title(string text) : this()
+		{
+			this.text = text;
+		}
+
+		#endregion
+
+		#region Properties
+
+		[Category("Misc"), Description("Title name.")]
+		public string Name
+		{
+			get { return this.name; }
+			set
+			{
+				this.name = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), DefaultValue(""), Description("Title text.")]
+		public string Text
+		{
+			get { return this.text; }
+			set
+			{
+				this.text = (value == null) ? string.Empty : value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), DefaultValue(true), Description("Indicates that the title is shown.")]
+		public bool Visible
+		{
+			get { return this.visible; }
+			set
+			{
+				this.visible = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Docking"), DefaultValue(Docking.Top), Description("Side of the chart that the title is docked to.")]
+		public Docking Docking
+		{
+			get { return this.docking; }
+			set
+			{
+				this.docking = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), Description("Title font.")]
+		public Font Font
+		{
+			get { return this.font; }
+			set
+			{
+				this.font = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), Description("Title color.")]
+		public Color Color
+		{
+			get { return this.color; }
+			set
+			{
+				this.color = value;
+				this.Invalidate();
+			}
+		}
+
+		#endregion
+
+		#region Painting
+
+		/// <summary>
+		/// Paints the title text centred in its position.
+		/// </summary>
+		internal void Paint(ChartGraphics graph)
+		{
+			using(StringFormat format = new StringFormat())
+			{
+				format.Alignment = StringAlignment.Center;
+				format.LineAlignment = StringAlignment.Center;
+				graph.DrawStringRel(this.text, this.font, this.color, this.Position.ToRectangleF(), format);
+			}
+		}
+
+		#endregion
+	}
+
+	/// <summary>
+	/// Border skin of the chart: a frame drawn around the chart picture.
+	/// </summary>
+	[TypeConverter(typeof(ExpandableObjectConverter))]
+	public class BorderSkinAttributes
+	{
+		// Common elements of the chart
+		internal CommonElements common = null;
+
+		private BorderSkinStyle skinStyle = BorderSkinStyle.None;
+
+		[Category("Appearance"), DefaultValue(BorderSkinStyle.None), Description("Style of the border skin.")]
+		public BorderSkinStyle SkinStyle
+		{
+			get { return this.skinStyle; }
+			set
+			{
+				this.skinStyle = value;
+				if(this.common != null)
+				{
+					this.common.Invalidate();
+				}
+			}
+		}
+	}
+}
