@@ -121,7 +121,7 @@ namespace Dundas.Charting.WinControl
 
 		/// <summary>
 		/// Paints the chart picture: the background, then the titles, legends and chart areas
-		/// in the places that the layout gives them.
+		/// in the places that the layout gives them, then the border skin's frame.
 		/// </summary>
 		internal void Paint(Graphics graph, bool paintTopLevelElementOnly, RenderingType renderingType, XmlTextWriter svgTextWriter, Stream flashStream, string documentTitle, bool resizable, bool preserveAspectRatio)
 		{
@@ -164,16 +164,30 @@ namespace Dundas.Charting.WinControl
 				}
 			}
 
+			// Border skin framing the chart, drawn last so that its rounded opening trims the
+			// corners of the elements laid out inside it
+			IBorderType borderType = this.common.ChartSkin.FindChartBorderSkin(this.borderSkin.SkinStyle.ToString());
+			if(borderType != null)
+			{
+				borderType.DrawBorder(chartGraph, this.borderSkin, new RectangleF(0, 0, 100, 100));
+			}
+
 			this.OnPostPaint(new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
 		}
 
 		/// <summary>
-		/// Lays out the elements: titles and legends are docked to the sides of the free space,
-		/// the chart areas that are placed automatically share what remains, one under another.
+		/// Lays out the elements inside the border skin's frame: titles and legends are docked
+		/// to the sides of the free space, the chart areas that are placed automatically share
+		/// what remains, one under another.
 		/// </summary>
 		internal void ResizeElements(ChartGraphics chartGraph)
 		{
 			RectangleF free = new RectangleF(0, 0, 100, 100);
+			IBorderType borderType = this.common.ChartSkin.FindChartBorderSkin(this.borderSkin.SkinStyle.ToString());
+			if(borderType != null)
+			{
+				borderType.AdjustAreasPosition(chartGraph, ref free);
+			}
 			foreach(Title title in this.titles)
 			{
 				if(title.Visible && title.Position.Auto)

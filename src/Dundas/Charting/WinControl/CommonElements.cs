@@ -24,6 +24,9 @@ namespace Dundas.Charting.WinControl
 		// The chart picture control
 		internal ChartPicture chartPicture = null;
 
+		// Registry of the border skins, made when first asked for
+		private BorderTypeRegistry chartSkin = null;
+
 		// Processing mode: painting and/or collecting hot regions
 		private bool processModePaint = true;
 		private bool processModeRegions = false;
@@ -63,6 +66,21 @@ namespace Dundas.Charting.WinControl
 		internal ChartTypeRegistry ChartTypeRegistry
 		{
 			get { return (ChartTypeRegistry)this.container.GetService(typeof(ChartTypeRegistry)); }
+		}
+
+		/// <summary>
+		/// Registry of the border skins that frame the chart.
+		/// </summary>
+		internal BorderTypeRegistry ChartSkin
+		{
+			get
+			{
+				if(this.chartSkin == null)
+				{
+					this.chartSkin = new BorderTypeRegistry();
+				}
+				return this.chartSkin;
+			}
 		}
 
 		internal bool ProcessModePaint

@@ -143,7 +143,8 @@ namespace Dundas.Charting.WinControl
 	}
 
 	/// <summary>
-	/// Border skin styles of the chart.
+	/// Border skin styles of the chart. FrameThin1 to FrameThin7 and FrameTitle1 to FrameTitle5
+	/// name the border classes that the border registry maps them to.
 	/// </summary>
 	public enum BorderSkinStyle
 	{
@@ -157,14 +158,12 @@ namespace Dundas.Charting.WinControl
 		FrameThin4,
 		FrameThin5,
 		FrameThin6,
+		FrameThin7,
 		FrameTitle1,
 		FrameTitle2,
 		FrameTitle3,
 		FrameTitle4,
-		FrameTitle5,
-		FrameTitle6,
-		FrameTitle7,
-		FrameTitle8
+		FrameTitle5
 	}
 
 	/// <summary>

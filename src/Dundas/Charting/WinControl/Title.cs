@@ -131,6 +131,10 @@ namespace Dundas.Charting.WinControl
 		internal CommonElements common = null;
 
 		private BorderSkinStyle skinStyle = BorderSkinStyle.None;
+		private Color pageColor = Color.White;
+		private Color frameBackColor = Color.Gray;
+		private Color frameBorderColor = Color.Black;
+		private int frameBorderWidth = 1;
 
 		[Category("Appearance"), DefaultValue(BorderSkinStyle.None), Description("Style of the border skin.")]
 		public BorderSkinStyle SkinStyle
@@ -139,6 +143,62 @@ namespace Dundas.Charting.WinControl
 			set
 			{
 				this.skinStyle = value;
+				if(this.common != null)
+				{
+					this.common.Invalidate();
+				}
+			}
+		}
+
+		[Category("Appearance"), DefaultValue(typeof(Color), "White"), Description("Color of the page outside the frame.")]
+		public Color PageColor
+		{
+			get { return this.pageColor; }
+			set
+			{
+				this.pageColor = value;
+				if(this.common != null)
+				{
+					this.common.Invalidate();
+				}
+			}
+		}
+
+		[Category("Appearance"), DefaultValue(typeof(Color), "Gray"), Description("Background color of the frame.")]
+		public Color FrameBackColor
+		{
+			get { return this.frameBackColor; }
+			set
+			{
+				this.frameBackColor = value;
+				if(this.common != null)
+				{
+					this.common.Invalidate();
+				}
+			}
+		}
+
+		[Category("Appearance"), DefaultValue(typeof(Color), "Black"), Description("Color of the frame's outlines.")]
+		public Color FrameBorderColor
+		{
+			get { return this.frameBorderColor; }
+			set
+			{
+				this.frameBorderColor = value;
+				if(this.common != null)
+				{
+					this.common.Invalidate();
+				}
+			}
+		}
+
+		[Category("Appearance"), DefaultValue(1), Description("Width of the frame's outlines in pixels.")]
+		public int FrameBorderWidth
+		{
+			get { return this.frameBorderWidth; }
+			set
+			{
+				this.frameBorderWidth = value;
 				if(this.common != null)
 				{
 					this.common.Invalidate();
