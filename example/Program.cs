@@ -24,6 +24,7 @@ namespace ChartExample
 			chart.ChartAreas.Add("Default").BorderStyle = ChartDashStyle.Solid;
 			chart.Legends.Add("Default");
 			chart.Titles.Add("Title").Text = "Sales by quarter";
+			chart.BorderSkinAttributes.SkinStyle = BorderSkinStyle.FrameThin6;
 
 			string[] quarters = { "Q1", "Q2", "Q3", "Q4" };
 			double[][] values = { new double[] { 12, 15, 9, 20 }, new double[] { 7, 4, 11, 6 } };
