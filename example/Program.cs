@@ -32,7 +32,7 @@ namespace ChartExample
 			for(int index = 0; index < 2; index++)
 			{
 				Series series = chart.Series.Add("Product " + (index + 1));
-				series.ChartType = "StackedColumn";
+				series.Type = SeriesChartType.StackedColumn;
 				series.Color = colors[index];
 				for(int point = 0; point < quarters.Length; point++)
 				{

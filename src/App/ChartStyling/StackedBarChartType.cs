@@ -279,14 +279,14 @@ namespace	App.ChartStyling
 			// The plot rectangle is widened to whole pixels: the left and top are floored and the
 			// right and bottom are ceiled. This keeps partly covered edge pixels inside the clip.
 			// For example, X 10.4 with Right 50.2 becomes X 10 with Width 41.
-			RectangleF rootRectangle = graph.GetAbsoluteRectangle(((ChartElement)area).a().ToRectangleF());
+			RectangleF rootRectangle = graph.GetAbsoluteRectangle(((ChartElement)area).Position.ToRectangleF());
 			float right = (float)Math.Ceiling(rootRectangle.Right);
 			float bottom = (float)Math.Ceiling(rootRectangle.Bottom);
 			rootRectangle.X = (float)Math.Floor(rootRectangle.X);
 			rootRectangle.Width = right - rootRectangle.X;
 			rootRectangle.Y = (float)Math.Floor(rootRectangle.Y);
 			rootRectangle.Height = bottom - rootRectangle.Y;
-			graph.b(rootRectangle);
+			graph.SetClip(rootRectangle);
 
 			// shadows
 			this.PaintSeries(false, graph, common, area, true, false, seriesToDraw);
@@ -322,12 +322,12 @@ namespace	App.ChartStyling
 			// Finds out whether the series of this chart type in this area use more than one axis
 			// combination. The first axis values are taken only from the series at collection
 			// index 0.
-			for(dI=0; dI<ce.a().a().Count; dI++)
+			for(dI=0; dI<ce.DataManager.Series.Count; dI++)
 			{
-				Series tempSeries = ce.a().a()[dI];
+				Series tempSeries = ce.DataManager.Series[dI];
 				if(string.Compare(tempSeries.ChartType, this.Name, true, CultureInfo.InvariantCulture) == 0 &&
 					tempSeries.ChartArea == area.Name &&
-					tempSeries.c())
+					tempSeries.IsVisible())
 				{
 					if(dI ==0)
 					{
@@ -356,13 +356,13 @@ namespace	App.ChartStyling
 				// Each series gets a temporary attribute that folds its axis types and sub-axis
 				// names into its key. This makes series on different axes form separate groups.
 				// The attribute is stripped again at the end of this method.
-				foreach(Series ser in ce.a().a())
+				foreach(Series ser in ce.DataManager.Series)
 				{
 					if(string.Compare(ser.ChartType, this.Name, true, CultureInfo.InvariantCulture) == 0 && 
 						ser.ChartArea == area.Name &&
-						ser.c())
+						ser.IsVisible())
 					{
-						barColors = SeriesKeyBuilder.a(ser);
+						barColors = StackedChartType.GetStackGroupName(ser);
 						barColors = StringDecoder.a("ᓈᓁᓈ") + ser.XAxisType.ToString() + ser.XSubAxisName + StringDecoder.a("ᓈᓂᓈ") + ser.YAxisType.ToString() + ser.YSubAxisName + StringDecoder.a("ᓈᓈ");
 						ser[StringDecoder.a("ᒼᓝᓊᓌᓔᓎᓍᒰᓛᓘᓞᓙᒷᓊᓖᓎ")] = barColors;
 					}
@@ -376,13 +376,13 @@ namespace	App.ChartStyling
 			this.SeriesKeys = new System.Collections.ArrayList();
 			// The key list is built after the temporary attributes are set, so series on different
 			// axes get different keys.
-			foreach (Series ser in ce.a().a())
+			foreach (Series ser in ce.DataManager.Series)
 			{
 				if(string.Compare(ser.ChartType, this.Name, true, CultureInfo.InvariantCulture) == 0 && 
 					ser.ChartArea == area.Name &&
-					ser.c())
+					ser.IsVisible())
 				{
-					string barColor = SeriesKeyBuilder.a(ser);
+					string barColor = StackedChartType.GetStackGroupName(ser);
 					if(!this.SeriesKeys.Contains(barColor))
 					{
 						this.SeriesKeys.Add(barColor);
@@ -406,13 +406,13 @@ namespace	App.ChartStyling
 			//*******************************************************************
 			//** Get all axes for ChartType
 			//*******************************************************************
-			string[] axes = (string[])((ChartAreaAxes)area).a(this.Name).ToArray( typeof( string ) );
+			string[] axes = (string[])((ChartAreaAxes)area).GetAxesNames(this.Name).ToArray( typeof( string ) );
 
 			//*******************************************************************
 			//** Get maximum of data points number in all series
 			//*******************************************************************
-			int			maxNumPoints = ce.a().a(axes);
-			bool		indexedSeries = ((ChartElement)area).a(axes);
+			int			maxNumPoints = ce.DataManager.Series.GetNumberOfPoints(axes);
+			bool		indexedSeries = area.CheckAllExtraYValuesConnectedToYAxis(axes);
 		
 			//*******************************************************************
 			//** Loop through all data points
@@ -435,13 +435,13 @@ namespace	App.ChartStyling
 					//*******************************************************************
 					//** Loop through all series
 					//*******************************************************************
-					foreach (Series ser in ce.a().a())
+					foreach (Series ser in ce.DataManager.Series)
 					{
 						if(string.Compare(ser.ChartType, this.Name, true, CultureInfo.InvariantCulture) == 0 && 
-							ser.ChartArea == area.Name && ser.c() &&
+							ser.ChartArea == area.Name && ser.IsVisible() &&
 							pointIndex < ser.Points.Count)
 						{
-							string nextBarColors = SeriesKeyBuilder.a(ser);
+							string nextBarColors = StackedChartType.GetStackGroupName(ser);
 
 							//Check the the data point has correct barColor
 							if(nextBarColors != this.CurrentSeriesKey)
@@ -450,10 +450,10 @@ namespace	App.ChartStyling
 							DataPoint	point = ser.Points[pointIndex];
 							// The stored bar end is reset to NaN first, so a point that is skipped
 							// below keeps no stale position.
-							point.aol = new PointF(float.NaN, float.NaN);
+							point.positionRel = new PointF(float.NaN, float.NaN);
 
-							Axis x = area.a(AxisName.X, ser.XAxisType, ser.XSubAxisName);
-							Axis	y = area.a(AxisName.Y, ser.YAxisType, ser.YSubAxisName);
+							Axis x = area.GetAxis(AxisName.X, ser.XAxisType, ser.XSubAxisName);
+							Axis	y = area.GetAxis(AxisName.Y, ser.YAxisType, ser.YSubAxisName);
                 
 						
 							//*******************************************************************
@@ -476,24 +476,24 @@ namespace	App.ChartStyling
 								{
 									//if only one point-> get interval from scaleview
 									bool adjust = false;
-									ArrayList al = ((ChartAreaAxes)area).a(Name);
-									area.a(al, x.Logarithmic, x.jb, true, out adjust);
-									if(!double.IsNaN(x.jh.Interval) && x.jh.IntervalType != DateTimeIntervalType.NotSet)
+									ArrayList al = ((ChartAreaAxes)area).GetAxesNames(Name);
+									area.RecalculateAxesScale(al, x.Logarithmic, x.LogarithmBase, true, out adjust);
+									if(!double.IsNaN(x.intervalData.Interval) && x.intervalData.IntervalType != DateTimeIntervalType.NotSet)
 									{
-										dx = x.b(((AxisScale)x).h, x.jh.Interval, x.jh.IntervalType);
-										if(x.jh.IntervalType == DateTimeIntervalType.Milliseconds && dx < 1.0)
+										dx = x.CalcInterval(x.ScaleView.Size, x.intervalData.Interval, x.intervalData.IntervalType);
+										if(x.intervalData.IntervalType == DateTimeIntervalType.Milliseconds && dx < 1.0)
 										{
 											dx = 1.0;
 										}
 									}
 									else
 									{
-										dx = x.b(((AxisScale)x).h, x.Interval, x.IntervalType);
+										dx = x.CalcInterval(x.ScaleView.Size, x.Interval, x.IntervalType);
 									}
 								}
 								else
 								{
-									dx = ((ChartAreaAxes)area).a(x.Logarithmic, x.jb);
+									dx = ((ChartAreaAxes)area).GetPointsInterval(x.Logarithmic, x.LogarithmBase);
 								}
 							}//if	
 
@@ -509,7 +509,7 @@ namespace	App.ChartStyling
 								//*******************************************************************
 								//** Fire customize event
 								//*******************************************************************
-								ce.Chart.a(ser, new ChartPaintEventArgs(graph, ce, ((ChartElement)area).a()));
+								ce.Chart.CallOnPrePaint(ser, new ChartPaintEventArgs(graph, ce, ((ChartElement)area).Position));
 							}
 
 							//*******************************************************************
@@ -538,12 +538,12 @@ namespace	App.ChartStyling
 							// stack totals must stay in data units.
 							double	initialYValue = posY;
 							if(y.Logarithmic)
-								posY = Math.Log(posY, y.jb);
+								posY = Math.Log(posY, y.LogarithmBase);
 
 							//*******************************************************************
 							//** Convert from value to coordinates for the Y2 bars
 							//*******************************************************************
-							double yPixelPos = y.axk( posY );
+							double yPixelPos = y.GetLinearPosition( posY );
 
 							//*******************************************************************
 							//** Convert from value to coordinates
@@ -564,7 +564,7 @@ namespace	App.ChartStyling
 							if(this.SeriesKeys.Count > 1)
 								xPosition = xPosition - width*this.SeriesKeys.Count/2 + width/2 + barColorsIndex*width;
 							// apply AxisOffset to xValue
-							xValue = x.a(xValue);
+							xValue = x.GetLogValue(xValue);
 
 							//*******************************************************************
 							//** Convert from value to coordinates for the Y axis
@@ -625,13 +625,13 @@ namespace	App.ChartStyling
 							catch(Exception) {continue;}
                     
 							//set the bounding rectabgle
-							point.aol = new PointF(rect.Right, (float)xPosition);
+							point.positionRel = new PointF(rect.Right, (float)xPosition);
 
 							//*******************************************************************
 							//** Convert from value to coordinates
 							//*******************************************************************
 							if(y.Logarithmic)
-								nextYValue = Math.Log(nextYValue, y.jb);
+								nextYValue = Math.Log(nextYValue, y.LogarithmBase);
                     
 							//*******************************************************************
 							//** Skip if points are not in the visible areas
@@ -639,14 +639,14 @@ namespace	App.ChartStyling
 							bool	skipPoint = false;
 							// A bar is dropped when its category lies outside the X view, or when
 							// both its ends lie on the same side outside the Y view.
-							if( xValue < x.axc() || 
-								xValue > ((AxisScale)x).b() )
+							if( xValue < x.ViewMinimum || 
+								xValue > x.ViewMaximum )
 							{
 								skipPoint = true;
 							}
 							if(
-								( (posY < y.axc()) && (nextYValue < y.axc())) ||
-								( (posY > ((AxisScale)y).b()) && (nextYValue > ((AxisScale)y).b()))
+								( (posY < y.ViewMinimum) && (nextYValue < y.ViewMinimum)) ||
+								( (posY > y.ViewMaximum) && (nextYValue > y.ViewMaximum))
 								)
 							{
 								skipPoint = true;
@@ -659,12 +659,12 @@ namespace	App.ChartStyling
 									bool	partialyOut = false;
 									// Clipping is set only for bars that cross the plot area, and
 									// it is reset after the bar is drawn.
-									if( rect.Y < ((ChartElement)area).a().Y ||
-										rect.Bottom > ((ChartElement)area).a().Bottom() ||
-										rect.X < ((ChartElement)area).a().X ||
-										rect.Right > ((ChartElement)area).a().Right() )
+									if( rect.Y < ((ChartElement)area).Position.Y ||
+										rect.Bottom > ((ChartElement)area).Position.Bottom() ||
+										rect.X < ((ChartElement)area).Position.X ||
+										rect.Right > ((ChartElement)area).Position.Right() )
 									{
-										graph.azs(((ChartElement)area).a().ToRectangleF());
+										graph.SetClip(((ChartElement)area).Position.ToRectangleF());
 										partialyOut = true;
 									}
 
@@ -687,29 +687,29 @@ namespace	App.ChartStyling
 										//*******************************************************************
 										//** Draw point
 										//*******************************************************************
-										graph.azu();
-										graph.a(rect, !shadow ? point.Color : Color.Transparent, point.BackHatchStyle, 
+										graph.StartAnimation();
+										graph.FillRectangle(rect, !shadow ? point.Color : Color.Transparent, point.BackHatchStyle, 
 											point.BackImage, point.BackImageMode, point.BackImageTranspColor,
 											point.BackImageAlign, point.BackGradientType, 
 											!shadow ? point.BackGradientEndColor : Color.Transparent, point.BorderColor, point.BorderWidth,
 											point.BorderStyle, ser.ShadowColor, shadowSize, PenAlignment.Inset,
-											shadow?BarDrawingStyle.Default : ChartGraphics.azr(point),  
+											shadow?BarDrawingStyle.Default : ChartGraphics.GetBarDrawingStyle(point),  
 											false);
-										graph.b();
+										graph.StopAnimation();
 
 										graph.EndHotRegion();
 									}
 									else
 									{
-										graph.azu();
+										graph.StartAnimation();
 										RectangleF	shapeRect = new RectangleF(rect.Location,rect.Size);
 										if(partialyOut && !negativeValue)
 										{										
-											shapeRect.Intersect( ((ChartElement)area).a().ToRectangleF() );
+											shapeRect.Intersect( ((ChartElement)area).Position.ToRectangleF() );
 										}
 										// Draw point label
 										this.DrawPointLabel( ce, graph, area, point, pointIndex, ser, shapeRect );
-										graph.b();
+										graph.StopAnimation();
 									}
 
 									if(partialyOut)
@@ -735,7 +735,7 @@ namespace	App.ChartStyling
 								//** Fire customize event
 								//*******************************************************************
 								if(!selection)
-									ce.Chart.b(ser, new ChartPaintEventArgs(graph, ce, ((ChartElement)area).a()));
+									ce.Chart.CallOnPostPaint(ser, new ChartPaintEventArgs(graph, ce, ((ChartElement)area).Position));
 							}
 
 							// The stack totals are updated whether or not the bar was drawn. A
@@ -761,13 +761,13 @@ namespace	App.ChartStyling
 			//*******************************************************************
 			if(axisHasMoreThenOneGroup)
 			{
-				foreach(Series ser in ce.a().a())
+				foreach(Series ser in ce.DataManager.Series)
 				{
 					if(string.Compare(ser.ChartType, this.Name, true, CultureInfo.InvariantCulture) == 0 && 
 						ser.ChartArea == area.Name &&
-						ser.c())
+						ser.IsVisible())
 					{
-						string tempStr = SeriesKeyBuilder.a(ser);
+						string tempStr = StackedChartType.GetStackGroupName(ser);
 						// Removes the temporary axis part again. Everything up to and including
 						// the two-character separator is cut off, and the attribute is deleted
 						// when nothing is left.
@@ -986,7 +986,7 @@ namespace	App.ChartStyling
 			// get negative sum behind
 			if( yValueIndex == -1 )  
 			{
-				y = area.a( AxisName.Y, series.YAxisType, series.YSubAxisName );
+				y = area.GetAxis( AxisName.Y, series.YAxisType, series.YSubAxisName );
 				crossing = y.Crossing;
 				// The recursive call leaves PositiveStackSum and NegativeStackSum at the totals of
 				// the series stacked before this one. Those totals are used as the base of the
@@ -1021,15 +1021,15 @@ namespace	App.ChartStyling
 			this.PositiveStackSum = double.NaN;		// reset prevPos
 			this.NegativeStackSum = double.NaN;		// reset prevNeg
 
-			foreach ( Series tempSeries in common.a().a() )
+			foreach ( Series tempSeries in common.DataManager.Series )
 			{
 				if
 				( 
 					( string.Compare(series.ChartArea, tempSeries.ChartArea, true, CultureInfo.CurrentCulture) == 0 ) &&
 					( (string.Compare(series.ChartType, tempSeries.ChartType, true, CultureInfo.InvariantCulture) == 0 )) && 
-					tempSeries.c() )
+					tempSeries.IsVisible() )
 				{
-					string tempBarColors = SeriesKeyBuilder.a( tempSeries );
+					string tempBarColors = StackedChartType.GetStackGroupName( tempSeries );
 
 					// While painting, only series in the same key group stack together. Outside
 					// painting, every matching series is counted.
@@ -1098,14 +1098,14 @@ namespace	App.ChartStyling
 
 			// Gets the series combined with seriesToDraw. The 3D layout then returns the points
 			// ordered by X and then by Y, each with its own depth, offset and 1-based Index.
-			axes = area.a( seriesToDraw.Name );
+			axes = area.GetAxesNames( seriesToDraw.Name );
 
-			ce.a().a( 
+			ce.DataManager.Series.GetNumberOfPoints( 
 				(string[]) axes.ToArray( typeof( string ) ) 
 				);
 
 			// combine series
-			ArrayList tasks = area.a( 
+			ArrayList tasks = area.GetAllPoints( 
 				axes, 
 				this, 
 				selection, 
@@ -1124,16 +1124,16 @@ namespace	App.ChartStyling
 					DataPoint3D task = (DataPoint3D)obj;
 
 					DataPoint		point = task.Point;			
-					Series			series = point.ww;										
+					Series			series = point.series;										
 
-					this.CurrentSeriesKey = SeriesKeyBuilder.a( series );
+					this.CurrentSeriesKey = StackedChartType.GetStackGroupName( series );
 
-					point.aol = new PointF(float.NaN, float.NaN);
+					point.positionRel = new PointF(float.NaN, float.NaN);
 
-					Axis	x = area.a( AxisName.X, series.XAxisType, series.XSubAxisName );
-					Axis	y = area.a( AxisName.Y, series.YAxisType, series.YSubAxisName );							
+					Axis	x = area.GetAxis( AxisName.X, series.XAxisType, series.XSubAxisName );
+					Axis	y = area.GetAxis( AxisName.Y, series.YAxisType, series.YSubAxisName );							
 					
-					BarDrawingStyle	barDrawingStyle = ChartGraphics.azr( point );	
+					BarDrawingStyle	barDrawingStyle = ChartGraphics.GetBarDrawingStyle( point );	
 
 					// These two values are passed to the 3D bar drawing for the positive and
 					// negative ends of the bar. They are forced to 0.5 when a bar end is clamped
@@ -1148,7 +1148,7 @@ namespace	App.ChartStyling
 					// only when nothing non-zero is stacked after this series.
 					for( int i=0; i<axes.Count; i++ )
 					{
-						Series tempSeries = ce.a().a()[i];
+						Series tempSeries = ce.DataManager.Series[i];
 
 						if( (onlyOnePoint == true) && (task.Index <= tempSeries.Points.Count) )
 						{
@@ -1184,17 +1184,17 @@ namespace	App.ChartStyling
 
 					// With several axis groups that are not clustered, the same test is repeated
 					// using only the series that share this series' key.
-					if( area.oj != null && area.oj.Count > 1 && !area.Area3DStyle.Clustered )
+					if( area.stackGroupNames != null && area.stackGroupNames.Count > 1 && !area.Area3DStyle.Clustered )
 					{
-						string tempAxesName = SeriesKeyBuilder.a( series );
+						string tempAxesName = StackedChartType.GetStackGroupName( series );
 
 						bool onlyOnePointWithinGroup = true;
 						bool nothingStackedAfterWithinGroup = false;
 						foreach( string tempAxesName2 in axes )
 						{
-							Series tempSeries = ce.a().a()[tempAxesName2];
+							Series tempSeries = ce.DataManager.Series[tempAxesName2];
 
-							if( SeriesKeyBuilder.a( tempSeries ) == tempAxesName )
+							if( StackedChartType.GetStackGroupName( tempSeries ) == tempAxesName )
 							{
 								if( onlyOnePointWithinGroup == true && task.Index < tempSeries.Points.Count )
 								{
@@ -1234,40 +1234,40 @@ namespace	App.ChartStyling
 
 					double negYValue = tmpDouble - GetYValue( ce, area, series, task.Point, task.Index - 1, -1);
 
-					tmpDouble = y.a( tmpDouble );
-					negYValue = y.a( negYValue );
+					tmpDouble = y.GetLogValue( tmpDouble );
+					negYValue = y.GetLogValue( negYValue );
 
 					// Both ends are clamped into the Y view so the 3D solid never extends past the
 					// axes.
-					if( negYValue > ((AxisScale)y).b() ) 
+					if( negYValue > y.ViewMaximum ) 
 					{
 						negativeZero = 0.5f;
-						negYValue = ((AxisScale)y).b();					
+						negYValue = y.ViewMaximum;					
 					}
-					else if( negYValue < y.axc() ) 
+					else if( negYValue < y.ViewMinimum ) 
 					{
 						positiveZero = 0.5f;
-						negYValue = y.axc();
+						negYValue = y.ViewMinimum;
 					}
 					
-					if( tmpDouble > ((AxisScale)y).b() ) 
+					if( tmpDouble > y.ViewMaximum ) 
 					{
 						negativeZero = 0.5f;
-						tmpDouble = ((AxisScale)y).b();
+						tmpDouble = y.ViewMaximum;
 					
 					}
-					else if( tmpDouble < y.axc() ) 
+					else if( tmpDouble < y.ViewMinimum ) 
 					{
 						positiveZero = 0.5f;
-						tmpDouble = y.axc();
+						tmpDouble = y.ViewMinimum;
 					}
 
 
-					double Ypos = y.axk( tmpDouble );
-					double Ypos_prev = y.axk( negYValue );
+					double Ypos = y.GetLinearPosition( tmpDouble );
+					double Ypos_prev = y.GetLinearPosition( negYValue );
 				
 					double xValue2= (task.IsEmpty == true) ? task.Index : point.XValue;
-					xValue2 = x.a( xValue2 );
+					xValue2 = x.GetLogValue( xValue2 );
 
 					RectangleF rect = RectangleF.Empty;
 
@@ -1298,34 +1298,34 @@ namespace	App.ChartStyling
 
 					// Records where the bar ends before visibility is tested, including for empty
 					// points.
-					point.aol = new PointF(rect.Right, (float)task.Offset );
+					point.positionRel = new PointF(rect.Right, (float)task.Offset );
 
 					if( !point.Empty )
 					{					
 						GraphicsPath path = null;				
 
-						if( !( (xValue2 < x.axc()) || (xValue2 > ((AxisScale)x).b()) ) )
+						if( !( (xValue2 < x.ViewMinimum) || (xValue2 > x.ViewMaximum) ) )
 						{						
-							if( !( (tmpDouble < y.axc()) && (negYValue < y.axc()) ) )
+							if( !( (tmpDouble < y.ViewMinimum) && (negYValue < y.ViewMinimum) ) )
 							{							
-								if( !((tmpDouble > ((AxisScale)y).b()) && (negYValue > ((AxisScale)y).b())) )
+								if( !((tmpDouble > y.ViewMaximum) && (negYValue > y.ViewMaximum)) )
 								{
 									// Clip values that are partialy out of chart area
-									if(	rect.Bottom > ((ChartElement)area).a().Y &&
-										rect.Y < ((ChartElement)area).a().Bottom() )
+									if(	rect.Bottom > ((ChartElement)area).Position.Y &&
+										rect.Y < ((ChartElement)area).Position.Bottom() )
 									{
 										// Only the vertical extent is clipped, by trimming the bar
 										// to the top and bottom of the plot area. A bar trimmed to
 										// zero height is not drawn.
-										if(	rect.Y < ((ChartElement)area).a().Y)
+										if(	rect.Y < ((ChartElement)area).Position.Y)
 										{
-											rect.Height -= ((ChartElement)area).a().Y - rect.Y;
-											rect.Y = ((ChartElement)area).a().Y;
+											rect.Height -= ((ChartElement)area).Position.Y - rect.Y;
+											rect.Y = ((ChartElement)area).Position.Y;
 										}
 									
-										if(	rect.Bottom > ((ChartElement)area).a().Bottom() )
+										if(	rect.Bottom > ((ChartElement)area).Position.Bottom() )
 										{
-											rect.Height -= rect.Bottom - ((ChartElement)area).a().Bottom();
+											rect.Height -= rect.Bottom - ((ChartElement)area).Position.Bottom();
 										}										
 									
 										if(rect.Height < 0) 
@@ -1342,11 +1342,11 @@ namespace	App.ChartStyling
 
 
 											graph.StartHotRegion( point );
-											graph.azu();
-											path = graph.a( rect, 
+											graph.StartAnimation();
+											path = graph.Draw3DBar( rect, 
 												task.Size,
 												task.Thickness,
-												area.ny,
+												area.matrix3D,
 												area.Area3DStyle.Light, 
 												point.Color, 
 												positiveZero, 
@@ -1365,7 +1365,7 @@ namespace	App.ChartStyling
 												barDrawingStyle,
 												false, 
 												operation);
-											graph.b();
+											graph.StopAnimation();
 											graph.EndHotRegion();
 
 											if (ce.ProcessModeRegions )
@@ -1392,15 +1392,15 @@ namespace	App.ChartStyling
 					DataPoint3D dataPoint = (DataPoint3D)obj;
 
 					DataPoint		point = dataPoint.Point;			
-					Series			series = point.ww;			
+					Series			series = point.series;			
 
-					Axis	x = area.a( AxisName.X, series.XAxisType, series.XSubAxisName );
-					Axis	y = area.a( AxisName.Y, series.YAxisType, series.YSubAxisName );							                
+					Axis	x = area.GetAxis( AxisName.X, series.XAxisType, series.XSubAxisName );
+					Axis	y = area.GetAxis( AxisName.Y, series.YAxisType, series.YSubAxisName );							                
 					
 					double posY =  GetYValue( ce, area, series, dataPoint.Point, dataPoint.Index - 1, 0 );
 
 					if(y.Logarithmic)
-						posY = Math.Log(posY, y.jb);				
+						posY = Math.Log(posY, y.LogarithmBase);				
             
 					double	xValue = dataPoint.X;										
 					double	xValue2 = (dataPoint.IsEmpty == true) ? dataPoint.Index : point.XValue;						
@@ -1439,14 +1439,14 @@ namespace	App.ChartStyling
 						continue;
 
 					if(y.Logarithmic)
-						y2_prev = Math.Log(y2_prev, y.jb);					
+						y2_prev = Math.Log(y2_prev, y.LogarithmBase);					
 
-					if( !(xValue2 < x.axc() || xValue2 > ((AxisScale)x).b()) && !(posY < y.axc() && y2_prev < y.axc()) &&
-						!(posY > ((AxisScale)y).b() && y2_prev > ((AxisScale)y).b()) )
+					if( !(xValue2 < x.ViewMinimum || xValue2 > x.ViewMaximum) && !(posY < y.ViewMinimum && y2_prev < y.ViewMinimum) &&
+						!(posY > y.ViewMaximum && y2_prev > y.ViewMaximum) )
 						{
-							graph.azu();
+							graph.StartAnimation();
 							this.DrawPointLabel3D( area, y, graph, ce, rect, dataPoint, series, y2_prev, xValue, dataPoint.Z, dataPoint.Index - 1);
-							graph.b();
+							graph.StopAnimation();
 						}
 				}
 			}
@@ -1502,7 +1502,7 @@ namespace	App.ChartStyling
 						}
 						else
 						{
-							markerimg = ce.a().a( point.MarkerImage );
+							markerimg = ce.ImageProvider.GetImage( point.MarkerImage );
 
 							labelSize.Width = markerimg.Width;
 							labelSize.Height = markerimg.Height;
@@ -1549,12 +1549,12 @@ namespace	App.ChartStyling
 					if (prevYPos < yPos)
 					{
 						labelPosition.X = rect.Right;
-						labelPosition.Width = ((ChartElement)area).a().Right() - rect.Right;
+						labelPosition.Width = ((ChartElement)area).Position.Right() - rect.Right;
 					}
 					else
 					{
-						labelPosition.X = ((ChartElement)area).a().X;
-						labelPosition.Width = rect.X - ((ChartElement)area).a().X;
+						labelPosition.X = ((ChartElement)area).Position.X;
+						labelPosition.Width = rect.X - ((ChartElement)area).Position.X;
 					}
 					labelPosition.Y = rect.Y - (float)width/2;
 					labelPosition.Height = rect.Height + (float)width;
@@ -1606,7 +1606,7 @@ namespace	App.ChartStyling
 				}
 
 				// Get label size
-				SizeF	relativeSize = graph.a( currentLabel, 
+				SizeF	relativeSize = graph.MeasureStringRel( currentLabel, 
 							point.Font,
 							new SizeF(labelPosition.Width, labelPosition.Height), 
 							format );				
@@ -1651,7 +1651,7 @@ namespace	App.ChartStyling
 				//
 				//Transform the line ends, and convert into 2D coords
 				//
-				area.ny.TransformPoints( lineEnds );
+				area.matrix3D.TransformPoints( lineEnds );
 				point2 = lineEnds[0].PointF;
 				// The tilt is applied only to horizontal text. Text rotated by another angle keeps
 				// the angle it was given.
@@ -1745,20 +1745,20 @@ namespace	App.ChartStyling
 		{
 			double prevPoint = 0, currentPoint = 0;
 			int prevIndex = 0;
-			int nextIndex = point.ww.Points.Count-1;
+			int nextIndex = point.series.Points.Count-1;
 
 			//*******************************************************************
 			//** Get Empty point value
 			//*******************************************************************
 			string	emptyPointValue = "";
 			// An empty-point value set on EmptyPointStyle overrides one set on the series itself.
-			if(point.ww.EmptyPointStyle.IsAttributeSet(StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")))
+			if(point.series.EmptyPointStyle.IsAttributeSet(StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")))
 			{
-				emptyPointValue = point.ww.EmptyPointStyle[StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")];
+				emptyPointValue = point.series.EmptyPointStyle[StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")];
 			}
-			else if(point.ww.IsAttributeSet(StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")))
+			else if(point.series.IsAttributeSet(StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")))
 			{
-				emptyPointValue = point.ww[StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")];
+				emptyPointValue = point.series[StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")];
 			}
 
 			//*******************************************************************
@@ -1773,9 +1773,9 @@ namespace	App.ChartStyling
 			//*******************************************************************
 			for(int i=index; i>=0; i--)
 			{
-				if(!point.ww.Points[i].Empty)
+				if(!point.series.Points[i].Empty)
 				{
-					prevPoint = point.ww.Points[i].YValues[seriesIndex];
+					prevPoint = point.series.Points[i].YValues[seriesIndex];
 					prevIndex = i;
 					break;
 				}
@@ -1785,11 +1785,11 @@ namespace	App.ChartStyling
 			//*******************************************************************
 			//** Find "next"" non empty point
 			//*******************************************************************
-			for(int i=index; i<point.ww.Points.Count; i++)
+			for(int i=index; i<point.series.Points.Count; i++)
 			{
-				if(!point.ww.Points[i].Empty)
+				if(!point.series.Points[i].Empty)
 				{
-					currentPoint = point.ww.Points[i].YValues[seriesIndex];
+					currentPoint = point.series.Points[i].YValues[seriesIndex];
 					nextIndex = i;
 					break;
 				}
@@ -1828,14 +1828,14 @@ namespace	App.ChartStyling
 			//*******************************************************************
 			//** Caclulate point value
 			//*******************************************************************
-			if(point.ww.Points[nextIndex].XValue == point.ww.Points[prevIndex].XValue)
+			if(point.series.Points[nextIndex].XValue == point.series.Points[prevIndex].XValue)
 			{
 				return (prevPoint + currentPoint)/2;
 			}
-			double slope = (prevPoint-currentPoint)/(point.ww.Points[nextIndex].XValue - point.ww.Points[prevIndex].XValue);
+			double slope = (prevPoint-currentPoint)/(point.series.Points[nextIndex].XValue - point.series.Points[prevIndex].XValue);
 			// Linear interpolation on X. Example: a value of 10 at X=1 and 20 at X=3 gives slope
 			// -5, so X=2 gives 5+10=15.
-			return -slope*(point.XValue - point.ww.Points[prevIndex].XValue) + prevPoint;
+			return -slope*(point.XValue - point.series.Points[prevIndex].XValue) + prevPoint;
 			
 		}
 #endregion

@@ -283,7 +283,7 @@ namespace Dundas.Charting.WinControl
 			// Automatically calculate locations of custom labels if it is required
 			if(autoCalcCustomLabels)
 			{
-				int seriesPointCount = this.Chart.GetSeriesPointsStats((string[])seriesIndexes.ToArray(typeof(string)));
+				int seriesPointCount = this.Chart.Series.GetNumberOfPoints((string[])seriesIndexes.ToArray(typeof(string)));
 				// Add a label before the first point if ShowEndLabels = true
 				if(pos == 1)
 				{

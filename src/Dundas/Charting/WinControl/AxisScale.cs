@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 
 namespace Dundas.Charting.WinControl
 {
@@ -50,6 +51,13 @@ namespace Dundas.Charting.WinControl
 
 		private bool logarithmic = false;
 		internal double logarithmBase = 10;
+		private double crossing = double.NaN;
+		private bool reverse = false;
+		private bool margin = true;
+		private AxisDataView scaleView = new AxisDataView();
+
+		// Position of the axis in its chart area
+		internal AxisPosition axisPosition = AxisPosition.Left;
 
 		#endregion
 
@@ -157,6 +165,119 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
+		[Category("Scale"), Description("Axis value where the other axis crosses and columns start; NaN takes 0, or the nearest end of the scale.")]
+		public double Crossing
+		{
+			get
+			{
+				double value = this.crossing;
+				if(double.IsNaN(value))
+				{
+					value = this.logarithmic ? Math.Pow(this.logarithmBase, this.ViewMinimum) : 0;
+				}
+				double scaleValue = this.GetLogValue(value);
+				if(scaleValue < this.ViewMinimum)
+				{
+					return this.logarithmic ? Math.Pow(this.logarithmBase, this.ViewMinimum) : this.ViewMinimum;
+				}
+				if(scaleValue > this.ViewMaximum)
+				{
+					return this.logarithmic ? Math.Pow(this.logarithmBase, this.ViewMaximum) : this.ViewMaximum;
+				}
+				return value;
+			}
+			set
+			{
+				this.crossing = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Scale"), DefaultValue(false), Description("Indicates that the axis runs from its maximum to its minimum.")]
+		public bool Reverse
+		{
+			get { return this.reverse; }
+			set
+			{
+				this.reverse = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Scale"), DefaultValue(true), Description("Indicates that the scale of an X axis leaves room around the first and last points.")]
+		public bool Margin
+		{
+			get { return this.margin; }
+			set
+			{
+				this.margin = value;
+				this.Invalidate();
+			}
+		}
+
+		/// <summary>
+		/// The visible part of the scale; its Size is NaN while the whole scale is shown.
+		/// </summary>
+		[Category("Scale"), Description("Visible part of the scale.")]
+		public AxisDataView ScaleView
+		{
+			get { return this.scaleView; }
+		}
+
+		/// <summary>
+		/// Position of the axis in its chart area.
+		/// </summary>
+		internal AxisPosition AxisPosition
+		{
+			get { return this.axisPosition; }
+			set { this.axisPosition = value; }
+		}
+
+		/// <summary>
+		/// True for an axis drawn on the left or right side.
+		/// </summary>
+		internal bool IsVertical
+		{
+			get { return this.axisPosition == AxisPosition.Left || this.axisPosition == AxisPosition.Right; }
+		}
+
+		/// <summary>
+		/// Interval and unit as the user set them: NaN and NotSet where they come from the data.
+		/// </summary>
+		internal IntervalData intervalData
+		{
+			get
+			{
+				return new IntervalData(
+					(this.interval == 0) ? double.NaN : this.interval,
+					(this.intervalType == DateTimeIntervalType.Auto) ? DateTimeIntervalType.NotSet : this.intervalType);
+			}
+		}
+
+		/// <summary>
+		/// Smallest visible value, in scale units (the logarithm on a logarithmic axis).
+		/// </summary>
+		internal double ViewMinimum
+		{
+			get { return this.actualMinimum; }
+		}
+
+		/// <summary>
+		/// Largest visible value, in scale units.
+		/// </summary>
+		internal double ViewMaximum
+		{
+			get { return this.actualMaximum; }
+		}
+
+		/// <summary>
+		/// Interval between labels, grid lines and tick marks in use.
+		/// </summary>
+		internal double ActualInterval
+		{
+			get { return this.actualInterval; }
+		}
+
 		/// <summary>
 		/// Minimum of the scale in use.
 		/// </summary>
@@ -179,6 +300,204 @@ namespace Dundas.Charting.WinControl
 		internal double GetLastValue
 		{
 			get { return this.lastValue; }
+		}
+
+		#endregion
+
+		#region Scale and positions
+
+		/// <summary>
+		/// Sets the scale from the data range, where the user set no minimum, maximum or
+		/// interval. An indexed axis shows the points 1 to n; other scales get a round interval
+		/// (1, 2 or 5 times a power of ten, or a date unit) and round ends. With the margin, an
+		/// X axis leaves half a point interval free at each end.
+		/// </summary>
+		internal void CalculateScale(double dataMinimum, double dataMaximum, bool indexed, int pointCount, double pointsInterval, bool dateValues, bool isXAxis)
+		{
+			if(indexed)
+			{
+				dataMinimum = 1;
+				dataMaximum = Math.Max(1, pointCount);
+				pointsInterval = 1;
+			}
+			if(double.IsNaN(dataMinimum) || double.IsNaN(dataMaximum))
+			{
+				dataMinimum = 0;
+				dataMaximum = 100;
+			}
+			this.lastValue = dataMaximum;
+			if(this.logarithmic)
+			{
+				dataMinimum = Math.Log(Math.Max(dataMinimum, double.Epsilon), this.logarithmBase);
+				dataMaximum = Math.Log(Math.Max(dataMaximum, double.Epsilon), this.logarithmBase);
+				this.lastValue = dataMaximum;
+			}
+			double minimum = double.IsNaN(this.minimum) ? dataMinimum : this.GetLogValue(this.minimum);
+			double maximum = double.IsNaN(this.maximum) ? dataMaximum : this.GetLogValue(this.maximum);
+			if(isXAxis && this.margin && !this.logarithmic)
+			{
+				if(double.IsNaN(this.minimum))
+				{
+					minimum -= pointsInterval / 2;
+				}
+				if(double.IsNaN(this.maximum))
+				{
+					maximum += pointsInterval / 2;
+				}
+			}
+			if(minimum == maximum)
+			{
+				double spread = (minimum == 0) ? 1 : Math.Abs(minimum) / 10;
+				minimum -= spread;
+				maximum += spread;
+			}
+
+			double step = this.interval;
+			DateTimeIntervalType type = this.intervalType;
+			if(indexed && step == 0)
+			{
+				step = 1;
+				type = DateTimeIntervalType.Number;
+			}
+			else if(this.logarithmic && step == 0)
+			{
+				step = 1;
+				type = DateTimeIntervalType.Number;
+			}
+			else if(dateValues && (step == 0 || type == DateTimeIntervalType.Auto))
+			{
+				double days = maximum - minimum;
+				type = (days > 730) ? DateTimeIntervalType.Years : (days > 60) ? DateTimeIntervalType.Months : (days > 14) ? DateTimeIntervalType.Weeks : (days > 2) ? DateTimeIntervalType.Days : DateTimeIntervalType.Hours;
+				if(step == 0)
+				{
+					double unit = CalcInterval(double.NaN, 1, type);
+					step = Math.Max(1, RoundInterval(days / unit / 5));
+				}
+			}
+			else if(step == 0)
+			{
+				step = RoundInterval((maximum - minimum) / 5);
+				type = DateTimeIntervalType.Number;
+			}
+			else if(type == DateTimeIntervalType.Auto)
+			{
+				type = DateTimeIntervalType.Number;
+			}
+
+			// Round ends on a number axis that are taken from the data
+			if(!indexed && !dateValues && type == DateTimeIntervalType.Number)
+			{
+				if(double.IsNaN(this.minimum) && !(isXAxis && this.margin))
+				{
+					minimum = Math.Floor(minimum / step) * step;
+				}
+				if(double.IsNaN(this.maximum) && !(isXAxis && this.margin))
+				{
+					maximum = Math.Ceiling(maximum / step) * step;
+				}
+			}
+			this.actualMinimum = minimum;
+			this.actualMaximum = maximum;
+			this.actualInterval = step;
+			this.actualIntervalType = type;
+			this._labelStyle.autoInterval = indexed ? 0 : step;
+			this._labelStyle.autoIntervalType = indexed ? DateTimeIntervalType.NotSet : type;
+		}
+
+		/// <summary>
+		/// 1, 2 or 5 times the power of ten next to the value.
+		/// </summary>
+		private static double RoundInterval(double value)
+		{
+			if(value <= 0 || double.IsNaN(value) || double.IsInfinity(value))
+			{
+				return 1;
+			}
+			double magnitude = Math.Pow(10, Math.Floor(Math.Log10(value)));
+			double normal = value / magnitude;
+			double step = (normal < 1.5) ? 1 : (normal < 3) ? 2 : (normal < 7) ? 5 : 10;
+			return step * magnitude;
+		}
+
+		/// <summary>
+		/// Unit of the interval in use.
+		/// </summary>
+		internal DateTimeIntervalType actualIntervalType = DateTimeIntervalType.Number;
+
+		/// <summary>
+		/// The value in scale units: its logarithm on a logarithmic axis.
+		/// </summary>
+		internal double GetLogValue(double value)
+		{
+			if(this.logarithmic)
+			{
+				return Math.Log(value, this.logarithmBase);
+			}
+			return value;
+		}
+
+		/// <summary>
+		/// Relative coordinate (percent of the picture) of a value in scale units.
+		/// </summary>
+		internal double GetLinearPosition(double value)
+		{
+			RectangleF plot = (this.chartArea != null) ? this.chartArea.PlotAreaPosition : new RectangleF(0, 0, 100, 100);
+			double range = this.actualMaximum - this.actualMinimum;
+			double part = (range == 0) ? 0 : (value - this.actualMinimum) / range;
+			if(this.reverse)
+			{
+				part = 1 - part;
+			}
+			if(this.IsVertical)
+			{
+				return plot.Bottom - part * plot.Height;
+			}
+			return plot.X + part * plot.Width;
+		}
+
+		/// <summary>
+		/// Relative coordinate of a data value.
+		/// </summary>
+		internal double GetPosition(double value)
+		{
+			return this.GetLinearPosition(this.GetLogValue(value));
+		}
+
+		/// <summary>
+		/// Relative length of an interval of the scale along the axis.
+		/// </summary>
+		internal double GetPixelInterval(double interval)
+		{
+			RectangleF plot = (this.chartArea != null) ? this.chartArea.PlotAreaPosition : new RectangleF(0, 0, 100, 100);
+			double range = this.actualMaximum - this.actualMinimum;
+			return (range == 0) ? 0 : interval / range * (this.IsVertical ? plot.Height : plot.Width);
+		}
+
+		/// <summary>
+		/// An interval of the given unit in axis values (days for dates).
+		/// </summary>
+		internal double CalcInterval(double viewSize, double interval, DateTimeIntervalType type)
+		{
+			switch(type)
+			{
+				case DateTimeIntervalType.Years:
+					return interval * 365;
+				case DateTimeIntervalType.Months:
+					return interval * 30;
+				case DateTimeIntervalType.Weeks:
+					return interval * 7;
+				case DateTimeIntervalType.Days:
+					return interval;
+				case DateTimeIntervalType.Hours:
+					return interval / 24;
+				case DateTimeIntervalType.Minutes:
+					return interval / 1440;
+				case DateTimeIntervalType.Seconds:
+					return interval / 86400;
+				case DateTimeIntervalType.Milliseconds:
+					return interval / 86400000;
+			}
+			return interval;
 		}
 
 		#endregion
@@ -296,5 +615,37 @@ namespace Dundas.Charting.WinControl
 		}
 
 		#endregion
+	}
+
+	/// <summary>
+	/// An interval and its unit.
+	/// </summary>
+	internal class IntervalData
+	{
+		internal IntervalData(double interval, DateTimeIntervalType intervalType)
+		{
+			this.Interval = interval;
+			this.IntervalType = intervalType;
+		}
+
+		internal double Interval { get; private set; }
+
+		internal DateTimeIntervalType IntervalType { get; private set; }
+	}
+
+	/// <summary>
+	/// The visible part of an axis scale.
+	/// </summary>
+	[TypeConverter(typeof(ExpandableObjectConverter))]
+	public class AxisDataView
+	{
+		private double size = double.NaN;
+
+		[Category("Scale"), Description("Size of the visible part of the scale; NaN shows the whole scale.")]
+		public double Size
+		{
+			get { return this.size; }
+			set { this.size = value; }
+		}
 	}
 }

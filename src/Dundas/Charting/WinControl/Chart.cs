@@ -2,7 +2,10 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
+using App.ChartStyling;
 using Dundas.Charting.WinControl.ChartTypes;
 
 namespace Dundas.Charting.WinControl
@@ -28,6 +31,9 @@ namespace Dundas.Charting.WinControl
 		// Running animation of the chart; none runs in this version
 		internal ChartAnimation currentAnimation = null;
 
+		private ChartColorPalette palette = ChartColorPalette.Default;
+		private NamedImagesCollection images = new NamedImagesCollection();
+
 		#endregion
 
 		#region Events
@@ -50,6 +56,7 @@ namespace Dundas.Charting.WinControl
 			this.serviceContainer.AddService(typeof(ChartPicture), this);
 			this.serviceContainer.AddService(typeof(ChartTypeRegistry), new ChartTypeRegistry());
 			this.serviceContainer.AddService(typeof(CustomAttributeRegistry), new CustomAttributeRegistry());
+			this.serviceContainer.AddService(typeof(ImageProvider), new ImageProvider(this.serviceContainer));
 			this.series = new SeriesCollection(this.serviceContainer);
 			this.dataManipulator = new DataManipulator(this);
 		}
@@ -73,9 +80,89 @@ namespace Dundas.Charting.WinControl
 			get { return this.dataManipulator; }
 		}
 
+		[Category("Appearance"), Description("Images kept in the chart under names."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public NamedImagesCollection Images
+		{
+			get { return this.images; }
+		}
+
+		[Category("Appearance"), DefaultValue(ChartColorPalette.Default), Description("Palette that colors the series that set no color.")]
+		public ChartColorPalette Palette
+		{
+			get { return this.palette; }
+			set
+			{
+				this.palette = value;
+				this.Invalidate();
+			}
+		}
+
 		#endregion
 
 		#region Methods
+
+		/// <summary>
+		/// Saves the chart picture to a file in an image format.
+		/// </summary>
+		public void SaveAsImage(string imageFileName, ChartImageFormat format)
+		{
+			using(FileStream stream = new FileStream(imageFileName, FileMode.Create))
+			{
+				this.SaveAsImage(stream, format);
+			}
+		}
+
+		/// <summary>
+		/// Saves the chart picture to a stream in an image format; EMF is written as a
+		/// metafile, the others as a bitmap.
+		/// </summary>
+		public void SaveAsImage(Stream imageStream, ChartImageFormat format)
+		{
+			if(format == ChartImageFormat.Emf)
+			{
+				this.SaveIntoMetafile(imageStream, EmfType.EmfOnly);
+				return;
+			}
+			ImageFormat imageFormat = (format == ChartImageFormat.Jpeg) ? ImageFormat.Jpeg : (format == ChartImageFormat.Bmp) ? ImageFormat.Bmp : (format == ChartImageFormat.Gif) ? ImageFormat.Gif : (format == ChartImageFormat.Tiff) ? ImageFormat.Tiff : ImageFormat.Png;
+			using(Bitmap image = this.GetImage())
+			{
+				if(format == ChartImageFormat.Jpeg && this.Compression > 0)
+				{
+					ImageCodecInfo codec = Array.Find(ImageCodecInfo.GetImageEncoders(), delegate(ImageCodecInfo info) { return info.FormatID == ImageFormat.Jpeg.Guid; });
+					using(EncoderParameters parameters = new EncoderParameters(1))
+					{
+						parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L - this.Compression);
+						image.Save(imageStream, codec, parameters);
+					}
+					return;
+				}
+				image.Save(imageStream, imageFormat);
+			}
+		}
+
+		/// <summary>
+		/// Loader of the images that chart elements name.
+		/// </summary>
+		internal ImageProvider GetImageProvider()
+		{
+			return (ImageProvider)this.serviceContainer.GetService(typeof(ImageProvider));
+		}
+
+		/// <summary>
+		/// Raises the pre-paint event for a series.
+		/// </summary>
+		internal void CallOnPrePaint(Series series, ChartPaintEventArgs e)
+		{
+			this.OnPrePaint(series, e);
+		}
+
+		/// <summary>
+		/// Raises the post-paint event for a series.
+		/// </summary>
+		internal void CallOnPostPaint(Series series, ChartPaintEventArgs e)
+		{
+			this.OnPostPaint(series, e);
+		}
 
 		/// <summary>
 		/// Painter of a chart type, by the type's name.
@@ -83,19 +170,6 @@ namespace Dundas.Charting.WinControl
 		internal IChartType GetChartType(string chartTypeName)
 		{
 			return this.common.ChartTypeRegistry.GetChartType(chartTypeName);
-		}
-
-		/// <summary>
-		/// Largest number of points among the named series.
-		/// </summary>
-		internal int GetSeriesPointsStats(string[] seriesNames)
-		{
-			int count = 0;
-			foreach(string name in seriesNames)
-			{
-				count = Math.Max(count, this.series[name].Points.Count);
-			}
-			return count;
 		}
 
 		/// <summary>

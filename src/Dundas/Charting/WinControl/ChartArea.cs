@@ -12,6 +12,8 @@ namespace Dundas.Charting.WinControl
 	/// </summary>
 	public class ChartAreaAxes : ChartElement
 	{
+		#region Fields
+
 		// Name of the chart area
 		internal string name = string.Empty;
 
@@ -21,67 +23,194 @@ namespace Dundas.Charting.WinControl
 		internal Axis axisX2;
 		internal Axis axisY2;
 
+		// Plotting area (inside the axes) in percents of the picture
+		internal RectangleF plotAreaPosition = RectangleF.Empty;
+
+		#endregion
+
+		#region Series of the axes
+
 		/// <summary>
-		/// True when the series is drawn in this chart area. A series that names no area is
-		/// drawn in the first one.
+		/// True when the series is drawn in this chart area.
 		/// </summary>
 		internal bool IsAreaSeries(Series series)
 		{
-			if(series.ChartArea == this.name)
-			{
-				return true;
-			}
-			Chart chart = this.GetChart();
-			return series.ChartArea.Length == 0 && chart != null && chart.ChartAreas.Count > 0 && chart.ChartAreas[0] == this;
+			return series.ChartArea == this.name;
 		}
 
 		/// <summary>
-		/// Names of the enabled series of the area on the given X axis and sub-axis.
+		/// Visible series of the area, in the order of the chart's series.
+		/// </summary>
+		internal ArrayList GetAreaSeries()
+		{
+			ArrayList result = new ArrayList();
+			Chart chart = this.GetChart();
+			if(chart != null)
+			{
+				foreach(Series series in chart.Series)
+				{
+					if(series.IsVisible() && this.IsAreaSeries(series))
+					{
+						result.Add(series);
+					}
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Names of the visible series of the area on the given X axis and sub-axis.
 		/// </summary>
 		internal ArrayList GetXAxisSeries(AxisType type, string subAxisName)
 		{
 			ArrayList result = new ArrayList();
-			Chart chart = this.GetChart();
-			if(chart != null)
+			foreach(Series series in this.GetAreaSeries())
 			{
-				foreach(Series series in chart.Series)
+				if(series.XAxisType == type && series.XSubAxisName == subAxisName)
 				{
-					if(series.Enabled && this.IsAreaSeries(series) && series.XAxisType == type && series.XSubAxisName == subAxisName)
-					{
-						result.Add(series.Name);
-					}
+					result.Add(series.Name);
 				}
 			}
 			return result;
 		}
 
 		/// <summary>
-		/// Names of the enabled series of the area on the given Y axis.
+		/// Names of the visible series of the area on the given Y axis and sub-axis.
 		/// </summary>
 		internal ArrayList GetYAxisSeries(AxisType type, string subAxisName)
 		{
 			ArrayList result = new ArrayList();
-			Chart chart = this.GetChart();
-			if(chart != null)
+			foreach(Series series in this.GetAreaSeries())
 			{
-				foreach(Series series in chart.Series)
+				if(series.YAxisType == type && series.YSubAxisName == subAxisName)
 				{
-					if(series.Enabled && this.IsAreaSeries(series) && series.YAxisType == type && subAxisName.Length == 0)
-					{
-						result.Add(series.Name);
-					}
+					result.Add(series.Name);
 				}
 			}
 			return result;
 		}
+
+		/// <summary>
+		/// Names of the visible series of the area that are drawn by a chart type. Given a
+		/// series name, the series of that series' chart type.
+		/// </summary>
+		internal ArrayList GetAxesNames(string chartTypeOrSeriesName)
+		{
+			ArrayList areaSeries = this.GetAreaSeries();
+			string chartType = chartTypeOrSeriesName;
+			foreach(Series series in areaSeries)
+			{
+				if(series.Name == chartTypeOrSeriesName)
+				{
+					chartType = series.ChartType;
+				}
+			}
+			ArrayList result = new ArrayList();
+			foreach(Series series in areaSeries)
+			{
+				if(string.Compare(series.ChartType, chartType, StringComparison.OrdinalIgnoreCase) == 0)
+				{
+					result.Add(series.Name);
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The axis of a series: by name and primary or secondary type.
+		/// </summary>
+		internal Axis GetAxis(AxisName axisName, AxisType axisType, string subAxisName)
+		{
+			if(axisName == AxisName.X || axisName == AxisName.X2)
+			{
+				return (axisType == AxisType.Primary) ? this.axisX : this.axisX2;
+			}
+			return (axisType == AxisType.Primary) ? this.axisY : this.axisY2;
+		}
+
+		/// <summary>
+		/// True when all the named series are placed by point index: they are indexed, or all
+		/// their X values are zero.
+		/// </summary>
+		internal bool CheckAllExtraYValuesConnectedToYAxis(string[] seriesNames)
+		{
+			Chart chart = this.GetChart();
+			foreach(string name in seriesNames)
+			{
+				Series series = chart.Series[name];
+				if(!series.XValueIndexed && !series.XValueZero)
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Smallest distance between the X values of the area's series (1 when they are
+		/// placed by index or have a single value), on the logarithmic scale when asked.
+		/// </summary>
+		internal double GetPointsInterval(bool logarithmic, double logarithmBase)
+		{
+			ArrayList values = new ArrayList();
+			foreach(Series series in this.GetAreaSeries())
+			{
+				if(series.XValueIndexed || series.XValueZero)
+				{
+					return 1;
+				}
+				foreach(DataPoint point in series.Points)
+				{
+					values.Add(logarithmic ? Math.Log(point.XValue, logarithmBase) : point.XValue);
+				}
+			}
+			values.Sort();
+			double interval = double.MaxValue;
+			for(int index = 1; index < values.Count; index++)
+			{
+				double distance = (double)values[index] - (double)values[index - 1];
+				if(distance > 0)
+				{
+					interval = Math.Min(interval, distance);
+				}
+			}
+			return (interval == double.MaxValue) ? 1 : interval;
+		}
+
+		/// <summary>
+		/// Calculates the scales of the area's axes again from the data.
+		/// </summary>
+		internal void RecalculateAxesScale(ArrayList seriesNames, bool logarithmic, double logarithmBase, bool checkLogInterval, out bool logCustomIntervalReached)
+		{
+			logCustomIntervalReached = false;
+			((ChartArea)this).CalculateScales();
+		}
+
+		#endregion
 	}
 
 	/// <summary>
-	/// 3D view of a chart area.
+	/// 3D view of a chart area: the projection of its scene and the order in which the points
+	/// of the scene are drawn.
 	/// </summary>
 	public class ChartArea3D : ChartAreaAxes
 	{
+		#region Fields
+
 		internal ChartArea3DStyle area3DStyle;
+
+		// Projection of the 3D scene
+		internal Matrix3D matrix3D = new Matrix3D();
+
+		// Stack groups of the area's stacked series
+		internal ArrayList stackGroupNames = null;
+
+		// Depth of one row of the scene (relative)
+		internal float rowDepth = 0;
+
+		#endregion
+
+		#region Properties
 
 		[Category("3D"), Description("3D view of the chart area."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public ChartArea3DStyle Area3DStyle
@@ -96,6 +225,134 @@ namespace Dundas.Charting.WinControl
 		{
 			get { return this.area3DStyle.Enable3D; }
 		}
+
+		#endregion
+
+		#region Scene
+
+		/// <summary>
+		/// A point of the plotting area on the back wall of the scene (itself in 2D).
+		/// </summary>
+		internal PointF Project(PointF point)
+		{
+			if(!this._3DSceneEnabled)
+			{
+				return point;
+			}
+			Point3D[] points = { new Point3D(point.X, point.Y, this.GetSceneDepth()) };
+			this.matrix3D.TransformPoints(points);
+			return points[0].PointF;
+		}
+
+		/// <summary>
+		/// The bounds of a rectangle of the plotting area on the back wall of the scene.
+		/// </summary>
+		internal RectangleF Project(RectangleF rectangle)
+		{
+			if(!this._3DSceneEnabled)
+			{
+				return rectangle;
+			}
+			PointF first = this.Project(rectangle.Location);
+			PointF second = this.Project(new PointF(rectangle.Right, rectangle.Bottom));
+			return RectangleF.FromLTRB(Math.Min(first.X, second.X), Math.Min(first.Y, second.Y), Math.Max(first.X, second.X), Math.Max(first.Y, second.Y));
+		}
+
+		/// <summary>
+		/// Depth of the whole scene: one row for each stack group that is not clustered.
+		/// </summary>
+		internal float GetSceneDepth()
+		{
+			int rows = (this.stackGroupNames != null && !this.area3DStyle.Clustered) ? Math.Max(1, this.stackGroupNames.Count) : 1;
+			return rows * this.rowDepth;
+		}
+
+		/// <summary>
+		/// The points of the named series as points of the 3D scene, in the order in which
+		/// they are drawn (the comparer's, else the area's DataPointComparer).
+		/// </summary>
+		internal ArrayList GetAllPoints(ArrayList seriesNames, IChartType chartType, bool selection, COPCoordinates coordinates, IComparer comparer, int mainYValueIndex, bool sideBySide)
+		{
+			ArrayList points = new ArrayList();
+			Chart chart = this.GetChart();
+			string[] names = (string[])seriesNames.ToArray(typeof(string));
+			bool indexed = this.CheckAllExtraYValuesConnectedToYAxis(names);
+			Hashtable positiveSums = new Hashtable();
+			Hashtable negativeSums = new Hashtable();
+			foreach(string name in names)
+			{
+				Series series = chart.Series[name];
+				Axis axisX = this.GetAxis(AxisName.X, series.XAxisType, series.XSubAxisName);
+				Axis axisY = this.GetAxis(AxisName.Y, series.YAxisType, series.YSubAxisName);
+				double interval = this.GetPointsInterval(axisX.Logarithmic, axisX.LogarithmBase);
+				double width = series.GetPointWidth(this.common.graph, axisX, interval, 0.8);
+				int row = (this.stackGroupNames != null && !this.area3DStyle.Clustered) ? Math.Max(0, this.stackGroupNames.IndexOf(StackedChartType.GetStackGroupName(series))) : 0;
+				for(int index = 0; index < series.Points.Count; index++)
+				{
+					DataPoint point = series.Points[index];
+					double value = point.Empty ? 0 : point.YValues[mainYValueIndex];
+					Hashtable sums = (value >= 0) ? positiveSums : negativeSums;
+					double bottom = (chartType.Stacked && sums.ContainsKey(index)) ? (double)sums[index] : axisY.Crossing;
+					double top = chartType.Stacked ? bottom + value : value;
+					sums[index] = top;
+
+					DataPoint3D point3D = new DataPoint3D();
+					point3D.Point = point;
+					point3D.Index = index + 1;
+					point3D.IsEmpty = point.Empty;
+					point3D.Offset = axisX.GetPosition(indexed ? index + 1 : point.XValue);
+					point3D.Z = width;
+					point3D.X = axisY.GetPosition(top);
+					point3D.Depth = axisY.GetPosition(bottom);
+					point3D.Size = row * this.rowDepth + this.rowDepth * 0.1F;
+					point3D.Thickness = this.rowDepth * 0.8F;
+					points.Add(point3D);
+				}
+			}
+			points.Sort((comparer != null) ? comparer : new DataPointComparer((ChartArea)this, selection, coordinates));
+			return points;
+		}
+
+		/// <summary>
+		/// True when the scene has a center of projection (it is seen in perspective), so that
+		/// the drawing order depends on where the points are from it.
+		/// </summary>
+		internal bool a(ref COPCoordinates coordinates)
+		{
+			return this.area3DStyle.Perspective != 0;
+		}
+
+		/// <summary>
+		/// The center of projection in relative coordinates: its vertical coordinate as X,
+		/// its horizontal one as Y.
+		/// </summary>
+		internal Point3D a(COPCoordinates coordinates)
+		{
+			RectangleF plot = this.plotAreaPosition;
+			double angleX = this.area3DStyle.XAngle * Math.PI / 180;
+			double angleY = this.area3DStyle.YAngle * Math.PI / 180;
+			float horizontal = (float)(plot.X + plot.Width / 2 - Math.Tan(angleY) * plot.Width);
+			float vertical = (float)(plot.Y + plot.Height / 2 - Math.Tan(angleX) * plot.Height);
+			return new Point3D(vertical, horizontal, 0);
+		}
+
+		/// <summary>
+		/// True when the scene is turned so that the left sides of the bars face the viewer.
+		/// </summary>
+		internal bool a()
+		{
+			return this.area3DStyle.YAngle > 0;
+		}
+
+		/// <summary>
+		/// True when the scene is seen from above.
+		/// </summary>
+		internal bool d()
+		{
+			return this.area3DStyle.XAngle >= 0;
+		}
+
+		#endregion
 	}
 
 	/// <summary>
@@ -118,10 +375,10 @@ namespace Dundas.Charting.WinControl
 		public ChartArea()
 		{
 			this.area3DStyle = new ChartArea3DStyle(this);
-			this.axisX = new Axis((ChartArea)this, AxisName.X);
-			this.axisY = new Axis((ChartArea)this, AxisName.Y);
-			this.axisX2 = new Axis((ChartArea)this, AxisName.X2);
-			this.axisY2 = new Axis((ChartArea)this, AxisName.Y2);
+			this.axisX = new Axis(this, AxisName.X);
+			this.axisY = new Axis(this, AxisName.Y);
+			this.axisX2 = new Axis(this, AxisName.X2);
+			this.axisY2 = new Axis(this, AxisName.Y2);
 		}
 
 		#endregion
@@ -180,7 +437,7 @@ namespace Dundas.Charting.WinControl
 			get { return new Axis[] { this.axisX, this.axisY, this.axisX2, this.axisY2 }; }
 		}
 
-		[Category("Appearance"), Description("Background color of the chart area.")]
+		[Category("Appearance"), Description("Background color of the plotting area.")]
 		public Color BackColor
 		{
 			get { return this.backColor; }
@@ -228,6 +485,14 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
+		/// <summary>
+		/// The plotting area (inside the axes) in percents of the picture, as last laid out.
+		/// </summary>
+		internal RectangleF PlotAreaPosition
+		{
+			get { return this.plotAreaPosition.IsEmpty ? this.Position.ToRectangleF() : this.plotAreaPosition; }
+		}
+
 		#endregion
 
 		#region Methods
@@ -255,24 +520,243 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// Paints the background and the frame of the chart area.
+		/// Painters of the chart types of the area's series, each once, in the order of the
+		/// series. A chart type name that has no painter gives an ArgumentException.
+		/// </summary>
+		internal ArrayList GetChartTypes()
+		{
+			ArrayList types = new ArrayList();
+			foreach(Series series in this.GetAreaSeries())
+			{
+				IChartType chartType = this.common.ChartTypeRegistry.GetChartType(series.ChartType);
+				if(!types.Contains(chartType))
+				{
+					types.Add(chartType);
+				}
+			}
+			return types;
+		}
+
+		/// <summary>
+		/// Axes of the area that are drawn: the primary ones, and a secondary one that a series
+		/// uses; none when the chart types draw no axes.
+		/// </summary>
+		private ArrayList GetVisibleAxes(ArrayList chartTypes)
+		{
+			ArrayList axes = new ArrayList();
+			bool requireAxes = chartTypes.Count == 0;
+			foreach(IChartType chartType in chartTypes)
+			{
+				requireAxes |= chartType.RequireAxes;
+			}
+			if(!requireAxes)
+			{
+				return axes;
+			}
+			foreach(Axis axis in this.Axes)
+			{
+				bool secondary = axis == this.axisX2 || axis == this.axisY2;
+				bool used = !secondary || ((axis == this.axisX2) ? this.GetXAxisSeries(AxisType.Secondary, string.Empty) : this.GetYAxisSeries(AxisType.Secondary, string.Empty)).Count > 0;
+				if(used && axis.Enabled)
+				{
+					axes.Add(axis);
+				}
+			}
+			return axes;
+		}
+
+		/// <summary>
+		/// Calculates the scale of each axis from the data of its series: X values (or point
+		/// indexes), Y values (stacked per point by stacked chart types, all Y values of the
+		/// chart types whose extra Y values share the Y axis), with zero where the chart type
+		/// starts at zero.
+		/// </summary>
+		internal void CalculateScales()
+		{
+			Chart chart = this.GetChart();
+			ArrayList areaSeries = this.GetAreaSeries();
+			ArrayList chartTypes = this.GetChartTypes();
+			bool switchAxes = false;
+			foreach(IChartType chartType in chartTypes)
+			{
+				switchAxes |= chartType.SwitchValueAxes;
+			}
+			foreach(Axis axis in this.Axes)
+			{
+				axis.common = this.common;
+				axis.SetPosition(switchAxes);
+			}
+
+			// Stack groups of the area's stacked series
+			this.stackGroupNames = new ArrayList();
+			foreach(Series series in areaSeries)
+			{
+				string group = StackedChartType.GetStackGroupName(series);
+				if(this.common.ChartTypeRegistry.GetChartType(series.ChartType).Stacked && !this.stackGroupNames.Contains(group))
+				{
+					this.stackGroupNames.Add(group);
+				}
+			}
+
+			for(int axisIndex = 0; axisIndex < 4; axisIndex++)
+			{
+				bool isX = axisIndex == 0 || axisIndex == 2;
+				AxisType type = (axisIndex < 2) ? AxisType.Primary : AxisType.Secondary;
+				Axis axis = this.GetAxis(isX ? AxisName.X : AxisName.Y, type, string.Empty);
+				string[] names = (string[])(isX ? this.GetXAxisSeries(type, string.Empty) : this.GetYAxisSeries(type, string.Empty)).ToArray(typeof(string));
+				double minimum = double.NaN;
+				double maximum = double.NaN;
+				int pointCount = 0;
+				bool dateValues = false;
+				bool zero = false;
+				Hashtable positiveSums = new Hashtable();
+				Hashtable negativeSums = new Hashtable();
+				foreach(string name in names)
+				{
+					Series series = chart.Series[name];
+					IChartType chartType = this.common.ChartTypeRegistry.GetChartType(series.ChartType);
+					pointCount = Math.Max(pointCount, series.Points.Count);
+					ChartValueTypes valueType = isX ? series.XValueType : series.YValueType;
+					dateValues |= valueType == ChartValueTypes.Date || valueType == ChartValueTypes.DateTime || valueType == ChartValueTypes.Time;
+					zero |= !isX && chartType.ZeroCrossing;
+					for(int index = 0; index < series.Points.Count; index++)
+					{
+						DataPoint point = series.Points[index];
+						if(isX)
+						{
+							Include(ref minimum, ref maximum, point.XValue);
+						}
+						else if(chartType.Stacked)
+						{
+							double value = point.Empty ? 0 : point.YValues[0];
+							Hashtable sums = (value >= 0) ? positiveSums : negativeSums;
+							double sum = (sums.ContainsKey(index) ? (double)sums[index] : 0) + value;
+							sums[index] = sum;
+							Include(ref minimum, ref maximum, sum);
+						}
+						else if(!point.Empty)
+						{
+							int count = chartType.ExtraYValuesConnectedToYAxis ? point.YValues.Length : 1;
+							for(int valueIndex = 0; valueIndex < count; valueIndex++)
+							{
+								Include(ref minimum, ref maximum, point.YValues[valueIndex]);
+							}
+						}
+					}
+				}
+				if(zero && !axis.Logarithmic)
+				{
+					Include(ref minimum, ref maximum, 0);
+				}
+				bool indexed = isX && names.Length > 0 && this.CheckAllExtraYValuesConnectedToYAxis(names);
+				double pointsInterval = isX ? this.GetPointsInterval(axis.Logarithmic, axis.LogarithmBase) : 0;
+				axis.CalculateScale(minimum, maximum, indexed, pointCount, pointsInterval, dateValues, isX);
+			}
+		}
+
+		private static void Include(ref double minimum, ref double maximum, double value)
+		{
+			if(double.IsNaN(minimum) || value < minimum)
+			{
+				minimum = value;
+			}
+			if(double.IsNaN(maximum) || value > maximum)
+			{
+				maximum = value;
+			}
+		}
+
+		/// <summary>
+		/// Paints the chart area: calculates the axes' scales and labels, lays the plotting
+		/// area out inside the axes, then paints the background, the strip and grid lines, the
+		/// series by their chart types, the axes and the border.
 		/// </summary>
 		internal void Paint(ChartGraphics graph)
 		{
-			graph.FillRectangleRel(this.Position.ToRectangleF(), this.backColor, this.borderColor, this.borderWidth, this.borderStyle);
+			ArrayList chartTypes = this.GetChartTypes();
+			this.CalculateScales();
+			ArrayList axes = this.GetVisibleAxes(chartTypes);
+			foreach(Axis axis in axes)
+			{
+				axis.GenerateLabels(true);
+			}
+
+			// Plotting area inside the space that the axes take
+			RectangleF plot = this.Position.ToRectangleF();
+			float left = 1, top = 1, right = 1, bottom = 1;
+			foreach(Axis axis in axes)
+			{
+				float size = axis.GetOuterSize(graph);
+				switch(axis.AxisPosition)
+				{
+					case AxisPosition.Left:
+						left = Math.Max(left, size);
+						break;
+					case AxisPosition.Right:
+						right = Math.Max(right, size);
+						break;
+					case AxisPosition.Top:
+						top = Math.Max(top, size);
+						break;
+					default:
+						bottom = Math.Max(bottom, size);
+						break;
+				}
+			}
+			this.plotAreaPosition = RectangleF.FromLTRB(plot.X + left, plot.Y + top, Math.Max(plot.X + left + 1, plot.Right - right), Math.Max(plot.Y + top + 1, plot.Bottom - bottom));
+			if(this._3DSceneEnabled)
+			{
+				this.rowDepth = Math.Min(this.plotAreaPosition.Width, this.plotAreaPosition.Height) * this.area3DStyle.PointDepth / 100F * 0.15F;
+				this.matrix3D.Initialize(this.plotAreaPosition, this.GetSceneDepth(), this.area3DStyle.XAngle, this.area3DStyle.YAngle, this.area3DStyle.Perspective);
+			}
+
+			graph.FillRectangleRel(this.Project(this.plotAreaPosition), this.backColor, Color.Empty, 0, ChartDashStyle.NotSet);
+			foreach(Axis axis in axes)
+			{
+				axis.PaintGrids(graph);
+			}
+			Hashtable painted = new Hashtable();
+			foreach(Series series in this.GetAreaSeries())
+			{
+				IChartType chartType = this.common.ChartTypeRegistry.GetChartType(series.ChartType);
+				if(!painted.ContainsKey(chartType))
+				{
+					painted[chartType] = series;
+					chartType.Paint(graph, this.common, this, series);
+				}
+			}
+			foreach(Axis axis in axes)
+			{
+				axis.Paint(graph);
+			}
+			graph.FillRectangleRel(this.Position.ToRectangleF(), Color.Empty, this.borderColor, this.borderWidth, this.borderStyle);
+			this.common.HotRegionsList.AddHotRegion(this.plotAreaPosition, this, ChartElementType.PlottingArea, this);
 		}
 
 		#endregion
 	}
 
 	/// <summary>
-	/// 3D view of a chart area: on or off, and the chart type that the 3D scene draws.
+	/// 3D view of a chart area: on or off, its angles, perspective, light and point depth,
+	/// and the chart type that the 3D scene draws.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
 	public class ChartArea3DStyle
 	{
+		#region Fields
+
 		private ChartArea chartArea;
 		private bool enable3D = false;
+		private int xAngle = 30;
+		private int yAngle = 30;
+		private int perspective = 0;
+		private int pointDepth = 100;
+		private LightStyle light = LightStyle.Simplistic;
+		private bool clustered = false;
+
+		#endregion
+
+		#region Constructors
 
 		public ChartArea3DStyle()
 		{
@@ -283,6 +767,10 @@ namespace Dundas.Charting.WinControl
 			this.chartArea = chartArea;
 		}
 
+		#endregion
+
+		#region Properties
+
 		[Category("3D"), DefaultValue(false), Description("Indicates that the chart area is drawn in 3D.")]
 		public bool Enable3D
 		{
@@ -290,10 +778,89 @@ namespace Dundas.Charting.WinControl
 			set
 			{
 				this.enable3D = value;
-				if(this.chartArea != null)
+				this.Invalidate();
+			}
+		}
+
+		[Category("3D"), DefaultValue(30), Description("Angle of the scene around the horizontal axis, -90 to 90 degrees.")]
+		public int XAngle
+		{
+			get { return this.xAngle; }
+			set
+			{
+				if(value < -90 || value > 90)
 				{
-					this.chartArea.Invalidate();
+					throw new ArgumentOutOfRangeException("value", "The angle must be in the -90 - 90 range.");
 				}
+				this.xAngle = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("3D"), DefaultValue(30), Description("Angle of the scene around the vertical axis, -90 to 90 degrees.")]
+		public int YAngle
+		{
+			get { return this.yAngle; }
+			set
+			{
+				if(value < -90 || value > 90)
+				{
+					throw new ArgumentOutOfRangeException("value", "The angle must be in the -90 - 90 range.");
+				}
+				this.yAngle = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("3D"), DefaultValue(0), Description("Perspective of the scene, 0 to 100 percent.")]
+		public int Perspective
+		{
+			get { return this.perspective; }
+			set
+			{
+				if(value < 0 || value > 100)
+				{
+					throw new ArgumentOutOfRangeException("value", "The perspective must be in the 0 - 100 range.");
+				}
+				this.perspective = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("3D"), DefaultValue(100), Description("Depth of the points in percents of the default depth.")]
+		public int PointDepth
+		{
+			get { return this.pointDepth; }
+			set
+			{
+				if(value < 1 || value > 1000)
+				{
+					throw new ArgumentOutOfRangeException("value", "The point depth must be in the 1 - 1000 range.");
+				}
+				this.pointDepth = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("3D"), DefaultValue(LightStyle.Simplistic), Description("Lighting of the 3D surfaces.")]
+		public LightStyle Light
+		{
+			get { return this.light; }
+			set
+			{
+				this.light = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("3D"), DefaultValue(false), Description("Indicates that stack groups are drawn side by side instead of in rows.")]
+		public bool Clustered
+		{
+			get { return this.clustered; }
+			set
+			{
+				this.clustered = value;
+				this.Invalidate();
 			}
 		}
 
@@ -304,18 +871,24 @@ namespace Dundas.Charting.WinControl
 		{
 			get
 			{
-				Chart chart = (this.chartArea != null) ? this.chartArea.GetChart() : null;
-				if(chart != null)
+				if(this.chartArea != null)
 				{
-					foreach(Series series in chart.Series)
+					foreach(Series series in this.chartArea.GetAreaSeries())
 					{
-						if(this.chartArea.IsAreaSeries(series))
-						{
-							return series.ChartType;
-						}
+						return series.ChartType;
 					}
 				}
 				return null;
+			}
+		}
+
+		#endregion
+
+		private void Invalidate()
+		{
+			if(this.chartArea != null)
+			{
+				this.chartArea.Invalidate();
 			}
 		}
 	}

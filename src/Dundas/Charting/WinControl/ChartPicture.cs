@@ -131,9 +131,15 @@ namespace Dundas.Charting.WinControl
 			}
 			ChartGraphics chartGraph = new ChartGraphics(this.common, graph, this.Width, this.Height);
 			this.common.graph = chartGraph;
+			this.common.HotRegionsList.Clear();
+			this.common.DataManager.ApplyPaletteColors();
+			if(renderingType == RenderingType.Svg)
+			{
+				chartGraph.StartSvg(svgTextWriter, documentTitle, resizable, preserveAspectRatio);
+			}
 
 			ElementPosition picturePosition = new ElementPosition(0, 0, 100, 100);
-			this.OnPrePaint(new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
+			this.OnPrePaint(this, new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
 
 			// Background of the chart
 			chartGraph.FillRectangleRel(new RectangleF(0, 0, 100, 100), this.BackColor, Color.Empty, 0, ChartDashStyle.NotSet);
@@ -158,9 +164,9 @@ namespace Dundas.Charting.WinControl
 			{
 				if(area.Visible)
 				{
-					this.OnPrePaint(new ChartPaintEventArgs(chartGraph, this.common, area.Position));
+					this.OnPrePaint(area, new ChartPaintEventArgs(chartGraph, this.common, area.Position));
 					area.Paint(chartGraph);
-					this.OnPostPaint(new ChartPaintEventArgs(chartGraph, this.common, area.Position));
+					this.OnPostPaint(area, new ChartPaintEventArgs(chartGraph, this.common, area.Position));
 				}
 			}
 
@@ -172,7 +178,8 @@ namespace Dundas.Charting.WinControl
 				borderType.DrawBorder(chartGraph, this.borderSkin, new RectangleF(0, 0, 100, 100));
 			}
 
-			this.OnPostPaint(new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
+			this.OnPostPaint(this, new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
+			chartGraph.EndSvg();
 		}
 
 		/// <summary>
@@ -245,19 +252,25 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		protected virtual void OnPrePaint(ChartPaintEventArgs e)
+		/// <summary>
+		/// Raises the pre-paint event for the picture, a chart area or a series.
+		/// </summary>
+		internal void OnPrePaint(object sender, ChartPaintEventArgs e)
 		{
 			if(this.PrePaint != null)
 			{
-				this.PrePaint(this, e);
+				this.PrePaint(sender, e);
 			}
 		}
 
-		protected virtual void OnPostPaint(ChartPaintEventArgs e)
+		/// <summary>
+		/// Raises the post-paint event for the picture, a chart area or a series.
+		/// </summary>
+		internal void OnPostPaint(object sender, ChartPaintEventArgs e)
 		{
 			if(this.PostPaint != null)
 			{
-				this.PostPaint(this, e);
+				this.PostPaint(sender, e);
 			}
 		}
 

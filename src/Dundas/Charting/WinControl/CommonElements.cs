@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.Design;
 using Dundas.Charting.WinControl.ChartTypes;
+using Dundas.Charting.WinControl.Data;
 
 namespace Dundas.Charting.WinControl
 {
@@ -27,9 +28,12 @@ namespace Dundas.Charting.WinControl
 		// Registry of the border skins, made when first asked for
 		private BorderTypeRegistry chartSkin = null;
 
+		// Hot regions recorded while painting
+		private HotRegionsList hotRegionsList = new HotRegionsList();
+
 		// Processing mode: painting and/or collecting hot regions
 		private bool processModePaint = true;
-		private bool processModeRegions = false;
+		private bool processModeRegions = true;
 
 		#endregion
 
@@ -81,6 +85,30 @@ namespace Dundas.Charting.WinControl
 				}
 				return this.chartSkin;
 			}
+		}
+
+		/// <summary>
+		/// Data of the chart for the chart types.
+		/// </summary>
+		internal DataManager DataManager
+		{
+			get { return new DataManager(this.Chart); }
+		}
+
+		/// <summary>
+		/// Images of the chart: its named images and image files.
+		/// </summary>
+		internal App.ChartStyling.ImageProvider ImageProvider
+		{
+			get { return this.Chart.GetImageProvider(); }
+		}
+
+		/// <summary>
+		/// Hot regions recorded while painting.
+		/// </summary>
+		internal HotRegionsList HotRegionsList
+		{
+			get { return this.hotRegionsList; }
 		}
 
 		internal bool ProcessModePaint

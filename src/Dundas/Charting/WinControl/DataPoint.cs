@@ -17,6 +17,9 @@ namespace Dundas.Charting.WinControl
 		private string axisLabel = string.Empty;
 		private bool empty = false;
 
+		// Position of the point in percents of the picture where it was last drawn
+		internal System.Drawing.PointF positionRel = System.Drawing.PointF.Empty;
+
 		#endregion
 
 		#region Constructors
@@ -203,7 +206,7 @@ namespace Dundas.Charting.WinControl
 		/// Replaces the point keywords in a text: #VALX, #VALY, #VALY2 ..., #VAL, #SERIESNAME,
 		/// #SER, #AXISLABEL and #INDEX.
 		/// </summary>
-		internal string ReplaceKeywords(string text, bool escapeKeywords)
+		internal string ReplaceKeywords(string text, bool escapeKeywords = false)
 		{
 			if(text == null || text.IndexOf('#') < 0)
 			{

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
@@ -23,10 +24,6 @@ namespace Dundas.Charting.WinControl
 		// Custom attributes by name, in the order they were set
 		private OrderedDictionary customAttributes = new OrderedDictionary();
 
-		// Appearance
-		private Color color = Color.Empty;
-		private bool colorSet = false;
-
 		#endregion
 
 		#region Properties
@@ -43,24 +40,224 @@ namespace Dundas.Charting.WinControl
 
 		#region Appearance
 
+		// Appearance attributes set on this point or series, by property name
+		private Hashtable attributes = new Hashtable();
+
+		/// <summary>
+		/// Value of an appearance attribute: set here, else (for a point) the series' value,
+		/// else the default.
+		/// </summary>
+		private T GetAttribute<T>(string name, T defaultValue)
+		{
+			if(this.attributes.ContainsKey(name))
+			{
+				return (T)this.attributes[name];
+			}
+			if(this.pointAttributes && this.series != null)
+			{
+				return this.series.GetAttribute<T>(name, defaultValue);
+			}
+			return defaultValue;
+		}
+
+		private void SetAttribute(string name, object value)
+		{
+			this.attributes[name] = value;
+			this.Invalidate();
+		}
+
 		[Category("Appearance"), Description("Color of the data point or series.")]
 		public Color Color
 		{
 			get
 			{
-				if(this.pointAttributes && !this.colorSet && this.series != null)
+				Color color = GetAttribute<Color>("Color", Color.Empty);
+				if(color.IsEmpty && this.series != null)
 				{
-					return this.series.Color;
+					return this.series.paletteColor;
 				}
-				return this.color;
+				return color;
 			}
+			set { SetAttribute("Color", value); }
+		}
+
+		[Category("Appearance"), Description("End color of the background gradient.")]
+		public Color BackGradientEndColor
+		{
+			get { return GetAttribute<Color>("BackGradientEndColor", Color.Empty); }
+			set { SetAttribute("BackGradientEndColor", value); }
+		}
+
+		[Category("Appearance"), DefaultValue(GradientType.None), Description("Background gradient.")]
+		public GradientType BackGradientType
+		{
+			get { return GetAttribute<GradientType>("BackGradientType", GradientType.None); }
+			set { SetAttribute("BackGradientType", value); }
+		}
+
+		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching.")]
+		public ChartHatchStyle BackHatchStyle
+		{
+			get { return GetAttribute<ChartHatchStyle>("BackHatchStyle", ChartHatchStyle.None); }
+			set { SetAttribute("BackHatchStyle", value); }
+		}
+
+		[Category("Appearance"), DefaultValue(""), Description("File name of the background image.")]
+		public string BackImage
+		{
+			get { return GetAttribute<string>("BackImage", string.Empty); }
+			set { SetAttribute("BackImage", value); }
+		}
+
+		[Category("Appearance"), DefaultValue(ChartImageWrapMode.Tile), Description("How the background image fills the element.")]
+		public ChartImageWrapMode BackImageMode
+		{
+			get { return GetAttribute<ChartImageWrapMode>("BackImageMode", ChartImageWrapMode.Tile); }
+			set { SetAttribute("BackImageMode", value); }
+		}
+
+		[Category("Appearance"), Description("Color of the background image drawn as transparent.")]
+		public Color BackImageTranspColor
+		{
+			get { return GetAttribute<Color>("BackImageTranspColor", Color.Empty); }
+			set { SetAttribute("BackImageTranspColor", value); }
+		}
+
+		[Category("Appearance"), DefaultValue(ChartImageAlign.TopLeft), Description("Alignment of an unscaled background image.")]
+		public ChartImageAlign BackImageAlign
+		{
+			get { return GetAttribute<ChartImageAlign>("BackImageAlign", ChartImageAlign.TopLeft); }
+			set { SetAttribute("BackImageAlign", value); }
+		}
+
+		[Category("Appearance"), Description("Border color.")]
+		public Color BorderColor
+		{
+			get { return GetAttribute<Color>("BorderColor", Color.Empty); }
+			set { SetAttribute("BorderColor", value); }
+		}
+
+		[Category("Appearance"), DefaultValue(ChartDashStyle.Solid), Description("Border style.")]
+		public ChartDashStyle BorderStyle
+		{
+			get { return GetAttribute<ChartDashStyle>("BorderStyle", ChartDashStyle.Solid); }
+			set { SetAttribute("BorderStyle", value); }
+		}
+
+		[Category("Appearance"), DefaultValue(1), Description("Border width.")]
+		public int BorderWidth
+		{
+			get { return GetAttribute<int>("BorderWidth", 1); }
 			set
 			{
-				this.color = value;
-				this.colorSet = true;
-				this.Invalidate();
+				if(value < 0)
+				{
+					throw new ArgumentOutOfRangeException("value", "The border width cannot be negative.");
+				}
+				SetAttribute("BorderWidth", value);
 			}
 		}
+
+		[Category("Label"), Description("Font of the label.")]
+		public Font Font
+		{
+			get { return GetAttribute<Font>("Font", DefaultFont); }
+			set { SetAttribute("Font", value); }
+		}
+
+		[Category("Label"), DefaultValue(0), Description("Angle of the label text.")]
+		public int FontAngle
+		{
+			get { return GetAttribute<int>("FontAngle", 0); }
+			set
+			{
+				if(value < -90 || value > 90)
+				{
+					throw new ArgumentOutOfRangeException("value", "The label angle must be in the -90 - 90 range.");
+				}
+				SetAttribute("FontAngle", value);
+			}
+		}
+
+		[Category("Label"), Description("Color of the label text.")]
+		public Color FontColor
+		{
+			get { return GetAttribute<Color>("FontColor", Color.Black); }
+			set { SetAttribute("FontColor", value); }
+		}
+
+		[Category("Label"), DefaultValue(""), Description("Label text; it may hold keywords such as #VALY.")]
+		public string Label
+		{
+			get { return GetAttribute<string>("Label", string.Empty); }
+			set { SetAttribute("Label", (value == null) ? string.Empty : value); }
+		}
+
+		[Category("Label"), DefaultValue(""), Description("Format of the label value, such as N2 or {0:C}.")]
+		public string LabelFormat
+		{
+			get { return GetAttribute<string>("LabelFormat", string.Empty); }
+			set { SetAttribute("LabelFormat", (value == null) ? string.Empty : value); }
+		}
+
+		[Category("Label"), DefaultValue(false), Description("Indicates that the label shows the point value.")]
+		public bool ShowLabelAsValue
+		{
+			get { return GetAttribute<bool>("ShowLabelAsValue", false); }
+			set { SetAttribute("ShowLabelAsValue", value); }
+		}
+
+		[Category("Label"), Description("Background color of the label.")]
+		public Color LabelBackColor
+		{
+			get { return GetAttribute<Color>("LabelBackColor", Color.Empty); }
+			set { SetAttribute("LabelBackColor", value); }
+		}
+
+		[Category("Label"), Description("Border color of the label.")]
+		public Color LabelBorderColor
+		{
+			get { return GetAttribute<Color>("LabelBorderColor", Color.Empty); }
+			set { SetAttribute("LabelBorderColor", value); }
+		}
+
+		[Category("Label"), DefaultValue(ChartDashStyle.Solid), Description("Border style of the label.")]
+		public ChartDashStyle LabelBorderStyle
+		{
+			get { return GetAttribute<ChartDashStyle>("LabelBorderStyle", ChartDashStyle.Solid); }
+			set { SetAttribute("LabelBorderStyle", value); }
+		}
+
+		[Category("Label"), DefaultValue(1), Description("Border width of the label.")]
+		public int LabelBorderWidth
+		{
+			get { return GetAttribute<int>("LabelBorderWidth", 1); }
+			set { SetAttribute("LabelBorderWidth", value); }
+		}
+
+		[Category("Marker"), DefaultValue(MarkerStyle.None), Description("Marker style.")]
+		public MarkerStyle MarkerStyle
+		{
+			get { return GetAttribute<MarkerStyle>("MarkerStyle", MarkerStyle.None); }
+			set { SetAttribute("MarkerStyle", value); }
+		}
+
+		[Category("Marker"), DefaultValue(5), Description("Marker size in pixels.")]
+		public int MarkerSize
+		{
+			get { return GetAttribute<int>("MarkerSize", 5); }
+			set { SetAttribute("MarkerSize", value); }
+		}
+
+		[Category("Marker"), DefaultValue(""), Description("File name of the marker image.")]
+		public string MarkerImage
+		{
+			get { return GetAttribute<string>("MarkerImage", string.Empty); }
+			set { SetAttribute("MarkerImage", value); }
+		}
+
+		// Font of labels that set none
+		private static readonly Font DefaultFont = new Font("Microsoft Sans Serif", 8F);
 
 		#endregion
 

@@ -294,4 +294,110 @@ namespace Dundas.Charting.WinControl
 		Default,
 		Pastel
 	}
+
+	/// <summary>
+	/// Image of a series in the legend.
+	/// </summary>
+	public enum LegendImageStyle
+	{
+		Rectangle,
+		Line,
+		Marker
+	}
+
+	/// <summary>
+	/// Coordinates of the center of projection that the 3D drawing order depends on.
+	/// </summary>
+	[Flags]
+	public enum COPCoordinates
+	{
+		X = 1,
+		Y = 2,
+		Z = 4
+	}
+
+	/// <summary>
+	/// Drawing styles of bars and columns.
+	/// </summary>
+	public enum BarDrawingStyle
+	{
+		Default,
+		Cylinder,
+		Emboss,
+		LightToDark,
+		Wedge
+	}
+
+	/// <summary>
+	/// What a drawing call does: draw the element, calculate its path, or both.
+	/// </summary>
+	[Flags]
+	internal enum DrawingOperationType
+	{
+		DrawElement = 1,
+		CalcElementPath = 2
+	}
+
+	/// <summary>
+	/// Hatching of backgrounds.
+	/// </summary>
+	public enum ChartHatchStyle
+	{
+		None,
+		BackwardDiagonal,
+		Cross,
+		DiagonalCross,
+		ForwardDiagonal,
+		Horizontal,
+		Vertical
+	}
+
+	/// <summary>
+	/// How a background image fills its element.
+	/// </summary>
+	public enum ChartImageWrapMode
+	{
+		Tile,
+		Scaled,
+		Unscaled
+	}
+
+	/// <summary>
+	/// Alignment of an unscaled background image.
+	/// </summary>
+	public enum ChartImageAlign
+	{
+		TopLeft,
+		Top,
+		TopRight,
+		Right,
+		BottomRight,
+		Bottom,
+		BottomLeft,
+		Left,
+		Center
+	}
+
+	/// <summary>
+	/// Image formats of the chart export.
+	/// </summary>
+	public enum ChartImageFormat
+	{
+		Png,
+		Jpeg,
+		Bmp,
+		Gif,
+		Tiff,
+		Emf
+	}
+
+	/// <summary>
+	/// Lighting of 3D surfaces.
+	/// </summary>
+	public enum LightStyle
+	{
+		None,
+		Simplistic,
+		Realistic
+	}
 }

@@ -23,6 +23,11 @@ namespace Dundas.Charting.WinControl
 		private string format = string.Empty;
 		private Font font = new Font("Microsoft Sans Serif", 8F);
 		private Color fontColor = Color.Black;
+		private int fontAngle = 0;
+
+		// Interval that the axis scale gives labels that set none
+		internal double autoInterval = 0;
+		internal DateTimeIntervalType autoIntervalType = DateTimeIntervalType.NotSet;
 
 		#endregion
 
@@ -63,10 +68,14 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
+		/// <summary>
+		/// Interval of the labels: their own, else the one the axis scale gives (0 on an axis
+		/// of indexed points, which has a label for each point).
+		/// </summary>
 		[Category("Interval"), DefaultValue(0.0), Description("Interval of the labels; 0 takes the axis interval.")]
 		public double Interval
 		{
-			get { return this.interval; }
+			get { return (this.interval != 0) ? this.interval : this.autoInterval; }
 			set
 			{
 				this.interval = value;
@@ -77,7 +86,7 @@ namespace Dundas.Charting.WinControl
 		[Category("Interval"), DefaultValue(DateTimeIntervalType.NotSet), Description("Unit of the labels interval.")]
 		public DateTimeIntervalType IntervalType
 		{
-			get { return this.intervalType; }
+			get { return (this.intervalType != DateTimeIntervalType.NotSet) ? this.intervalType : this.autoIntervalType; }
 			set
 			{
 				this.intervalType = value;
@@ -136,6 +145,21 @@ namespace Dundas.Charting.WinControl
 			set
 			{
 				this.fontColor = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), DefaultValue(0), Description("Angle of the label text.")]
+		public int FontAngle
+		{
+			get { return this.fontAngle; }
+			set
+			{
+				if(value < -90 || value > 90)
+				{
+					throw new ArgumentOutOfRangeException("value", "The label angle must be in the -90 - 90 range.");
+				}
+				this.fontAngle = value;
 				this.Invalidate();
 			}
 		}

@@ -196,8 +196,10 @@ namespace Dundas.Charting.WinControl
 				RectangleF mark = new RectangleF(position.X + marker.Width * 0.2F, y + size.Height * 0.25F, marker.Width * 0.5F, size.Height * 0.5F);
 				graph.FillRectangleRel(mark, item.Color, Color.Black, 1, ChartDashStyle.Solid);
 				graph.DrawStringRel(item.Name, this.font, this.fontColor, new RectangleF(position.X + marker.Width, y, size.Width + 1, size.Height), StringFormat.GenericDefault);
+				this.common.HotRegionsList.AddHotRegion(new RectangleF(position.X, y, position.Width, size.Height), item, ChartElementType.LegendItem, this);
 				y += size.Height;
 			}
+			this.common.HotRegionsList.AddHotRegion(position, this, ChartElementType.LegendArea, this);
 		}
 
 		#endregion

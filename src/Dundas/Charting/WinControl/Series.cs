@@ -34,6 +34,15 @@ namespace Dundas.Charting.WinControl
 		private string valueMemberX = string.Empty;
 		private string valueMembersY = string.Empty;
 
+		private string ySubAxisName = string.Empty;
+		private int markerStep = 1;
+		private Color shadowColor = Color.FromArgb(128, 0, 0, 0);
+		private int shadowOffset = 0;
+		private DataPointAttributes emptyPointStyle = new DataPointAttributes();
+
+		// Color that the palette gives a series that sets none
+		internal Color paletteColor = Color.Empty;
+
 		// True while the value types were taken from the data, not set by the user
 		internal bool autoXValueType = false;
 		internal bool autoYValueType = false;
@@ -107,22 +116,42 @@ namespace Dundas.Charting.WinControl
 		{
 			get
 			{
-				try
+				foreach(SeriesChartType type in Enum.GetValues(typeof(SeriesChartType)))
 				{
-					return (SeriesChartType)Enum.Parse(typeof(SeriesChartType), this.chartType, true);
+					if(string.Compare(GetChartTypeName(type), this.chartType, StringComparison.OrdinalIgnoreCase) == 0)
+					{
+						return type;
+					}
 				}
-				catch(ArgumentException)
-				{
-					return SeriesChartType.Column;
-				}
+				return SeriesChartType.Column;
 			}
-			set { this.ChartType = value.ToString(); }
+			set { this.ChartType = GetChartTypeName(value); }
 		}
 
+		/// <summary>
+		/// Chart type name of a built-in chart type, as the chart type registry knows it.
+		/// </summary>
+		internal static string GetChartTypeName(SeriesChartType type)
+		{
+			return Dundas.Charting.WinControl.ChartTypes.ChartTypeRegistry.GetChartTypeName(type);
+		}
+
+		/// <summary>
+		/// Name of the chart area that shows the series; a series that names none is shown in
+		/// the first chart area of its chart.
+		/// </summary>
 		[Category("Chart"), DefaultValue(""), Description("Name of the chart area that shows the series.")]
 		public string ChartArea
 		{
-			get { return this.chartArea; }
+			get
+			{
+				Chart chart = this.chart;
+				if(this.chartArea.Length == 0 && chart != null && chart.ChartAreas.Count > 0)
+				{
+					return chart.ChartAreas[0].Name;
+				}
+				return this.chartArea;
+			}
 			set
 			{
 				this.chartArea = value;
@@ -259,6 +288,60 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
+		[Category("Axes"), DefaultValue(""), Description("Name of the Y sub-axis of the series.")]
+		public string YSubAxisName
+		{
+			get { return this.ySubAxisName; }
+			set
+			{
+				this.ySubAxisName = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Marker"), DefaultValue(1), Description("Markers are drawn on every n-th point.")]
+		public int MarkerStep
+		{
+			get { return this.markerStep; }
+			set
+			{
+				if(value < 1)
+				{
+					throw new ArgumentOutOfRangeException("value", "The marker step must be 1 or more.");
+				}
+				this.markerStep = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), Description("Color of the series' shadow.")]
+		public Color ShadowColor
+		{
+			get { return this.shadowColor; }
+			set
+			{
+				this.shadowColor = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Appearance"), DefaultValue(0), Description("Offset of the series' shadow in pixels.")]
+		public int ShadowOffset
+		{
+			get { return this.shadowOffset; }
+			set
+			{
+				this.shadowOffset = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Empty Points"), Description("Attributes of the empty points of the series.")]
+		public DataPointAttributes EmptyPointStyle
+		{
+			get { return this.emptyPointStyle; }
+		}
+
 		[Category("Data Source"), DefaultValue(""), Description("Data source member of the X values.")]
 		public string ValueMemberX
 		{
@@ -276,6 +359,33 @@ namespace Dundas.Charting.WinControl
 		#endregion
 
 		#region Methods
+
+		/// <summary>
+		/// True when the series is drawn: it is enabled and its chart area exists.
+		/// </summary>
+		internal bool IsVisible()
+		{
+			Chart chart = this.chart;
+			if(!this.Enabled || chart == null)
+			{
+				return false;
+			}
+			return chart.ChartAreas.GetIndex(this.ChartArea) >= 0;
+		}
+
+		/// <summary>
+		/// Width of a point in relative coordinates: the part of the interval between points
+		/// that the "PointWidth" custom attribute gives (the default width when not set).
+		/// </summary>
+		internal double GetPointWidth(ChartGraphics graph, Axis axis, double interval, double defaultWidth)
+		{
+			double pointWidth = defaultWidth;
+			if(this.IsAttributeSet("PointWidth"))
+			{
+				pointWidth = double.Parse(this["PointWidth"], System.Globalization.CultureInfo.InvariantCulture);
+			}
+			return axis.GetPixelInterval(interval * pointWidth);
+		}
 
 		/// <summary>
 		/// True when the X values are dates or times.

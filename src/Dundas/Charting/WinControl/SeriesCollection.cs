@@ -459,6 +459,21 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
+		/// <summary>
+		/// Largest number of points among the named series.
+		/// </summary>
+		/// <param name="seriesNames">Series names.</param>
+		/// <returns>Number of points of the longest series.</returns>
+		internal int GetNumberOfPoints(string[] seriesNames)
+		{
+			int numberOfPoints = 0;
+			foreach(string seriesName in seriesNames)
+			{
+				numberOfPoints = Math.Max(numberOfPoints, this[seriesName].Points.Count);
+			}
+			return numberOfPoints;
+		}
+
 		#endregion
 
 		#region IChartDataSourceProvider members

@@ -116,6 +116,7 @@ namespace Dundas.Charting.WinControl
 				format.LineAlignment = StringAlignment.Center;
 				graph.DrawStringRel(this.text, this.font, this.color, this.Position.ToRectangleF(), format);
 			}
+			this.common.HotRegionsList.AddHotRegion(this.Position.ToRectangleF(), this, ChartElementType.Title, this);
 		}
 
 		#endregion
