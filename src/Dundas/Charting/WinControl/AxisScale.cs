@@ -376,7 +376,12 @@ namespace Dundas.Charting.WinControl
 			}
 			else if(step == 0)
 			{
+				// An X axis steps no finer than its points
 				step = RoundInterval((maximum - minimum) / 5);
+				if(isXAxis && step < pointsInterval)
+				{
+					step = pointsInterval;
+				}
 				type = DateTimeIntervalType.Number;
 			}
 			else if(type == DateTimeIntervalType.Auto)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
@@ -200,16 +201,30 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// Binds the data source on the first paint, then paints the chart picture.
+		/// Paints the chart picture.
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			if(this.DataSource != null && !this.dataBound)
-			{
-				this.BindDataSource();
-			}
 			this.Paint(e.Graphics, false);
 			base.OnPaint(e);
+		}
+
+		/// <summary>
+		/// Makes a series for each value of the group member of the data source and fills it
+		/// with the points of the rows that have that value.
+		/// </summary>
+		public void BindGroupedData(IEnumerable dataSource, string groupMember, string xValueMember, string yValueMembers, string otherFields, PointsSortOrder sortingOrder)
+		{
+			this.BindGroupedSeries(dataSource, groupMember, xValueMember, yValueMembers, otherFields, true, sortingOrder);
+		}
+
+		/// <summary>
+		/// Makes a series for each member of the data source (but the X value member) and fills
+		/// it with the member's values.
+		/// </summary>
+		public void BindTable(IEnumerable dataSource, string xValueMember)
+		{
+			this.BindSeriesByMembers(dataSource, xValueMember);
 		}
 
 		#endregion

@@ -208,6 +208,9 @@ namespace Dundas.Charting.WinControl
 		// Depth of one row of the scene (relative)
 		internal float rowDepth = 0;
 
+		// Set when the area's chart types draw the X axis vertically (bars)
+		internal bool switchValueAxes = false;
+
 		#endregion
 
 		#region Properties
@@ -323,33 +326,33 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// The center of projection in relative coordinates: its vertical coordinate as X,
-		/// its horizontal one as Y.
+		/// The center of projection in relative coordinates: its coordinate along the value
+		/// axis as X, its coordinate along the category axis as Y.
 		/// </summary>
 		internal Point3D a(COPCoordinates coordinates)
 		{
 			RectangleF plot = this.plotAreaPosition;
-			double angleX = this.area3DStyle.XAngle * Math.PI / 180;
-			double angleY = this.area3DStyle.YAngle * Math.PI / 180;
-			float horizontal = (float)(plot.X + plot.Width / 2 - Math.Tan(angleY) * plot.Width);
-			float vertical = (float)(plot.Y + plot.Height / 2 - Math.Tan(angleX) * plot.Height);
-			return new Point3D(vertical, horizontal, 0);
+			float horizontal = (float)(plot.X + plot.Width / 2 - Math.Sin(this.area3DStyle.YAngle * Math.PI / 180) * plot.Width);
+			float vertical = (float)(plot.Y + plot.Height / 2 - Math.Sin(this.area3DStyle.XAngle * Math.PI / 180) * plot.Height);
+			return this.switchValueAxes ? new Point3D(horizontal, vertical, 0) : new Point3D(vertical, horizontal, 0);
 		}
 
 		/// <summary>
-		/// True when the scene is turned so that the left sides of the bars face the viewer.
+		/// True when the points along the category axis are drawn from its end to its start:
+		/// the depth of the scene recedes towards its start (left for columns, down for bars).
 		/// </summary>
 		internal bool a()
 		{
-			return this.area3DStyle.YAngle > 0;
+			return this.switchValueAxes ? this.area3DStyle.XAngle < 0 : this.area3DStyle.YAngle < 0;
 		}
 
 		/// <summary>
-		/// True when the scene is seen from above.
+		/// True when the stacked parts of a point are drawn from the value axis' end down to its
+		/// start: the depth recedes upwards for columns, to the left for bars.
 		/// </summary>
 		internal bool d()
 		{
-			return this.area3DStyle.XAngle >= 0;
+			return this.switchValueAxes ? this.area3DStyle.YAngle <= 0 : this.area3DStyle.XAngle >= 0;
 		}
 
 		#endregion
@@ -581,6 +584,7 @@ namespace Dundas.Charting.WinControl
 			{
 				switchAxes |= chartType.SwitchValueAxes;
 			}
+			this.switchValueAxes = switchAxes;
 			foreach(Axis axis in this.Axes)
 			{
 				axis.common = this.common;
@@ -706,7 +710,11 @@ namespace Dundas.Charting.WinControl
 			this.plotAreaPosition = RectangleF.FromLTRB(plot.X + left, plot.Y + top, Math.Max(plot.X + left + 1, plot.Right - right), Math.Max(plot.Y + top + 1, plot.Bottom - bottom));
 			if(this._3DSceneEnabled)
 			{
+				// The front of the scene leaves room in the plotting area for its depth
 				this.rowDepth = Math.Min(this.plotAreaPosition.Width, this.plotAreaPosition.Height) * this.area3DStyle.PointDepth / 100F * 0.15F;
+				SizeF shift = Matrix3D.GetDepthShift(this.GetSceneDepth(), this.area3DStyle.XAngle, this.area3DStyle.YAngle);
+				RectangleF front = this.plotAreaPosition;
+				this.plotAreaPosition = new RectangleF(front.X + Math.Max(0, -shift.Width), front.Y + Math.Max(0, shift.Height), Math.Max(1, front.Width - Math.Abs(shift.Width)), Math.Max(1, front.Height - Math.Abs(shift.Height)));
 				this.matrix3D.Initialize(this.plotAreaPosition, this.GetSceneDepth(), this.area3DStyle.XAngle, this.area3DStyle.YAngle, this.area3DStyle.Perspective);
 			}
 

@@ -609,8 +609,8 @@ namespace Dundas.Charting.WinControl
 				area += current.X * next.Y - next.X * current.Y;
 			}
 			bool clockwise = area > 0;
-			// Front, top and left faces list their corners clockwise as seen from outside
-			bool outsideClockwise = face == 0 || face == 2 || face == 4;
+			// Front, top and right faces list their corners clockwise as seen from outside
+			bool outsideClockwise = face == 0 || face == 2 || face == 5;
 			return Math.Abs(area) > 1e-3 && clockwise == outsideClockwise;
 		}
 

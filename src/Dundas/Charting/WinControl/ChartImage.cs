@@ -136,7 +136,14 @@ namespace Dundas.Charting.WinControl
 			byte[] comment = {86, 101, 120, 111, 114, 32, 67, 104, 97, 114, 116};
 			// The comment is added while the metafile graphics are still open. Records are only
 			// written before metafileGraphics is disposed.
-			metafileGraphics.AddMetafileComment(comment);
+			try
+			{
+				metafileGraphics.AddMetafileComment(comment);
+			}
+			catch(NotImplementedException)
+			{
+				// libgdiplus (Mono) records no metafile comments; the metafile is kept without it.
+			}
 
 			// Clenup
 			metafileGraphics.Dispose();

@@ -129,6 +129,13 @@ namespace Dundas.Charting.WinControl
 			{
 				return;
 			}
+			// The data source is bound on the first paint
+			ChartImage chartImage = this as ChartImage;
+			if(chartImage != null && chartImage.DataSource != null && !chartImage.dataBound)
+			{
+				chartImage.BindDataSource();
+			}
+
 			ChartGraphics chartGraph = new ChartGraphics(this.common, graph, this.Width, this.Height);
 			this.common.graph = chartGraph;
 			this.common.HotRegionsList.Clear();

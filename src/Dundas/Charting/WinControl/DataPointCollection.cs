@@ -202,22 +202,18 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// Takes the value types of the series from the first item of the data source: a string X
-		/// member makes the points indexed with axis labels, dates make date values.
+		/// Takes the value types of the series from the first item of the data source: dates
+		/// make the X or Y values dates. Strings need no setup: a string X value becomes the
+		/// axis label of an indexed point.
 		/// </summary>
 		internal static void SetupAxisLabelInfo(Series series, IEnumerator xEnumerator, string xField, IEnumerator yEnumerator, string yField)
 		{
-			if(xField != null && xField.Length > 0)
+			if(xField != null && xField.Length > 0 && ExtractValueFromDataBoundObject(xEnumerator.Current, xField) is DateTime && series.XValueType == ChartValueTypes.Auto)
 			{
-				object xValue = ExtractValueFromDataBoundObject(xEnumerator.Current, xField);
-				if(xValue is string && series.XValueType == ChartValueTypes.Auto)
-				{
-					series.XValueType = ChartValueTypes.String;
-					series.autoXValueType = true;
-				}
+				series.XValueType = ChartValueTypes.DateTime;
+				series.autoXValueType = true;
 			}
-			object yValue = ExtractValueFromDataBoundObject(yEnumerator.Current, yField);
-			if(yValue is DateTime && series.YValueType == ChartValueTypes.Auto)
+			if(ExtractValueFromDataBoundObject(yEnumerator.Current, yField) is DateTime && series.YValueType == ChartValueTypes.Auto)
 			{
 				series.YValueType = ChartValueTypes.DateTime;
 				series.autoYValueType = true;
