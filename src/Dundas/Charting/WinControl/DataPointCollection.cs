@@ -121,6 +121,47 @@ namespace Dundas.Charting.WinControl
 			this.InnerList.Sort(new PointComparer(order, sortBy));
 		}
 
+		/// <summary>
+		/// The point with the largest first Y value, leaving out empty points; null when there
+		/// is none.
+		/// </summary>
+		public DataPoint FindMaxValue()
+		{
+			return this.FindMaxValue("Y");
+		}
+
+		/// <summary>
+		/// The point with the largest "X", "Y", "Y2" ... value, leaving out empty points; null
+		/// when there is none.
+		/// </summary>
+		public DataPoint FindMaxValue(string valueName)
+		{
+			return this.FindValue(valueName, 1);
+		}
+
+		/// <summary>
+		/// The point with the smallest "X", "Y", "Y2" ... value, leaving out empty points; null
+		/// when there is none.
+		/// </summary>
+		public DataPoint FindMinValue(string valueName)
+		{
+			return this.FindValue(valueName, -1);
+		}
+
+		private DataPoint FindValue(string valueName, int direction)
+		{
+			PointComparer comparer = new PointComparer(PointsSortOrder.Ascending, valueName);
+			DataPoint found = null;
+			foreach(DataPoint point in this)
+			{
+				if(!point.Empty && (found == null || comparer.Compare(point, found) * direction > 0))
+				{
+					found = point;
+				}
+			}
+			return found;
+		}
+
 		#endregion
 
 		#region Data binding helpers

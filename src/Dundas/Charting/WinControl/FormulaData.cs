@@ -1,6 +1,7 @@
 namespace Dundas.Charting.WinControl
 {
     using System;
+    using App.ChartStyling;
 
     public class FormulaData : ChartElement
     {
