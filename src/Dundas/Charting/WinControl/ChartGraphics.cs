@@ -515,6 +515,89 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
+		/// Draws a marker centered on a point in pixels: its shadow, then the shape of the
+		/// marker style (or the marker image) in its color, with its border.
+		/// </summary>
+		internal void DrawMarkerAbs(PointF point, MarkerStyle markerStyle, int markerSize, Color markerColor, Color markerBorderColor, int markerBorderSize, string markerImage, Color markerImageTranspColor, int shadowSize, Color shadowColor, RectangleF imageScaleRect, bool forceAntiAlias)
+		{
+			if(markerImage != null && markerImage.Length > 0)
+			{
+				Image image = this.common.ImageProvider.GetImage(markerImage);
+				RectangleF target = imageScaleRect.IsEmpty ? new RectangleF(point.X - image.Width / 2F, point.Y - image.Height / 2F, image.Width, image.Height) : imageScaleRect;
+				this.graphics.DrawImage(image, target);
+				return;
+			}
+			if(markerStyle == MarkerStyle.None || markerSize <= 0)
+			{
+				return;
+			}
+			SmoothingMode smoothing = this.graphics.SmoothingMode;
+			if(forceAntiAlias)
+			{
+				this.graphics.SmoothingMode = SmoothingMode.AntiAlias;
+			}
+			using(GraphicsPath path = CreateMarkerPath(point, markerStyle, markerSize))
+			{
+				if(shadowSize != 0 && !shadowColor.IsEmpty)
+				{
+					using(GraphicsPath shadow = (GraphicsPath)path.Clone())
+					using(Matrix offset = new Matrix())
+					{
+						offset.Translate(shadowSize, shadowSize);
+						shadow.Transform(offset);
+						FillPathAbs(shadow, shadowColor, ChartHatchStyle.None, GradientType.None, Color.Empty, Color.Empty, 0, ChartDashStyle.NotSet);
+					}
+				}
+				FillPathAbs(path, markerColor, ChartHatchStyle.None, GradientType.None, Color.Empty, markerBorderColor, markerBorderSize, ChartDashStyle.Solid);
+			}
+			this.graphics.SmoothingMode = smoothing;
+		}
+
+		/// <summary>
+		/// Outline of a marker shape of the given size around a point.
+		/// </summary>
+		private static GraphicsPath CreateMarkerPath(PointF point, MarkerStyle style, int size)
+		{
+			GraphicsPath path = new GraphicsPath();
+			float half = size / 2F;
+			RectangleF rect = new RectangleF(point.X - half, point.Y - half, size, size);
+			switch(style)
+			{
+				case MarkerStyle.Circle:
+					path.AddEllipse(rect);
+					break;
+				case MarkerStyle.Diamond:
+					path.AddPolygon(new PointF[] { new PointF(point.X, rect.Top), new PointF(rect.Right, point.Y), new PointF(point.X, rect.Bottom), new PointF(rect.Left, point.Y) });
+					break;
+				case MarkerStyle.Triangle:
+					path.AddPolygon(new PointF[] { new PointF(point.X, rect.Top), new PointF(rect.Right, rect.Bottom), new PointF(rect.Left, rect.Bottom) });
+					break;
+				case MarkerStyle.Cross:
+					float arm = size / 6F;
+					path.AddPolygon(new PointF[] { new PointF(point.X - arm, rect.Top), new PointF(point.X + arm, rect.Top), new PointF(point.X + arm, point.Y - arm), new PointF(rect.Right, point.Y - arm), new PointF(rect.Right, point.Y + arm), new PointF(point.X + arm, point.Y + arm), new PointF(point.X + arm, rect.Bottom), new PointF(point.X - arm, rect.Bottom), new PointF(point.X - arm, point.Y + arm), new PointF(rect.Left, point.Y + arm), new PointF(rect.Left, point.Y - arm), new PointF(point.X - arm, point.Y - arm) });
+					break;
+				case MarkerStyle.Star4:
+				case MarkerStyle.Star5:
+				case MarkerStyle.Star6:
+				case MarkerStyle.Star10:
+					int corners = (style == MarkerStyle.Star4) ? 4 : (style == MarkerStyle.Star5) ? 5 : (style == MarkerStyle.Star6) ? 6 : 10;
+					PointF[] star = new PointF[corners * 2];
+					for(int index = 0; index < star.Length; index++)
+					{
+						double angle = Math.PI * index / corners - Math.PI / 2;
+						float radius = (index % 2 == 0) ? half : half / 2.5F;
+						star[index] = new PointF(point.X + (float)(radius * Math.Cos(angle)), point.Y + (float)(radius * Math.Sin(angle)));
+					}
+					path.AddPolygon(star);
+					break;
+				default:
+					path.AddRectangle(rect);
+					break;
+			}
+			return path;
+		}
+
+		/// <summary>
 		/// Drawing style of a bar: its "DrawingStyle" custom attribute, or Default.
 		/// </summary>
 		internal static BarDrawingStyle GetBarDrawingStyle(DataPoint point)

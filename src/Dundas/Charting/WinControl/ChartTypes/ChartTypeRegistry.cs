@@ -83,6 +83,8 @@ namespace Dundas.Charting.WinControl.ChartTypes
 			painters[SeriesChartType.StackedColumn] = typeof(StackedChartType);
 			painters[SeriesChartType.StackedBar] = typeof(StackedBarChartType);
 			painters[SeriesChartType.CandleStick] = typeof(CandleStickChartType);
+			painters[SeriesChartType.Line] = typeof(LineChartType);
+			painters[SeriesChartType.ErrorBar] = typeof(ErrorBarChartType);
 		}
 
 		/// <summary>
