@@ -44,7 +44,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).PaletteCustomColors = (System.Drawing.Color[])SerializationHost.ConvertFromInvariantString(((Chart)obj).PaletteCustomColors, value, serializer);
+						((Chart)obj).PaletteCustomColors = (System.Drawing.Color[])SerializationHost.ReadConvertValue(((Chart)obj).PaletteCustomColors, value, serializer);
 						handled = true;
 					}
 //*** Get chart array colors
@@ -63,7 +63,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).SuppressExceptions = (bool)SerializationHost.ConvertFromInvariantString(((Chart)obj).SuppressExceptions, value, serializer);
+						((Chart)obj).SuppressExceptions = (bool)SerializationHost.ReadConvertValue(((Chart)obj).SuppressExceptions, value, serializer);
 						handled = true;
 					}
 //*** Get suppress exceptions value
@@ -131,7 +131,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).Palette = (ChartColorPalette)SerializationHost.ConvertFromInvariantString(((Chart)obj).Palette, value, serializer);
+						((Chart)obj).Palette = (ChartColorPalette)SerializationHost.ReadConvertValue(((Chart)obj).Palette, value, serializer);
 						handled = true;
 					}
 //*** Get chart color palette
@@ -147,7 +147,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).AntiAliasing = (AntiAliasing)SerializationHost.ConvertFromInvariantString(((Chart)obj).AntiAliasing, value, serializer);
+						((Chart)obj).AntiAliasing = (AntiAliasing)SerializationHost.ReadConvertValue(((Chart)obj).AntiAliasing, value, serializer);
 						handled = true;
 					}
 //*** Get antialiasing value
@@ -163,7 +163,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).TextAntiAliasingQuality = (TextAntiAliasingQuality)SerializationHost.ConvertFromInvariantString(((Chart)obj).TextAntiAliasingQuality, value, serializer);
+						((Chart)obj).TextAntiAliasingQuality = (TextAntiAliasingQuality)SerializationHost.ReadConvertValue(((Chart)obj).TextAntiAliasingQuality, value, serializer);
 						handled = true;
 					}
 //*** Get text antialiasing quality value
@@ -179,7 +179,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).SoftShadows = (bool)SerializationHost.ConvertFromInvariantString(((Chart)obj).SoftShadows, value, serializer);
+						((Chart)obj).SoftShadows = (bool)SerializationHost.ReadConvertValue(((Chart)obj).SoftShadows, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -207,7 +207,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BackColor = (Color)SerializationHost.ConvertFromInvariantString(((Chart)obj).BackColor, value, serializer);
+						((Chart)obj).BackColor = (Color)SerializationHost.ReadConvertValue(((Chart)obj).BackColor, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -217,7 +217,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).ForeColor = (Color)SerializationHost.ConvertFromInvariantString(((Chart)obj).ForeColor, value, serializer);
+						((Chart)obj).ForeColor = (Color)SerializationHost.ReadConvertValue(((Chart)obj).ForeColor, value, serializer);
 						handled = true;
 					}
 //*** Get fore color
@@ -228,7 +228,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).UnusedColor = (Color)SerializationHost.ConvertFromInvariantString(((Chart)obj).UnusedColor, value, serializer);
+						((Chart)obj).UnusedColor = (Color)SerializationHost.ReadConvertValue(((Chart)obj).UnusedColor, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -241,7 +241,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).Size = (Size)SerializationHost.ConvertFromInvariantString(((Chart)obj).Size, value, serializer);
+						((Chart)obj).Size = (Size)SerializationHost.ReadConvertValue(((Chart)obj).Size, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -253,7 +253,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).Title = (string)SerializationHost.ConvertFromInvariantString(((Chart)obj).Title, value, serializer);
+						((Chart)obj).Title = (string)SerializationHost.ReadConvertValue(((Chart)obj).Title, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -263,7 +263,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).TitleFontColor = (Color)SerializationHost.ConvertFromInvariantString(((Chart)obj).TitleFontColor, value, serializer);
+						((Chart)obj).TitleFontColor = (Color)SerializationHost.ReadConvertValue(((Chart)obj).TitleFontColor, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -273,7 +273,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).TitleFont = (Font)SerializationHost.ConvertFromInvariantString(((Chart)obj).TitleFont, value, serializer);
+						((Chart)obj).TitleFont = (Font)SerializationHost.ReadConvertValue(((Chart)obj).TitleFont, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -283,7 +283,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ConvertFromInvariantString(((Chart)obj).BackHatchStyle, value, serializer);
+						((Chart)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ReadConvertValue(((Chart)obj).BackHatchStyle, value, serializer);
 						handled = true;
 					}
 //*** Get back hatch style
@@ -294,7 +294,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BackImage = (string)SerializationHost.ConvertFromInvariantString(((Chart)obj).BackImage, value, serializer);
+						((Chart)obj).BackImage = (string)SerializationHost.ReadConvertValue(((Chart)obj).BackImage, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -304,7 +304,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ConvertFromInvariantString(((Chart)obj).BackImageMode, value, serializer);
+						((Chart)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ReadConvertValue(((Chart)obj).BackImageMode, value, serializer);
 						handled = true;
 					}
 //*** Get background image mode
@@ -315,7 +315,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BackImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((Chart)obj).BackImageTranspColor, value, serializer);
+						((Chart)obj).BackImageTranspColor = (Color)SerializationHost.ReadConvertValue(((Chart)obj).BackImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent color
@@ -327,7 +327,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ConvertFromInvariantString(((Chart)obj).BackImageAlign, value, serializer);
+						((Chart)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ReadConvertValue(((Chart)obj).BackImageAlign, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the alignment of the background image.
@@ -338,7 +338,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BackGradientType = (GradientType)SerializationHost.ConvertFromInvariantString(((Chart)obj).BackGradientType, value, serializer);
+						((Chart)obj).BackGradientType = (GradientType)SerializationHost.ReadConvertValue(((Chart)obj).BackGradientType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background gradient type.
@@ -349,7 +349,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BackGradientEndColor = (Color)SerializationHost.ConvertFromInvariantString(((Chart)obj).BackGradientEndColor, value, serializer);
+						((Chart)obj).BackGradientEndColor = (Color)SerializationHost.ReadConvertValue(((Chart)obj).BackGradientEndColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background gradient end color.
@@ -360,7 +360,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BorderLineColor = (Color)SerializationHost.ConvertFromInvariantString(((Chart)obj).BorderLineColor, value, serializer);
+						((Chart)obj).BorderLineColor = (Color)SerializationHost.ReadConvertValue(((Chart)obj).BorderLineColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color of the chart border.
@@ -371,7 +371,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BorderLineWidth = (int)SerializationHost.ConvertFromInvariantString(((Chart)obj).BorderLineWidth, value, serializer);
+						((Chart)obj).BorderLineWidth = (int)SerializationHost.ReadConvertValue(((Chart)obj).BorderLineWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the width of the chart border.
@@ -382,7 +382,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BorderLineStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((Chart)obj).BorderLineStyle, value, serializer);
+						((Chart)obj).BorderLineStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((Chart)obj).BorderLineStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the line style of the chart border.
@@ -396,17 +396,17 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Chart)obj).BorderSkin = (BorderSkinAttributes)SerializationHost.ConvertFromInvariantString(((Chart)obj).BorderSkin, value, serializer);
+						((Chart)obj).BorderSkinAttributes = (BorderSkinAttributes)SerializationHost.ReadConvertValue(((Chart)obj).BorderSkinAttributes, value, serializer);
 						handled = true;
 					}
 					if(!set)
-						return ((Chart)obj).BorderSkin;
+						return ((Chart)obj).BorderSkinAttributes;
 				}
 				if(componentName == 4006)
 				{
 					if(set)
 					{
-						((Chart)obj).BuildNumber = (string)SerializationHost.ConvertFromInvariantString(((Chart)obj).BuildNumber, value, serializer);
+						((Chart)obj).BuildNumber = (string)SerializationHost.ReadConvertValue(((Chart)obj).BuildNumber, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the build version number.
@@ -424,7 +424,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((NamedImage)obj).Name = (string)SerializationHost.ConvertFromInvariantString(((NamedImage)obj).Name, value, serializer);
+						((NamedImage)obj).Name = (string)SerializationHost.ReadConvertValue(((NamedImage)obj).Name, value, serializer);
 						handled = true;
 					}
 //*** Get the name of the image
@@ -443,7 +443,7 @@ namespace App.ChartStyling
                         // bitmap.
                         using (Image image = new Bitmap(1, 1))
                         {
-                            ((NamedImage)obj).Image = (Image)SerializationHost.ConvertFromInvariantString(image, value, serializer);
+                            ((NamedImage)obj).Image = (Image)SerializationHost.ReadConvertValue(image, value, serializer);
                         }
 
 						handled = true;
@@ -463,7 +463,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).Name = (string)SerializationHost.ConvertFromInvariantString(((Series)obj).Name, value, serializer);
+						((Series)obj).Name = (string)SerializationHost.ReadConvertValue(((Series)obj).Name, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -473,7 +473,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).ValueMemberX = (string)SerializationHost.ConvertFromInvariantString(((Series)obj).ValueMemberX, value, serializer);
+						((Series)obj).ValueMemberX = (string)SerializationHost.ReadConvertValue(((Series)obj).ValueMemberX, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the name or names of the columns that provide x-values
@@ -485,7 +485,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).ValueMembersY = (string)SerializationHost.ConvertFromInvariantString(((Series)obj).ValueMembersY, value, serializer);
+						((Series)obj).ValueMembersY = (string)SerializationHost.ReadConvertValue(((Series)obj).ValueMembersY, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the name or names of the columns that provide y-values
@@ -497,7 +497,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).Legend = (string)SerializationHost.ConvertFromInvariantString(((Series)obj).Legend, value, serializer);
+						((Series)obj).Legend = (string)SerializationHost.ReadConvertValue(((Series)obj).Legend, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the name of the chart legend that the series is docked to
@@ -509,7 +509,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).XValueType = (ChartValueTypes)SerializationHost.ConvertFromInvariantString(((Series)obj).XValueType, value, serializer);
+						((Series)obj).XValueType = (ChartValueTypes)SerializationHost.ReadConvertValue(((Series)obj).XValueType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the data type of x-values in the current data series.
@@ -520,7 +520,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).XValueIndexed = (bool)SerializationHost.ConvertFromInvariantString(((Series)obj).XValueIndexed, value, serializer);
+						((Series)obj).XValueIndexed = (bool)SerializationHost.ReadConvertValue(((Series)obj).XValueIndexed, value, serializer);
 						handled = true;
 					}
 //*** Specifies that x-values are treated as indexed, making charts look the
@@ -532,7 +532,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).YValueType = (ChartValueTypes)SerializationHost.ConvertFromInvariantString(((Series)obj).YValueType, value, serializer);
+						((Series)obj).YValueType = (ChartValueTypes)SerializationHost.ReadConvertValue(((Series)obj).YValueType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the data type of y-values in the current data series.
@@ -543,7 +543,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).YValuesPerPoint = (int)SerializationHost.ConvertFromInvariantString(((Series)obj).YValuesPerPoint, value, serializer);
+						((Series)obj).YValuesPerPoint = (int)SerializationHost.ReadConvertValue(((Series)obj).YValuesPerPoint, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the number of y-values for each data point in the current
@@ -563,7 +563,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).EmptyPointStyle = (DataPointAttributes)SerializationHost.ConvertFromInvariantString(((Series)obj).EmptyPointStyle, value, serializer);
+						((Series)obj).EmptyPointStyle = (DataPointAttributes)SerializationHost.ReadConvertValue(((Series)obj).EmptyPointStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the style for the empty data point in the current data series.
@@ -574,7 +574,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).Palette = (ChartColorPalette)SerializationHost.ConvertFromInvariantString(((Series)obj).Palette, value, serializer);
+						((Series)obj).Palette = (ChartColorPalette)SerializationHost.ReadConvertValue(((Series)obj).Palette, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the one of the predefined color palettes, or custom defined.
@@ -585,7 +585,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).MarkerStep = (int)SerializationHost.ConvertFromInvariantString(((Series)obj).MarkerStep, value, serializer);
+						((Series)obj).MarkerStep = (int)SerializationHost.ReadConvertValue(((Series)obj).MarkerStep, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the step between markers showed for the Series. Zero means
@@ -598,7 +598,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).ShadowOffset = (int)SerializationHost.ConvertFromInvariantString(((Series)obj).ShadowOffset, value, serializer);
+						((Series)obj).ShadowOffset = (int)SerializationHost.ReadConvertValue(((Series)obj).ShadowOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets shadow offset in points
@@ -609,7 +609,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).ShadowColor = (Color)SerializationHost.ConvertFromInvariantString(((Series)obj).ShadowColor, value, serializer);
+						((Series)obj).ShadowColor = (Color)SerializationHost.ReadConvertValue(((Series)obj).ShadowColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets shadow color
@@ -620,7 +620,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).XAxisType = (AxisType)SerializationHost.ConvertFromInvariantString(((Series)obj).XAxisType, value, serializer);
+						((Series)obj).XAxisType = (AxisType)SerializationHost.ReadConvertValue(((Series)obj).XAxisType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets X axis type
@@ -631,7 +631,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).YAxisType = (AxisType)SerializationHost.ConvertFromInvariantString(((Series)obj).YAxisType, value, serializer);
+						((Series)obj).YAxisType = (AxisType)SerializationHost.ReadConvertValue(((Series)obj).YAxisType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets Y axis type
@@ -642,7 +642,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).Enabled = (bool)SerializationHost.ConvertFromInvariantString(((Series)obj).Enabled, value, serializer);
+						((Series)obj).Enabled = (bool)SerializationHost.ReadConvertValue(((Series)obj).Enabled, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets enabled
@@ -655,7 +655,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).ChartType = (string)SerializationHost.ConvertFromInvariantString(((Series)obj).ChartType, value, serializer);
+						((Series)obj).ChartType = (string)SerializationHost.ReadConvertValue(((Series)obj).ChartType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets chart type
@@ -666,7 +666,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).ChartArea = (string)SerializationHost.ConvertFromInvariantString(((Series)obj).ChartArea, value, serializer);
+						((Series)obj).ChartArea = (string)SerializationHost.ReadConvertValue(((Series)obj).ChartArea, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets chart area name
@@ -677,7 +677,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Series)obj).AxisLabel = (string)SerializationHost.ConvertFromInvariantString(((Series)obj).AxisLabel, value, serializer);
+						((Series)obj).AxisLabel = (string)SerializationHost.ReadConvertValue(((Series)obj).AxisLabel, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets axis label
@@ -696,7 +696,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPoint)obj).XValue = (double)SerializationHost.ConvertFromInvariantString(((DataPoint)obj).XValue, value, serializer);
+						((DataPoint)obj).XValue = (double)SerializationHost.ReadConvertValue(((DataPoint)obj).XValue, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets point x-value.
@@ -709,7 +709,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPoint)obj).YValues = (double[])SerializationHost.ConvertFromInvariantString(((DataPoint)obj).YValues, value, serializer);
+						((DataPoint)obj).YValues = (double[])SerializationHost.ReadConvertValue(((DataPoint)obj).YValues, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets contains an object array that represents the y-values of
@@ -721,7 +721,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPoint)obj).Empty = (bool)SerializationHost.ConvertFromInvariantString(((DataPoint)obj).Empty, value, serializer);
+						((DataPoint)obj).Empty = (bool)SerializationHost.ReadConvertValue(((DataPoint)obj).Empty, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the point is empty.
@@ -739,7 +739,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).Label = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).Label, value, serializer);
+						((DataPointAttributes)obj).Label = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).Label, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -749,7 +749,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).AxisLabel = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).AxisLabel, value, serializer);
+						((DataPointAttributes)obj).AxisLabel = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).AxisLabel, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a lable string that is different than Point1, Point2, etc.
@@ -760,7 +760,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).LabelFormat = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).LabelFormat, value, serializer);
+						((DataPointAttributes)obj).LabelFormat = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).LabelFormat, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a label format string which is used when the value is converted
@@ -772,7 +772,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).ShowLabelAsValue = (bool)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).ShowLabelAsValue, value, serializer);
+						((DataPointAttributes)obj).ShowLabelAsValue = (bool)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).ShowLabelAsValue, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the point's value is used for the
@@ -784,7 +784,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).Color = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).Color, value, serializer);
+						((DataPointAttributes)obj).Color = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).Color, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color of the point.
@@ -795,7 +795,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BorderColor = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BorderColor, value, serializer);
+						((DataPointAttributes)obj).BorderColor = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BorderColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the point's border color.
@@ -806,7 +806,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BorderStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BorderStyle, value, serializer);
+						((DataPointAttributes)obj).BorderStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BorderStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating the style of the point's border.
@@ -817,7 +817,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BorderWidth = (int)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BorderWidth, value, serializer);
+						((DataPointAttributes)obj).BorderWidth = (int)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating the width of the point's border.
@@ -828,7 +828,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BackImage = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BackImage, value, serializer);
+						((DataPointAttributes)obj).BackImage = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BackImage, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets point background image file name.
@@ -839,7 +839,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BackImageMode, value, serializer);
+						((DataPointAttributes)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BackImageMode, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background image mode.
@@ -850,7 +850,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BackImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BackImageTranspColor, value, serializer);
+						((DataPointAttributes)obj).BackImageTranspColor = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BackImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the transperent color of the background image.
@@ -861,7 +861,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BackImageAlign, value, serializer);
+						((DataPointAttributes)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BackImageAlign, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the alignment of the point's background image.
@@ -872,7 +872,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BackGradientType = (GradientType)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BackGradientType, value, serializer);
+						((DataPointAttributes)obj).BackGradientType = (GradientType)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BackGradientType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the type of point's background gradient.
@@ -883,7 +883,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BackGradientEndColor = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BackGradientEndColor, value, serializer);
+						((DataPointAttributes)obj).BackGradientEndColor = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BackGradientEndColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets point background gradient end color.
@@ -894,7 +894,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).BackHatchStyle, value, serializer);
+						((DataPointAttributes)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).BackHatchStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the hatch style of the point's background.
@@ -905,7 +905,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).Font = (Font)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).Font, value, serializer);
+						((DataPointAttributes)obj).Font = (Font)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).Font, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the font of the data point label text.
@@ -916,7 +916,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).FontColor = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).FontColor, value, serializer);
+						((DataPointAttributes)obj).FontColor = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).FontColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the font color of the data point's label text.
@@ -927,7 +927,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).FontAngle = (int)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).FontAngle, value, serializer);
+						((DataPointAttributes)obj).FontAngle = (int)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).FontAngle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the angle of a data point label text.
@@ -938,7 +938,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).MarkerStyle = (MarkerStyle)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).MarkerStyle, value, serializer);
+						((DataPointAttributes)obj).MarkerStyle = (MarkerStyle)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).MarkerStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the point's marker style.
@@ -949,7 +949,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).MarkerSize = (int)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).MarkerSize, value, serializer);
+						((DataPointAttributes)obj).MarkerSize = (int)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).MarkerSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the size of the symbol which is used to mark points on a
@@ -961,7 +961,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).MarkerImage = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).MarkerImage, value, serializer);
+						((DataPointAttributes)obj).MarkerImage = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).MarkerImage, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the image file name which can be use as a marker in chart
@@ -973,7 +973,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).MarkerImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).MarkerImageTranspColor, value, serializer);
+						((DataPointAttributes)obj).MarkerImageTranspColor = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).MarkerImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent color
@@ -985,7 +985,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).MarkerColor = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).MarkerColor, value, serializer);
+						((DataPointAttributes)obj).MarkerColor = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).MarkerColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color to use to mark data points on a chart area.
@@ -996,7 +996,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).MarkerBorderColor = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).MarkerBorderColor, value, serializer);
+						((DataPointAttributes)obj).MarkerBorderColor = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).MarkerBorderColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color to mark border of the data points on a chart area.
@@ -1007,7 +1007,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).MarkerBorderWidth = (int)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).MarkerBorderWidth, value, serializer);
+						((DataPointAttributes)obj).MarkerBorderWidth = (int)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).MarkerBorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the width parameter which is used to mark data points on a
@@ -1019,7 +1019,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).CustomAttributes = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).CustomAttributes, value, serializer);
+						((DataPointAttributes)obj).CustomAttributes = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).CustomAttributes, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the custom parameter.
@@ -1030,7 +1030,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).ToolTip = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).ToolTip, value, serializer);
+						((DataPointAttributes)obj).ToolTip = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).ToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets point tooltip.
@@ -1041,7 +1041,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).ShowInLegend = (bool)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).ShowInLegend, value, serializer);
+						((DataPointAttributes)obj).ShowInLegend = (bool)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).ShowInLegend, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the current point is displayed
@@ -1053,7 +1053,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).LegendText = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).LegendText, value, serializer);
+						((DataPointAttributes)obj).LegendText = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).LegendText, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets point legend text that represent this point in the legend.
@@ -1064,7 +1064,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).LegendToolTip = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).LegendToolTip, value, serializer);
+						((DataPointAttributes)obj).LegendToolTip = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).LegendToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets point tooltip for the legend.
@@ -1075,7 +1075,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).LabelBackColor = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).LabelBackColor, value, serializer);
+						((DataPointAttributes)obj).LabelBackColor = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).LabelBackColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the data point label background color.
@@ -1086,7 +1086,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).LabelBorderColor = (Color)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).LabelBorderColor, value, serializer);
+						((DataPointAttributes)obj).LabelBorderColor = (Color)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).LabelBorderColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the data point label border color.
@@ -1097,7 +1097,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).LabelBorderStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).LabelBorderStyle, value, serializer);
+						((DataPointAttributes)obj).LabelBorderStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).LabelBorderStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the data point label border line style.
@@ -1108,7 +1108,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).LabelBorderWidth = (int)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).LabelBorderWidth, value, serializer);
+						((DataPointAttributes)obj).LabelBorderWidth = (int)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).LabelBorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the label border width.
@@ -1119,7 +1119,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((DataPointAttributes)obj).LabelToolTip = (string)SerializationHost.ConvertFromInvariantString(((DataPointAttributes)obj).LabelToolTip, value, serializer);
+						((DataPointAttributes)obj).LabelToolTip = (string)SerializationHost.ReadConvertValue(((DataPointAttributes)obj).LabelToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a tool tip of the data point label.
@@ -1137,7 +1137,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).Name = (string)SerializationHost.ConvertFromInvariantString(((Legend)obj).Name, value, serializer);
+						((Legend)obj).Name = (string)SerializationHost.ReadConvertValue(((Legend)obj).Name, value, serializer);
 						handled = true;
 					}
 //*** The name of the legend
@@ -1148,7 +1148,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).DockToChartArea = (string)SerializationHost.ConvertFromInvariantString(((Legend)obj).DockToChartArea, value, serializer);
+						((Legend)obj).DockToChartArea = (string)SerializationHost.ReadConvertValue(((Legend)obj).DockToChartArea, value, serializer);
 						handled = true;
 					}
 //*** Chart area to which the legend is docked.
@@ -1159,7 +1159,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).DockInsideChartArea = (bool)SerializationHost.ConvertFromInvariantString(((Legend)obj).DockInsideChartArea, value, serializer);
+						((Legend)obj).DockInsideChartArea = (bool)SerializationHost.ReadConvertValue(((Legend)obj).DockInsideChartArea, value, serializer);
 						handled = true;
 					}
 //*** Indicates that legend is inside the chart area.
@@ -1173,7 +1173,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).Position = (ElementPosition)SerializationHost.ConvertFromInvariantString(((Legend)obj).Position, value, serializer);
+						((Legend)obj).Position = (ElementPosition)SerializationHost.ReadConvertValue(((Legend)obj).Position, value, serializer);
 						handled = true;
 					}
 //*** Location of the legend
@@ -1184,7 +1184,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).EquallySpacedItems = (bool)SerializationHost.ConvertFromInvariantString(((Legend)obj).EquallySpacedItems, value, serializer);
+						((Legend)obj).EquallySpacedItems = (bool)SerializationHost.ReadConvertValue(((Legend)obj).EquallySpacedItems, value, serializer);
 						handled = true;
 					}
 //*** indicates if legend items are equally spaced.
@@ -1195,7 +1195,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).Enabled = (bool)SerializationHost.ConvertFromInvariantString(((Legend)obj).Enabled, value, serializer);
+						((Legend)obj).Enabled = (bool)SerializationHost.ReadConvertValue(((Legend)obj).Enabled, value, serializer);
 						handled = true;
 					}
 //*** Current legend enabled
@@ -1206,7 +1206,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).AutoFitText = (bool)SerializationHost.ConvertFromInvariantString(((Legend)obj).AutoFitText, value, serializer);
+						((Legend)obj).AutoFitText = (bool)SerializationHost.ReadConvertValue(((Legend)obj).AutoFitText, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the legend should automatically
@@ -1218,7 +1218,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).LegendStyle = (LegendStyle)SerializationHost.ConvertFromInvariantString(((Legend)obj).LegendStyle, value, serializer);
+						((Legend)obj).LegendStyle = (LegendStyle)SerializationHost.ReadConvertValue(((Legend)obj).LegendStyle, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -1228,7 +1228,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).AutoFitMinFontSize = (int)SerializationHost.ConvertFromInvariantString(((Legend)obj).AutoFitMinFontSize, value, serializer);
+						((Legend)obj).AutoFitMinFontSize = (int)SerializationHost.ReadConvertValue(((Legend)obj).AutoFitMinFontSize, value, serializer);
 						handled = true;
 					}
 //*** Miminum font size of the the Auto Fit text feature.
@@ -1239,7 +1239,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).MaxAutoSize = (float)SerializationHost.ConvertFromInvariantString(((Legend)obj).MaxAutoSize, value, serializer);
+						((Legend)obj).MaxAutoSize = (float)SerializationHost.ReadConvertValue(((Legend)obj).MaxAutoSize, value, serializer);
 						handled = true;
 					}
 //*** Maximum percent that the legend occupies with no limit to the actual size.
@@ -1257,7 +1257,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).TableStyle = (LegendTableStyle)SerializationHost.ConvertFromInvariantString(((Legend)obj).TableStyle, value, serializer);
+						((Legend)obj).TableStyle = (LegendTableStyle)SerializationHost.ReadConvertValue(((Legend)obj).TableStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets style of the table view.
@@ -1268,7 +1268,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).HeaderSeparator = (LegendSeparatorType)SerializationHost.ConvertFromInvariantString(((Legend)obj).HeaderSeparator, value, serializer);
+						((Legend)obj).HeaderSeparator = (LegendSeparatorType)SerializationHost.ReadConvertValue(((Legend)obj).HeaderSeparator, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets separator type below table header.
@@ -1279,7 +1279,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).HeaderSeparatorColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).HeaderSeparatorColor, value, serializer);
+						((Legend)obj).HeaderSeparatorColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).HeaderSeparatorColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the header separator color.
@@ -1290,7 +1290,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).ItemColumnSeparator = (LegendSeparatorType)SerializationHost.ConvertFromInvariantString(((Legend)obj).ItemColumnSeparator, value, serializer);
+						((Legend)obj).ItemColumnSeparator = (LegendSeparatorType)SerializationHost.ReadConvertValue(((Legend)obj).ItemColumnSeparator, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets separator type in items between columns.
@@ -1301,7 +1301,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).ItemColumnSeparatorColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).ItemColumnSeparatorColor, value, serializer);
+						((Legend)obj).ItemColumnSeparatorColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).ItemColumnSeparatorColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the item column separator color.
@@ -1312,7 +1312,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).ItemColumnSpacing = (int)SerializationHost.ConvertFromInvariantString(((Legend)obj).ItemColumnSpacing, value, serializer);
+						((Legend)obj).ItemColumnSpacing = (int)SerializationHost.ReadConvertValue(((Legend)obj).ItemColumnSpacing, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the distance between items columns.
@@ -1323,7 +1323,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BackColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).BackColor, value, serializer);
+						((Legend)obj).BackColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).BackColor, value, serializer);
 						handled = true;
 					}
 //*** Current element color
@@ -1334,7 +1334,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BorderColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).BorderColor, value, serializer);
+						((Legend)obj).BorderColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).BorderColor, value, serializer);
 						handled = true;
 					}
 //*** Current element border color
@@ -1345,7 +1345,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BorderStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((Legend)obj).BorderStyle, value, serializer);
+						((Legend)obj).BorderStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((Legend)obj).BorderStyle, value, serializer);
 						handled = true;
 					}
 //*** Current element border style
@@ -1356,7 +1356,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BorderWidth = (int)SerializationHost.ConvertFromInvariantString(((Legend)obj).BorderWidth, value, serializer);
+						((Legend)obj).BorderWidth = (int)SerializationHost.ReadConvertValue(((Legend)obj).BorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Current element border width
@@ -1367,7 +1367,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BackImage = (string)SerializationHost.ConvertFromInvariantString(((Legend)obj).BackImage, value, serializer);
+						((Legend)obj).BackImage = (string)SerializationHost.ReadConvertValue(((Legend)obj).BackImage, value, serializer);
 						handled = true;
 					}
 //*** Current element background image
@@ -1378,7 +1378,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ConvertFromInvariantString(((Legend)obj).BackImageMode, value, serializer);
+						((Legend)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ReadConvertValue(((Legend)obj).BackImageMode, value, serializer);
 						handled = true;
 					}
 //*** Current element background image mode
@@ -1389,7 +1389,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BackImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).BackImageTranspColor, value, serializer);
+						((Legend)obj).BackImageTranspColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).BackImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent color
@@ -1401,7 +1401,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ConvertFromInvariantString(((Legend)obj).BackImageAlign, value, serializer);
+						((Legend)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ReadConvertValue(((Legend)obj).BackImageAlign, value, serializer);
 						handled = true;
 					}
 //*** Current element background image align
@@ -1412,7 +1412,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BackGradientType = (GradientType)SerializationHost.ConvertFromInvariantString(((Legend)obj).BackGradientType, value, serializer);
+						((Legend)obj).BackGradientType = (GradientType)SerializationHost.ReadConvertValue(((Legend)obj).BackGradientType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background gradient type.
@@ -1423,7 +1423,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BackGradientEndColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).BackGradientEndColor, value, serializer);
+						((Legend)obj).BackGradientEndColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).BackGradientEndColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background gradient end color.
@@ -1434,7 +1434,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ConvertFromInvariantString(((Legend)obj).BackHatchStyle, value, serializer);
+						((Legend)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ReadConvertValue(((Legend)obj).BackHatchStyle, value, serializer);
 						handled = true;
 					}
 //*** Current element background hatch style
@@ -1445,7 +1445,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).Font = (Font)SerializationHost.ConvertFromInvariantString(((Legend)obj).Font, value, serializer);
+						((Legend)obj).Font = (Font)SerializationHost.ReadConvertValue(((Legend)obj).Font, value, serializer);
 						handled = true;
 					}
 //*** Current element text font
@@ -1456,7 +1456,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).FontColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).FontColor, value, serializer);
+						((Legend)obj).FontColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).FontColor, value, serializer);
 						handled = true;
 					}
 //*** Current element text font color
@@ -1470,7 +1470,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).Alignment = (StringAlignment)SerializationHost.ConvertFromInvariantString(((Legend)obj).Alignment, value, serializer);
+						((Legend)obj).Alignment = (StringAlignment)SerializationHost.ReadConvertValue(((Legend)obj).Alignment, value, serializer);
 						handled = true;
 					}
 //*** Legend text alignment
@@ -1481,7 +1481,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).Docking = (LegendDocking)SerializationHost.ConvertFromInvariantString(((Legend)obj).Docking, value, serializer);
+						((Legend)obj).Docking = (LegendDocking)SerializationHost.ReadConvertValue(((Legend)obj).Docking, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -1491,7 +1491,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).ShadowOffset = (int)SerializationHost.ConvertFromInvariantString(((Legend)obj).ShadowOffset, value, serializer);
+						((Legend)obj).ShadowOffset = (int)SerializationHost.ReadConvertValue(((Legend)obj).ShadowOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets shadow offset in points
@@ -1502,7 +1502,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).ShadowColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).ShadowColor, value, serializer);
+						((Legend)obj).ShadowColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).ShadowColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets shadow color
@@ -1520,7 +1520,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).TextWrapThreshold = (int)SerializationHost.ConvertFromInvariantString(((Legend)obj).TextWrapThreshold, value, serializer);
+						((Legend)obj).TextWrapThreshold = (int)SerializationHost.ReadConvertValue(((Legend)obj).TextWrapThreshold, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the text wrap threshold.
@@ -1531,7 +1531,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).Reversed = (AutoBool)SerializationHost.ConvertFromInvariantString(((Legend)obj).Reversed, value, serializer);
+						((Legend)obj).Reversed = (AutoBool)SerializationHost.ReadConvertValue(((Legend)obj).Reversed, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the legend items should be displayed
@@ -1543,7 +1543,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).InterlacedRows = (bool)SerializationHost.ConvertFromInvariantString(((Legend)obj).InterlacedRows, value, serializer);
+						((Legend)obj).InterlacedRows = (bool)SerializationHost.ReadConvertValue(((Legend)obj).InterlacedRows, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating if alternating rows should have a different
@@ -1555,7 +1555,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).InterlacedRowsColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).InterlacedRowsColor, value, serializer);
+						((Legend)obj).InterlacedRowsColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).InterlacedRowsColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the alernating rows color.
@@ -1566,7 +1566,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).Title = (string)SerializationHost.ConvertFromInvariantString(((Legend)obj).Title, value, serializer);
+						((Legend)obj).Title = (string)SerializationHost.ReadConvertValue(((Legend)obj).Title, value, serializer);
 						handled = true;
 					}
 //*** Legend title.
@@ -1577,7 +1577,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).TitleColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).TitleColor, value, serializer);
+						((Legend)obj).TitleColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).TitleColor, value, serializer);
 						handled = true;
 					}
 //*** Legend Title color.
@@ -1588,7 +1588,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).TitleBackColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).TitleBackColor, value, serializer);
+						((Legend)obj).TitleBackColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).TitleBackColor, value, serializer);
 						handled = true;
 					}
 //*** Legend title background color.
@@ -1599,7 +1599,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).TitleFont = (Font)SerializationHost.ConvertFromInvariantString(((Legend)obj).TitleFont, value, serializer);
+						((Legend)obj).TitleFont = (Font)SerializationHost.ReadConvertValue(((Legend)obj).TitleFont, value, serializer);
 						handled = true;
 					}
 //*** Title text font
@@ -1610,7 +1610,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).TitleAlignment = (StringAlignment)SerializationHost.ConvertFromInvariantString(((Legend)obj).TitleAlignment, value, serializer);
+						((Legend)obj).TitleAlignment = (StringAlignment)SerializationHost.ReadConvertValue(((Legend)obj).TitleAlignment, value, serializer);
 						handled = true;
 					}
 //*** Legend title alignment.
@@ -1621,7 +1621,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).TitleSeparator = (LegendSeparatorType)SerializationHost.ConvertFromInvariantString(((Legend)obj).TitleSeparator, value, serializer);
+						((Legend)obj).TitleSeparator = (LegendSeparatorType)SerializationHost.ReadConvertValue(((Legend)obj).TitleSeparator, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets separator type of the title.
@@ -1632,7 +1632,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Legend)obj).TitleSeparatorColor = (Color)SerializationHost.ConvertFromInvariantString(((Legend)obj).TitleSeparatorColor, value, serializer);
+						((Legend)obj).TitleSeparatorColor = (Color)SerializationHost.ReadConvertValue(((Legend)obj).TitleSeparatorColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the title separator color.
@@ -1652,7 +1652,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ElementPosition)obj).X = (float)SerializationHost.ConvertFromInvariantString(((ElementPosition)obj).X, value, serializer);
+						((ElementPosition)obj).X = (float)SerializationHost.ReadConvertValue(((ElementPosition)obj).X, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the X position of the top-left corner of the element, as
@@ -1664,7 +1664,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ElementPosition)obj).Y = (float)SerializationHost.ConvertFromInvariantString(((ElementPosition)obj).Y, value, serializer);
+						((ElementPosition)obj).Y = (float)SerializationHost.ReadConvertValue(((ElementPosition)obj).Y, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the Y position of the top-left corner of the element, as
@@ -1676,7 +1676,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ElementPosition)obj).Width = (float)SerializationHost.ConvertFromInvariantString(((ElementPosition)obj).Width, value, serializer);
+						((ElementPosition)obj).Width = (float)SerializationHost.ReadConvertValue(((ElementPosition)obj).Width, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the element's width, as a percentage of the width of the
@@ -1688,7 +1688,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ElementPosition)obj).Height = (float)SerializationHost.ConvertFromInvariantString(((ElementPosition)obj).Height, value, serializer);
+						((ElementPosition)obj).Height = (float)SerializationHost.ReadConvertValue(((ElementPosition)obj).Height, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the element's height, as a percentage of the height of the
@@ -1700,7 +1700,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ElementPosition)obj).Auto = (bool)SerializationHost.ConvertFromInvariantString(((ElementPosition)obj).Auto, value, serializer);
+						((ElementPosition)obj).Auto = (bool)SerializationHost.ReadConvertValue(((ElementPosition)obj).Auto, value, serializer);
 						handled = true;
 					}
 //*** Identifies if element's position should be automatically calculated.
@@ -1717,7 +1717,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).Name = (string)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).Name, value, serializer);
+						((LegendCellColumn)obj).Name = (string)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).Name, value, serializer);
 						handled = true;
 					}
 //*** The name of the legend cell column.
@@ -1728,7 +1728,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).ColumnType = (LegendCellColumnType)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).ColumnType, value, serializer);
+						((LegendCellColumn)obj).ColumnType = (LegendCellColumnType)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).ColumnType, value, serializer);
 						handled = true;
 					}
 //*** Defines the type of the column.
@@ -1739,7 +1739,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).Text = (string)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).Text, value, serializer);
+						((LegendCellColumn)obj).Text = (string)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).Text, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the text of the column.
@@ -1750,7 +1750,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).TextColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).TextColor, value, serializer);
+						((LegendCellColumn)obj).TextColor = (Color)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).TextColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the column text color.
@@ -1761,7 +1761,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).BackColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).BackColor, value, serializer);
+						((LegendCellColumn)obj).BackColor = (Color)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).BackColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the column cell background color.
@@ -1772,7 +1772,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).Font = (Font)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).Font, value, serializer);
+						((LegendCellColumn)obj).Font = (Font)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).Font, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the column cell text font.
@@ -1783,7 +1783,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).SeriesSymbolSize = (Size)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).SeriesSymbolSize, value, serializer);
+						((LegendCellColumn)obj).SeriesSymbolSize = (Size)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).SeriesSymbolSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the Series symbol size. This attribute effects only column
@@ -1795,7 +1795,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).Alignment = (ContentAlignment)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).Alignment, value, serializer);
+						((LegendCellColumn)obj).Alignment = (ContentAlignment)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).Alignment, value, serializer);
 						handled = true;
 					}
 //*** Contents alignment.
@@ -1806,7 +1806,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).Margins = (Margins)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).Margins, value, serializer);
+						((LegendCellColumn)obj).Margins = (Margins)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).Margins, value, serializer);
 						handled = true;
 					}
 //*** margins.
@@ -1817,7 +1817,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).ToolTip = (string)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).ToolTip, value, serializer);
+						((LegendCellColumn)obj).ToolTip = (string)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).ToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a tooltip of the cell.
@@ -1828,7 +1828,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).HeaderText = (string)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).HeaderText, value, serializer);
+						((LegendCellColumn)obj).HeaderText = (string)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).HeaderText, value, serializer);
 						handled = true;
 					}
 //*** Defines the text which is displayed at the top of the cell column when
@@ -1840,7 +1840,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).HeaderColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).HeaderColor, value, serializer);
+						((LegendCellColumn)obj).HeaderColor = (Color)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).HeaderColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color of the text which is displayed at the top of
@@ -1852,7 +1852,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).HeaderBackColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).HeaderBackColor, value, serializer);
+						((LegendCellColumn)obj).HeaderBackColor = (Color)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).HeaderBackColor, value, serializer);
 						handled = true;
 					}
 //*** Defines the background color of the column headers within the legend.
@@ -1863,7 +1863,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).HeaderFont = (Font)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).HeaderFont, value, serializer);
+						((LegendCellColumn)obj).HeaderFont = (Font)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).HeaderFont, value, serializer);
 						handled = true;
 					}
 //*** Defines the defult font of the legend header text.
@@ -1874,7 +1874,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).HeaderTextAlignment = (StringAlignment)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).HeaderTextAlignment, value, serializer);
+						((LegendCellColumn)obj).HeaderTextAlignment = (StringAlignment)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).HeaderTextAlignment, value, serializer);
 						handled = true;
 					}
 //*** Defines the alignment of the text in the header cell.
@@ -1887,7 +1887,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).MinimumWidth = (int)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).MinimumWidth, value, serializer);
+						((LegendCellColumn)obj).MinimumWidth = (int)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).MinimumWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the minimum width of the legend cell column.
@@ -1898,7 +1898,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCellColumn)obj).MaximumWidth = (int)SerializationHost.ConvertFromInvariantString(((LegendCellColumn)obj).MaximumWidth, value, serializer);
+						((LegendCellColumn)obj).MaximumWidth = (int)SerializationHost.ReadConvertValue(((LegendCellColumn)obj).MaximumWidth, value, serializer);
 						handled = true;
 					}
 //*** Defines the column's maximum witdh.
@@ -1914,7 +1914,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).Name = (string)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).Name, value, serializer);
+						((LegendItem)obj).Name = (string)SerializationHost.ReadConvertValue(((LegendItem)obj).Name, value, serializer);
 						handled = true;
 					}
 //*** The name of the legend item.
@@ -1925,7 +1925,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).Color = (Color)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).Color, value, serializer);
+						((LegendItem)obj).Color = (Color)SerializationHost.ReadConvertValue(((LegendItem)obj).Color, value, serializer);
 						handled = true;
 					}
 //*** Legend item color.
@@ -1936,7 +1936,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).Image = (string)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).Image, value, serializer);
+						((LegendItem)obj).Image = (string)SerializationHost.ReadConvertValue(((LegendItem)obj).Image, value, serializer);
 						handled = true;
 					}
 //*** Legend item image file name.
@@ -1947,7 +1947,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).Style = (LegendImageStyle)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).Style, value, serializer);
+						((LegendItem)obj).Style = (LegendImageStyle)SerializationHost.ReadConvertValue(((LegendItem)obj).Style, value, serializer);
 						handled = true;
 					}
 //*** Legend item image style.
@@ -1958,7 +1958,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).BorderColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).BorderColor, value, serializer);
+						((LegendItem)obj).BorderColor = (Color)SerializationHost.ReadConvertValue(((LegendItem)obj).BorderColor, value, serializer);
 						handled = true;
 					}
 //*** Legend item border color.
@@ -1969,7 +1969,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).BackHatchStyle, value, serializer);
+						((LegendItem)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ReadConvertValue(((LegendItem)obj).BackHatchStyle, value, serializer);
 						handled = true;
 					}
 //*** Legend item background hatch style.
@@ -1980,7 +1980,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).BackImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).BackImageTranspColor, value, serializer);
+						((LegendItem)obj).BackImageTranspColor = (Color)SerializationHost.ReadConvertValue(((LegendItem)obj).BackImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent color
@@ -1992,7 +1992,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).BackGradientType = (GradientType)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).BackGradientType, value, serializer);
+						((LegendItem)obj).BackGradientType = (GradientType)SerializationHost.ReadConvertValue(((LegendItem)obj).BackGradientType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background gradient type.
@@ -2003,7 +2003,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).BackGradientEndColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).BackGradientEndColor, value, serializer);
+						((LegendItem)obj).BackGradientEndColor = (Color)SerializationHost.ReadConvertValue(((LegendItem)obj).BackGradientEndColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background gradient end color.
@@ -2014,7 +2014,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).BorderWidth = (int)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).BorderWidth, value, serializer);
+						((LegendItem)obj).BorderWidth = (int)SerializationHost.ReadConvertValue(((LegendItem)obj).BorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Legend item border width.
@@ -2025,7 +2025,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).Enabled = (bool)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).Enabled, value, serializer);
+						((LegendItem)obj).Enabled = (bool)SerializationHost.ReadConvertValue(((LegendItem)obj).Enabled, value, serializer);
 						handled = true;
 					}
 //*** Enables legend item
@@ -2036,7 +2036,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).MarkerBorderWidth = (int)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).MarkerBorderWidth, value, serializer);
+						((LegendItem)obj).MarkerBorderWidth = (int)SerializationHost.ReadConvertValue(((LegendItem)obj).MarkerBorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the width parameter which is used to mark data points on a
@@ -2048,7 +2048,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).BorderStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).BorderStyle, value, serializer);
+						((LegendItem)obj).BorderStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((LegendItem)obj).BorderStyle, value, serializer);
 						handled = true;
 					}
 //*** Legend item border style.
@@ -2059,7 +2059,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).ShadowOffset = (int)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).ShadowOffset, value, serializer);
+						((LegendItem)obj).ShadowOffset = (int)SerializationHost.ReadConvertValue(((LegendItem)obj).ShadowOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets shadow offset in pixels
@@ -2070,7 +2070,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).ShadowColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).ShadowColor, value, serializer);
+						((LegendItem)obj).ShadowColor = (Color)SerializationHost.ReadConvertValue(((LegendItem)obj).ShadowColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets shadow color.
@@ -2081,7 +2081,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).MarkerStyle = (MarkerStyle)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).MarkerStyle, value, serializer);
+						((LegendItem)obj).MarkerStyle = (MarkerStyle)SerializationHost.ReadConvertValue(((LegendItem)obj).MarkerStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the point's marker style.
@@ -2092,7 +2092,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).MarkerSize = (int)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).MarkerSize, value, serializer);
+						((LegendItem)obj).MarkerSize = (int)SerializationHost.ReadConvertValue(((LegendItem)obj).MarkerSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the size of the symbol which is used to mark points on a
@@ -2104,7 +2104,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).MarkerImage = (string)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).MarkerImage, value, serializer);
+						((LegendItem)obj).MarkerImage = (string)SerializationHost.ReadConvertValue(((LegendItem)obj).MarkerImage, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the image file name which can be use as a marker in chart
@@ -2116,7 +2116,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).MarkerImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).MarkerImageTranspColor, value, serializer);
+						((LegendItem)obj).MarkerImageTranspColor = (Color)SerializationHost.ReadConvertValue(((LegendItem)obj).MarkerImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent color
@@ -2128,7 +2128,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).MarkerColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).MarkerColor, value, serializer);
+						((LegendItem)obj).MarkerColor = (Color)SerializationHost.ReadConvertValue(((LegendItem)obj).MarkerColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color to use to mark the legend item.
@@ -2139,7 +2139,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).MarkerBorderColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).MarkerBorderColor, value, serializer);
+						((LegendItem)obj).MarkerBorderColor = (Color)SerializationHost.ReadConvertValue(((LegendItem)obj).MarkerBorderColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color to mark border of the data points on a chart area.
@@ -2150,7 +2150,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).Separator = (LegendSeparatorType)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).Separator, value, serializer);
+						((LegendItem)obj).Separator = (LegendSeparatorType)SerializationHost.ReadConvertValue(((LegendItem)obj).Separator, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets separator type between legend items.
@@ -2161,7 +2161,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).SeparatorColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).SeparatorColor, value, serializer);
+						((LegendItem)obj).SeparatorColor = (Color)SerializationHost.ReadConvertValue(((LegendItem)obj).SeparatorColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the item separator color.
@@ -2179,7 +2179,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendItem)obj).ToolTip = (string)SerializationHost.ConvertFromInvariantString(((LegendItem)obj).ToolTip, value, serializer);
+						((LegendItem)obj).ToolTip = (string)SerializationHost.ReadConvertValue(((LegendItem)obj).ToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a tooltip of the item.
@@ -2195,7 +2195,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).Name = (string)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).Name, value, serializer);
+						((LegendCell)obj).Name = (string)SerializationHost.ReadConvertValue(((LegendCell)obj).Name, value, serializer);
 						handled = true;
 					}
 //*** The name of the legend cell.
@@ -2206,7 +2206,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).CellType = (LegendCellType)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).CellType, value, serializer);
+						((LegendCell)obj).CellType = (LegendCellType)SerializationHost.ReadConvertValue(((LegendCell)obj).CellType, value, serializer);
 						handled = true;
 					}
 //*** Defines the type of the cell.
@@ -2217,7 +2217,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).Text = (string)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).Text, value, serializer);
+						((LegendCell)obj).Text = (string)SerializationHost.ReadConvertValue(((LegendCell)obj).Text, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the text of the cell.
@@ -2228,7 +2228,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).TextColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).TextColor, value, serializer);
+						((LegendCell)obj).TextColor = (Color)SerializationHost.ReadConvertValue(((LegendCell)obj).TextColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the cell's text color.
@@ -2239,7 +2239,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).BackColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).BackColor, value, serializer);
+						((LegendCell)obj).BackColor = (Color)SerializationHost.ReadConvertValue(((LegendCell)obj).BackColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the cell's background color.
@@ -2250,7 +2250,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).Font = (Font)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).Font, value, serializer);
+						((LegendCell)obj).Font = (Font)SerializationHost.ReadConvertValue(((LegendCell)obj).Font, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the cell's text font.
@@ -2261,7 +2261,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).Image = (string)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).Image, value, serializer);
+						((LegendCell)obj).Image = (string)SerializationHost.ReadConvertValue(((LegendCell)obj).Image, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the path to the legend cell's image.
@@ -2272,7 +2272,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).ImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).ImageTranspColor, value, serializer);
+						((LegendCell)obj).ImageTranspColor = (Color)SerializationHost.ReadConvertValue(((LegendCell)obj).ImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent color
@@ -2284,7 +2284,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).ImageSize = (Size)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).ImageSize, value, serializer);
+						((LegendCell)obj).ImageSize = (Size)SerializationHost.ReadConvertValue(((LegendCell)obj).ImageSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the size of the legend cell's image.
@@ -2295,7 +2295,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).SeriesSymbolSize = (Size)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).SeriesSymbolSize, value, serializer);
+						((LegendCell)obj).SeriesSymbolSize = (Size)SerializationHost.ReadConvertValue(((LegendCell)obj).SeriesSymbolSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the Series symbol size. This attribute effects only column
@@ -2307,7 +2307,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).Alignment = (ContentAlignment)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).Alignment, value, serializer);
+						((LegendCell)obj).Alignment = (ContentAlignment)SerializationHost.ReadConvertValue(((LegendCell)obj).Alignment, value, serializer);
 						handled = true;
 					}
 //*** Contents alignment.
@@ -2318,7 +2318,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).CellSpan = (int)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).CellSpan, value, serializer);
+						((LegendCell)obj).CellSpan = (int)SerializationHost.ReadConvertValue(((LegendCell)obj).CellSpan, value, serializer);
 						handled = true;
 					}
 //*** Defines how many columns up to the last are one cell spreaded.
@@ -2329,7 +2329,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).Margins = (Margins)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).Margins, value, serializer);
+						((LegendCell)obj).Margins = (Margins)SerializationHost.ReadConvertValue(((LegendCell)obj).Margins, value, serializer);
 						handled = true;
 					}
 //*** margins.
@@ -2340,7 +2340,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((LegendCell)obj).ToolTip = (string)SerializationHost.ConvertFromInvariantString(((LegendCell)obj).ToolTip, value, serializer);
+						((LegendCell)obj).ToolTip = (string)SerializationHost.ReadConvertValue(((LegendCell)obj).ToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a tooltip of the cell.
@@ -2358,7 +2358,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).Visible = (bool)SerializationHost.ConvertFromInvariantString(((Title)obj).Visible, value, serializer);
+						((Title)obj).Visible = (bool)SerializationHost.ReadConvertValue(((Title)obj).Visible, value, serializer);
 						handled = true;
 					}
 //*** Indicates if this element is visible.
@@ -2369,7 +2369,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).Name = (string)SerializationHost.ConvertFromInvariantString(((Title)obj).Name, value, serializer);
+						((Title)obj).Name = (string)SerializationHost.ReadConvertValue(((Title)obj).Name, value, serializer);
 						handled = true;
 					}
 //*** The name of the title.
@@ -2380,7 +2380,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).DockToChartArea = (string)SerializationHost.ConvertFromInvariantString(((Title)obj).DockToChartArea, value, serializer);
+						((Title)obj).DockToChartArea = (string)SerializationHost.ReadConvertValue(((Title)obj).DockToChartArea, value, serializer);
 						handled = true;
 					}
 //*** Chart area to which the title is docked.
@@ -2391,7 +2391,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).DockInsideChartArea = (bool)SerializationHost.ConvertFromInvariantString(((Title)obj).DockInsideChartArea, value, serializer);
+						((Title)obj).DockInsideChartArea = (bool)SerializationHost.ReadConvertValue(((Title)obj).DockInsideChartArea, value, serializer);
 						handled = true;
 					}
 //*** Indicates that title is inside the chart area.
@@ -2402,7 +2402,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).DockOffset = (int)SerializationHost.ConvertFromInvariantString(((Title)obj).DockOffset, value, serializer);
+						((Title)obj).DockOffset = (int)SerializationHost.ReadConvertValue(((Title)obj).DockOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the offset from a chart area for when the title is docked.
@@ -2415,7 +2415,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).Position = (ElementPosition)SerializationHost.ConvertFromInvariantString(((Title)obj).Position, value, serializer);
+						((Title)obj).Position = (ElementPosition)SerializationHost.ReadConvertValue(((Title)obj).Position, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets element position relative to the image with is taken as
@@ -2427,7 +2427,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).Text = (string)SerializationHost.ConvertFromInvariantString(((Title)obj).Text, value, serializer);
+						((Title)obj).Text = (string)SerializationHost.ReadConvertValue(((Title)obj).Text, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an element text.
@@ -2438,7 +2438,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).Style = (TextStyle)SerializationHost.ConvertFromInvariantString(((Title)obj).Style, value, serializer);
+						((Title)obj).Style = (TextStyle)SerializationHost.ReadConvertValue(((Title)obj).Style, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets text style.
@@ -2449,7 +2449,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BackColor = (Color)SerializationHost.ConvertFromInvariantString(((Title)obj).BackColor, value, serializer);
+						((Title)obj).BackColor = (Color)SerializationHost.ReadConvertValue(((Title)obj).BackColor, value, serializer);
 						handled = true;
 					}
 //*** Current element color
@@ -2460,7 +2460,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BorderColor = (Color)SerializationHost.ConvertFromInvariantString(((Title)obj).BorderColor, value, serializer);
+						((Title)obj).BorderColor = (Color)SerializationHost.ReadConvertValue(((Title)obj).BorderColor, value, serializer);
 						handled = true;
 					}
 //*** Current element border color
@@ -2471,7 +2471,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BorderStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((Title)obj).BorderStyle, value, serializer);
+						((Title)obj).BorderStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((Title)obj).BorderStyle, value, serializer);
 						handled = true;
 					}
 //*** Current element border style
@@ -2482,7 +2482,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BorderWidth = (int)SerializationHost.ConvertFromInvariantString(((Title)obj).BorderWidth, value, serializer);
+						((Title)obj).BorderWidth = (int)SerializationHost.ReadConvertValue(((Title)obj).BorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Current element border width
@@ -2493,7 +2493,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BackImage = (string)SerializationHost.ConvertFromInvariantString(((Title)obj).BackImage, value, serializer);
+						((Title)obj).BackImage = (string)SerializationHost.ReadConvertValue(((Title)obj).BackImage, value, serializer);
 						handled = true;
 					}
 //*** Current element background image
@@ -2504,7 +2504,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ConvertFromInvariantString(((Title)obj).BackImageMode, value, serializer);
+						((Title)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ReadConvertValue(((Title)obj).BackImageMode, value, serializer);
 						handled = true;
 					}
 //*** Current element background image mode
@@ -2515,7 +2515,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BackImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((Title)obj).BackImageTranspColor, value, serializer);
+						((Title)obj).BackImageTranspColor = (Color)SerializationHost.ReadConvertValue(((Title)obj).BackImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent color
@@ -2527,7 +2527,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ConvertFromInvariantString(((Title)obj).BackImageAlign, value, serializer);
+						((Title)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ReadConvertValue(((Title)obj).BackImageAlign, value, serializer);
 						handled = true;
 					}
 //*** Current element background image align
@@ -2538,7 +2538,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BackGradientType = (GradientType)SerializationHost.ConvertFromInvariantString(((Title)obj).BackGradientType, value, serializer);
+						((Title)obj).BackGradientType = (GradientType)SerializationHost.ReadConvertValue(((Title)obj).BackGradientType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background gradient type.
@@ -2549,7 +2549,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BackGradientEndColor = (Color)SerializationHost.ConvertFromInvariantString(((Title)obj).BackGradientEndColor, value, serializer);
+						((Title)obj).BackGradientEndColor = (Color)SerializationHost.ReadConvertValue(((Title)obj).BackGradientEndColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background gradient end color.
@@ -2560,7 +2560,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ConvertFromInvariantString(((Title)obj).BackHatchStyle, value, serializer);
+						((Title)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ReadConvertValue(((Title)obj).BackHatchStyle, value, serializer);
 						handled = true;
 					}
 //*** Current element background hatch style
@@ -2571,7 +2571,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).Font = (Font)SerializationHost.ConvertFromInvariantString(((Title)obj).Font, value, serializer);
+						((Title)obj).Font = (Font)SerializationHost.ReadConvertValue(((Title)obj).Font, value, serializer);
 						handled = true;
 					}
 //*** Current element text font
@@ -2582,7 +2582,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).Color = (Color)SerializationHost.ConvertFromInvariantString(((Title)obj).Color, value, serializer);
+						((Title)obj).Color = (Color)SerializationHost.ReadConvertValue(((Title)obj).Color, value, serializer);
 						handled = true;
 					}
 //*** Current element text color
@@ -2593,7 +2593,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).Alignment = (ContentAlignment)SerializationHost.ConvertFromInvariantString(((Title)obj).Alignment, value, serializer);
+						((Title)obj).Alignment = (ContentAlignment)SerializationHost.ReadConvertValue(((Title)obj).Alignment, value, serializer);
 						handled = true;
 					}
 //*** Current element text alignment
@@ -2604,7 +2604,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).Docking = (Docking)SerializationHost.ConvertFromInvariantString(((Title)obj).Docking, value, serializer);
+						((Title)obj).Docking = (Docking)SerializationHost.ReadConvertValue(((Title)obj).Docking, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -2614,7 +2614,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).ShadowOffset = (int)SerializationHost.ConvertFromInvariantString(((Title)obj).ShadowOffset, value, serializer);
+						((Title)obj).ShadowOffset = (int)SerializationHost.ReadConvertValue(((Title)obj).ShadowOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets shadow offset in points
@@ -2625,7 +2625,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).ShadowColor = (Color)SerializationHost.ConvertFromInvariantString(((Title)obj).ShadowColor, value, serializer);
+						((Title)obj).ShadowColor = (Color)SerializationHost.ReadConvertValue(((Title)obj).ShadowColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets shadow color
@@ -2636,7 +2636,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Title)obj).ToolTip = (string)SerializationHost.ConvertFromInvariantString(((Title)obj).ToolTip, value, serializer);
+						((Title)obj).ToolTip = (string)SerializationHost.ReadConvertValue(((Title)obj).ToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an element tool tip.
@@ -2652,7 +2652,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).PageColor = (Color)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).PageColor, value, serializer);
+						((BorderSkinAttributes)obj).PageColor = (Color)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).PageColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the page color of the chart, represents the area outside
@@ -2664,7 +2664,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).SkinStyle = (BorderSkinStyle)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).SkinStyle, value, serializer);
+						((BorderSkinAttributes)obj).SkinStyle = (BorderSkinStyle)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).SkinStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a border style of the chart.
@@ -2675,7 +2675,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBackColor = (Color)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBackColor, value, serializer);
+						((BorderSkinAttributes)obj).FrameBackColor = (Color)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBackColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or set frame background color.
@@ -2686,7 +2686,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBorderColor = (Color)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBorderColor, value, serializer);
+						((BorderSkinAttributes)obj).FrameBorderColor = (Color)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBorderColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets frame border color.
@@ -2697,7 +2697,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBackHatchStyle = (ChartHatchStyle)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBackHatchStyle, value, serializer);
+						((BorderSkinAttributes)obj).FrameBackHatchStyle = (ChartHatchStyle)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBackHatchStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the back hatching style.
@@ -2708,7 +2708,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBackImage = (string)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBackImage, value, serializer);
+						((BorderSkinAttributes)obj).FrameBackImage = (string)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBackImage, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the background image.
@@ -2719,7 +2719,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBackImageMode = (ChartImageWrapMode)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBackImageMode, value, serializer);
+						((BorderSkinAttributes)obj).FrameBackImageMode = (ChartImageWrapMode)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBackImageMode, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the image drawing mode.
@@ -2730,7 +2730,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBackImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBackImageTranspColor, value, serializer);
+						((BorderSkinAttributes)obj).FrameBackImageTranspColor = (Color)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBackImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent image
@@ -2742,7 +2742,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBackImageAlign = (ChartImageAlign)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBackImageAlign, value, serializer);
+						((BorderSkinAttributes)obj).FrameBackImageAlign = (ChartImageAlign)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBackImageAlign, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets alignment of the image inside the frame.
@@ -2753,7 +2753,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBackGradientType = (GradientType)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBackGradientType, value, serializer);
+						((BorderSkinAttributes)obj).FrameBackGradientType = (GradientType)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBackGradientType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of the frame background gradient.
@@ -2764,7 +2764,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBackGradientEndColor = (Color)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBackGradientEndColor, value, serializer);
+						((BorderSkinAttributes)obj).FrameBackGradientEndColor = (Color)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBackGradientEndColor, value, serializer);
 						handled = true;
 					}
 //*** Get or sets the frame back gradient end color.
@@ -2775,7 +2775,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBorderWidth = (int)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBorderWidth, value, serializer);
+						((BorderSkinAttributes)obj).FrameBorderWidth = (int)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets width for a frame border.
@@ -2786,7 +2786,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((BorderSkinAttributes)obj).FrameBorderStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((BorderSkinAttributes)obj).FrameBorderStyle, value, serializer);
+						((BorderSkinAttributes)obj).FrameBorderStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((BorderSkinAttributes)obj).FrameBorderStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a frame border style.
@@ -2805,7 +2805,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).CursorX = (Cursor)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).CursorX, value, serializer);
+						((ChartArea)obj).CursorX = (Cursor)SerializationHost.ReadConvertValue(((ChartArea)obj).CursorX, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets Cursor object for X axis
@@ -2816,7 +2816,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).CursorY = (Cursor)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).CursorY, value, serializer);
+						((ChartArea)obj).CursorY = (Cursor)SerializationHost.ReadConvertValue(((ChartArea)obj).CursorY, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets Cursor object for Y axis
@@ -2827,7 +2827,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).Visible = (bool)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).Visible, value, serializer);
+						((ChartArea)obj).Visible = (bool)SerializationHost.ReadConvertValue(((ChartArea)obj).Visible, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets visibility for this chart area.
@@ -2838,7 +2838,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).AlignWithChartArea = (string)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).AlignWithChartArea, value, serializer);
+						((ChartArea)obj).AlignWithChartArea = (string)SerializationHost.ReadConvertValue(((ChartArea)obj).AlignWithChartArea, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a name of the chart area with which to align.
@@ -2849,7 +2849,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).AlignOrientation = (AreaAlignOrientation)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).AlignOrientation, value, serializer);
+						((ChartArea)obj).AlignOrientation = (AreaAlignOrientation)SerializationHost.ReadConvertValue(((ChartArea)obj).AlignOrientation, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the orientation for chart area alignment.
@@ -2860,7 +2860,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).AlignType = (AreaAlignType)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).AlignType, value, serializer);
+						((ChartArea)obj).AlignType = (AreaAlignType)SerializationHost.ReadConvertValue(((ChartArea)obj).AlignType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the type of chart area alignment.
@@ -2871,7 +2871,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).AxisY = (Axis)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).AxisY, value, serializer);
+						((ChartArea)obj).AxisY = (Axis)SerializationHost.ReadConvertValue(((ChartArea)obj).AxisY, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets Y axis (left) object.
@@ -2884,7 +2884,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).AxisX = (Axis)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).AxisX, value, serializer);
+						((ChartArea)obj).AxisX = (Axis)SerializationHost.ReadConvertValue(((ChartArea)obj).AxisX, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets X axis (bottom) object.
@@ -2895,7 +2895,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).AxisX2 = (Axis)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).AxisX2, value, serializer);
+						((ChartArea)obj).AxisX2 = (Axis)SerializationHost.ReadConvertValue(((ChartArea)obj).AxisX2, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets secondary X axis (top) object.
@@ -2906,7 +2906,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).AxisY2 = (Axis)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).AxisY2, value, serializer);
+						((ChartArea)obj).AxisY2 = (Axis)SerializationHost.ReadConvertValue(((ChartArea)obj).AxisY2, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets Y axis (right) object.
@@ -2917,7 +2917,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).Position = (ElementPosition)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).Position, value, serializer);
+						((ChartArea)obj).Position = (ElementPosition)SerializationHost.ReadConvertValue(((ChartArea)obj).Position, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the chart area position.
@@ -2928,7 +2928,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).InnerPlotPosition = (ElementPosition)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).InnerPlotPosition, value, serializer);
+						((ChartArea)obj).InnerPlotPosition = (ElementPosition)SerializationHost.ReadConvertValue(((ChartArea)obj).InnerPlotPosition, value, serializer);
 						handled = true;
 					}
 //*** Gets and sets inner plot position which defines actual scaling of the
@@ -2940,7 +2940,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BackColor = (Color)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BackColor, value, serializer);
+						((ChartArea)obj).BackColor = (Color)SerializationHost.ReadConvertValue(((ChartArea)obj).BackColor, value, serializer);
 						handled = true;
 					}
 //*** Current element color
@@ -2951,7 +2951,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BackHatchStyle, value, serializer);
+						((ChartArea)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ReadConvertValue(((ChartArea)obj).BackHatchStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a hatching style for the chart area background.
@@ -2962,7 +2962,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BackImage = (string)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BackImage, value, serializer);
+						((ChartArea)obj).BackImage = (string)SerializationHost.ReadConvertValue(((ChartArea)obj).BackImage, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a filename for the chart area background image.
@@ -2973,7 +2973,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BackImageMode, value, serializer);
+						((ChartArea)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ReadConvertValue(((ChartArea)obj).BackImageMode, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the drawing mode of the chart area background image.
@@ -2984,7 +2984,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BackImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BackImageTranspColor, value, serializer);
+						((ChartArea)obj).BackImageTranspColor = (Color)SerializationHost.ReadConvertValue(((ChartArea)obj).BackImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the transparent color of the chart area background image.
@@ -2995,7 +2995,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BackImageAlign, value, serializer);
+						((ChartArea)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ReadConvertValue(((ChartArea)obj).BackImageAlign, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the alignment of the chart area background image within
@@ -3007,7 +3007,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BackGradientType = (GradientType)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BackGradientType, value, serializer);
+						((ChartArea)obj).BackGradientType = (GradientType)SerializationHost.ReadConvertValue(((ChartArea)obj).BackGradientType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the type of the chart area background gradient.
@@ -3018,7 +3018,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BackGradientEndColor = (Color)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BackGradientEndColor, value, serializer);
+						((ChartArea)obj).BackGradientEndColor = (Color)SerializationHost.ReadConvertValue(((ChartArea)obj).BackGradientEndColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the chart area gradient end color.
@@ -3029,7 +3029,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).ShadowColor = (Color)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).ShadowColor, value, serializer);
+						((ChartArea)obj).ShadowColor = (Color)SerializationHost.ReadConvertValue(((ChartArea)obj).ShadowColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color of the shadow.
@@ -3040,7 +3040,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).ShadowOffset = (int)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).ShadowOffset, value, serializer);
+						((ChartArea)obj).ShadowOffset = (int)SerializationHost.ReadConvertValue(((ChartArea)obj).ShadowOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an offset in pixels of the shadow drawn beneath the chart
@@ -3052,7 +3052,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BorderColor = (Color)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BorderColor, value, serializer);
+						((ChartArea)obj).BorderColor = (Color)SerializationHost.ReadConvertValue(((ChartArea)obj).BorderColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets color of the chart area border.
@@ -3063,7 +3063,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BorderWidth = (int)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BorderWidth, value, serializer);
+						((ChartArea)obj).BorderWidth = (int)SerializationHost.ReadConvertValue(((ChartArea)obj).BorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets width of the chart area border.
@@ -3074,7 +3074,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).BorderStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).BorderStyle, value, serializer);
+						((ChartArea)obj).BorderStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((ChartArea)obj).BorderStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a style of the chart area border line.
@@ -3085,7 +3085,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).Name = (string)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).Name, value, serializer);
+						((ChartArea)obj).Name = (string)SerializationHost.ReadConvertValue(((ChartArea)obj).Name, value, serializer);
 						handled = true;
 					}
 //*** Specifies the name of the chart area.
@@ -3096,7 +3096,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea)obj).EquallySizedAxesFont = (bool)SerializationHost.ConvertFromInvariantString(((ChartArea)obj).EquallySizedAxesFont, value, serializer);
+						((ChartArea)obj).EquallySizedAxesFont = (bool)SerializationHost.ReadConvertValue(((ChartArea)obj).EquallySizedAxesFont, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value showing that axes font is equally sized.
@@ -3114,7 +3114,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).Position = (double)SerializationHost.ConvertFromInvariantString(((Cursor)obj).Position, value, serializer);
+						((Cursor)obj).Position = (double)SerializationHost.ReadConvertValue(((Cursor)obj).Position, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the cursor position.
@@ -3127,7 +3127,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).SelectionStart = (double)SerializationHost.ConvertFromInvariantString(((Cursor)obj).SelectionStart, value, serializer);
+						((Cursor)obj).SelectionStart = (double)SerializationHost.ReadConvertValue(((Cursor)obj).SelectionStart, value, serializer);
 						handled = true;
 					}
 //*** Selection start in the same units as the Position property.
@@ -3138,7 +3138,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).SelectionEnd = (double)SerializationHost.ConvertFromInvariantString(((Cursor)obj).SelectionEnd, value, serializer);
+						((Cursor)obj).SelectionEnd = (double)SerializationHost.ReadConvertValue(((Cursor)obj).SelectionEnd, value, serializer);
 						handled = true;
 					}
 //*** Selection end in the same units as the Position property.
@@ -3149,7 +3149,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).UserEnabled = (bool)SerializationHost.ConvertFromInvariantString(((Cursor)obj).UserEnabled, value, serializer);
+						((Cursor)obj).UserEnabled = (bool)SerializationHost.ReadConvertValue(((Cursor)obj).UserEnabled, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether user can change this cursor position.
@@ -3160,7 +3160,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).UserSelection = (bool)SerializationHost.ConvertFromInvariantString(((Cursor)obj).UserSelection, value, serializer);
+						((Cursor)obj).UserSelection = (bool)SerializationHost.ReadConvertValue(((Cursor)obj).UserSelection, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether user can select an interval instead
@@ -3172,7 +3172,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).AutoScroll = (bool)SerializationHost.ConvertFromInvariantString(((Cursor)obj).AutoScroll, value, serializer);
+						((Cursor)obj).AutoScroll = (bool)SerializationHost.ReadConvertValue(((Cursor)obj).AutoScroll, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether axix is scrolled automatically
@@ -3184,7 +3184,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).AxisType = (AxisType)SerializationHost.ConvertFromInvariantString(((Cursor)obj).AxisType, value, serializer);
+						((Cursor)obj).AxisType = (AxisType)SerializationHost.ReadConvertValue(((Cursor)obj).AxisType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the type of axis where the cursor is applied.
@@ -3195,7 +3195,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).Interval = (double)SerializationHost.ConvertFromInvariantString(((Cursor)obj).Interval, value, serializer);
+						((Cursor)obj).Interval = (double)SerializationHost.ReadConvertValue(((Cursor)obj).Interval, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an interval between two minor ticks of cursor line.
@@ -3206,7 +3206,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((Cursor)obj).IntervalType, value, serializer);
+						((Cursor)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((Cursor)obj).IntervalType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of the interval between minor ticks.
@@ -3217,7 +3217,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).IntervalOffset = (double)SerializationHost.ConvertFromInvariantString(((Cursor)obj).IntervalOffset, value, serializer);
+						((Cursor)obj).IntervalOffset = (double)SerializationHost.ReadConvertValue(((Cursor)obj).IntervalOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an interval offset for ticks of cursor line.
@@ -3228,7 +3228,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((Cursor)obj).IntervalOffsetType, value, serializer);
+						((Cursor)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((Cursor)obj).IntervalOffsetType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of the interval offset.
@@ -3239,7 +3239,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).LineColor = (Color)SerializationHost.ConvertFromInvariantString(((Cursor)obj).LineColor, value, serializer);
+						((Cursor)obj).LineColor = (Color)SerializationHost.ReadConvertValue(((Cursor)obj).LineColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a color of cursor line.
@@ -3250,7 +3250,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).LineStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((Cursor)obj).LineStyle, value, serializer);
+						((Cursor)obj).LineStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((Cursor)obj).LineStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a style of cursor line.
@@ -3261,7 +3261,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).LineWidth = (int)SerializationHost.ConvertFromInvariantString(((Cursor)obj).LineWidth, value, serializer);
+						((Cursor)obj).LineWidth = (int)SerializationHost.ReadConvertValue(((Cursor)obj).LineWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a width of cursor line.
@@ -3272,7 +3272,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Cursor)obj).SelectionColor = (Color)SerializationHost.ConvertFromInvariantString(((Cursor)obj).SelectionColor, value, serializer);
+						((Cursor)obj).SelectionColor = (Color)SerializationHost.ReadConvertValue(((Cursor)obj).SelectionColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a selection color.
@@ -3291,7 +3291,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).Interlaced = (bool)SerializationHost.ConvertFromInvariantString(((Axis)obj).Interlaced, value, serializer);
+						((Axis)obj).Interlaced = (bool)SerializationHost.ReadConvertValue(((Axis)obj).Interlaced, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value showing that axis has interlaced strips.
@@ -3302,7 +3302,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).InterlacedColor = (Color)SerializationHost.ConvertFromInvariantString(((Axis)obj).InterlacedColor, value, serializer);
+						((Axis)obj).InterlacedColor = (Color)SerializationHost.ReadConvertValue(((Axis)obj).InterlacedColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a color of interlaced strips.
@@ -3313,7 +3313,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).Arrows = (ArrowsType)SerializationHost.ConvertFromInvariantString(((Axis)obj).Arrows, value, serializer);
+						((Axis)obj).Arrows = (ArrowsType)SerializationHost.ReadConvertValue(((Axis)obj).Arrows, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of arrows pointing in the direction of increasing
@@ -3325,7 +3325,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).MajorGrid = (Grid)SerializationHost.ConvertFromInvariantString(((Axis)obj).MajorGrid, value, serializer);
+						((Axis)obj).MajorGrid = (Grid)SerializationHost.ReadConvertValue(((Axis)obj).MajorGrid, value, serializer);
 						handled = true;
 					}
 //*** Major grid object which associates with the current axis.
@@ -3336,7 +3336,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).MinorGrid = (Grid)SerializationHost.ConvertFromInvariantString(((Axis)obj).MinorGrid, value, serializer);
+						((Axis)obj).MinorGrid = (Grid)SerializationHost.ReadConvertValue(((Axis)obj).MinorGrid, value, serializer);
 						handled = true;
 					}
 //*** Minor grid object which associates with the current axis.
@@ -3347,7 +3347,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).MajorTickMark = (TickMark)SerializationHost.ConvertFromInvariantString(((Axis)obj).MajorTickMark, value, serializer);
+						((Axis)obj).MajorTickMark = (TickMark)SerializationHost.ReadConvertValue(((Axis)obj).MajorTickMark, value, serializer);
 						handled = true;
 					}
 //*** Major tickmark object which associates with the current axis.
@@ -3358,7 +3358,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).MinorTickMark = (TickMark)SerializationHost.ConvertFromInvariantString(((Axis)obj).MinorTickMark, value, serializer);
+						((Axis)obj).MinorTickMark = (TickMark)SerializationHost.ReadConvertValue(((Axis)obj).MinorTickMark, value, serializer);
 						handled = true;
 					}
 //*** Minor tickmark object which associates with the current axis.
@@ -3369,7 +3369,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).LabelsAutoFit = (bool)SerializationHost.ConvertFromInvariantString(((Axis)obj).LabelsAutoFit, value, serializer);
+						((Axis)obj).LabelsAutoFit = (bool)SerializationHost.ReadConvertValue(((Axis)obj).LabelsAutoFit, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the axis labels auto fit feature on/or off.
@@ -3380,7 +3380,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).LabelsAutoFitMinFontSize = (int)SerializationHost.ConvertFromInvariantString(((Axis)obj).LabelsAutoFitMinFontSize, value, serializer);
+						((Axis)obj).LabelsAutoFitMinFontSize = (int)SerializationHost.ReadConvertValue(((Axis)obj).LabelsAutoFitMinFontSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets minimum font size of labels.
@@ -3391,7 +3391,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).LabelsAutoFitMaxFontSize = (int)SerializationHost.ConvertFromInvariantString(((Axis)obj).LabelsAutoFitMaxFontSize, value, serializer);
+						((Axis)obj).LabelsAutoFitMaxFontSize = (int)SerializationHost.ReadConvertValue(((Axis)obj).LabelsAutoFitMaxFontSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets maximum font size of labels.
@@ -3402,7 +3402,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).LabelsAutoFitStyle = (LabelsAutoFitStyle)SerializationHost.ConvertFromInvariantString(((Axis)obj).LabelsAutoFitStyle, value, serializer);
+						((Axis)obj).LabelsAutoFitStyle = (LabelsAutoFitStyle)SerializationHost.ReadConvertValue(((Axis)obj).LabelsAutoFitStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an auto fit style.
@@ -3413,7 +3413,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).MarksNextToAxis = (bool)SerializationHost.ConvertFromInvariantString(((Axis)obj).MarksNextToAxis, value, serializer);
+						((Axis)obj).MarksNextToAxis = (bool)SerializationHost.ReadConvertValue(((Axis)obj).MarksNextToAxis, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value which specifies whether axis marks are next to axis.
@@ -3424,7 +3424,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).Title = (string)SerializationHost.ConvertFromInvariantString(((Axis)obj).Title, value, serializer);
+						((Axis)obj).Title = (string)SerializationHost.ReadConvertValue(((Axis)obj).Title, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a title of the axis.
@@ -3435,7 +3435,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).TitleColor = (Color)SerializationHost.ConvertFromInvariantString(((Axis)obj).TitleColor, value, serializer);
+						((Axis)obj).TitleColor = (Color)SerializationHost.ReadConvertValue(((Axis)obj).TitleColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a color of the axis title.
@@ -3446,7 +3446,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).TitleFont = (Font)SerializationHost.ConvertFromInvariantString(((Axis)obj).TitleFont, value, serializer);
+						((Axis)obj).TitleFont = (Font)SerializationHost.ReadConvertValue(((Axis)obj).TitleFont, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a font of the axis title.
@@ -3457,7 +3457,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).TitleAlignment = (StringAlignment)SerializationHost.ConvertFromInvariantString(((Axis)obj).TitleAlignment, value, serializer);
+						((Axis)obj).TitleAlignment = (StringAlignment)SerializationHost.ReadConvertValue(((Axis)obj).TitleAlignment, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating the alignment of axis title.
@@ -3468,7 +3468,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).LineColor = (Color)SerializationHost.ConvertFromInvariantString(((Axis)obj).LineColor, value, serializer);
+						((Axis)obj).LineColor = (Color)SerializationHost.ReadConvertValue(((Axis)obj).LineColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a color of the axis line.
@@ -3479,7 +3479,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).LineWidth = (int)SerializationHost.ConvertFromInvariantString(((Axis)obj).LineWidth, value, serializer);
+						((Axis)obj).LineWidth = (int)SerializationHost.ReadConvertValue(((Axis)obj).LineWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a width of the axis line.
@@ -3490,7 +3490,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).LineStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((Axis)obj).LineStyle, value, serializer);
+						((Axis)obj).LineStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((Axis)obj).LineStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a style of the axis line.
@@ -3508,7 +3508,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).ToolTip = (string)SerializationHost.ConvertFromInvariantString(((Axis)obj).ToolTip, value, serializer);
+						((Axis)obj).ToolTip = (string)SerializationHost.ReadConvertValue(((Axis)obj).ToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a tool tip for the chart axis.
@@ -3519,7 +3519,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).Interval = (double)SerializationHost.ConvertFromInvariantString(((Axis)obj).Interval, value, serializer);
+						((Axis)obj).Interval = (double)SerializationHost.ReadConvertValue(((Axis)obj).Interval, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an interval between two neighboring labels.
@@ -3530,7 +3530,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).IntervalOffset = (double)SerializationHost.ConvertFromInvariantString(((Axis)obj).IntervalOffset, value, serializer);
+						((Axis)obj).IntervalOffset = (double)SerializationHost.ReadConvertValue(((Axis)obj).IntervalOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a gap between the axis 0-value position and the first one
@@ -3542,7 +3542,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((Axis)obj).IntervalType, value, serializer);
+						((Axis)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((Axis)obj).IntervalType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of interval between neighboring labels.
@@ -3553,7 +3553,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Axis)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((Axis)obj).IntervalOffsetType, value, serializer);
+						((Axis)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((Axis)obj).IntervalOffsetType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of interval offset.
@@ -3576,7 +3576,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Grid)obj).IntervalOffset = (double)SerializationHost.ConvertFromInvariantString(((Grid)obj).IntervalOffset, value, serializer);
+						((Grid)obj).IntervalOffset = (double)SerializationHost.ReadConvertValue(((Grid)obj).IntervalOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an interval offset of the grid lines.
@@ -3587,7 +3587,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Grid)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((Grid)obj).IntervalOffsetType, value, serializer);
+						((Grid)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((Grid)obj).IntervalOffsetType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of interval offset.
@@ -3598,7 +3598,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Grid)obj).Interval = (double)SerializationHost.ConvertFromInvariantString(((Grid)obj).Interval, value, serializer);
+						((Grid)obj).Interval = (double)SerializationHost.ReadConvertValue(((Grid)obj).Interval, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an interval between two neighboring grid lines.
@@ -3609,7 +3609,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Grid)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((Grid)obj).IntervalType, value, serializer);
+						((Grid)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((Grid)obj).IntervalType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of interval between neighboring grid lines.
@@ -3620,7 +3620,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Grid)obj).LineColor = (Color)SerializationHost.ConvertFromInvariantString(((Grid)obj).LineColor, value, serializer);
+						((Grid)obj).LineColor = (Color)SerializationHost.ReadConvertValue(((Grid)obj).LineColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a color of the grid line.
@@ -3631,7 +3631,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Grid)obj).LineStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((Grid)obj).LineStyle, value, serializer);
+						((Grid)obj).LineStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((Grid)obj).LineStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a style of the grid line.
@@ -3642,7 +3642,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Grid)obj).LineWidth = (int)SerializationHost.ConvertFromInvariantString(((Grid)obj).LineWidth, value, serializer);
+						((Grid)obj).LineWidth = (int)SerializationHost.ReadConvertValue(((Grid)obj).LineWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a width of the grid line.
@@ -3655,7 +3655,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Grid)obj).Enabled = (bool)SerializationHost.ConvertFromInvariantString(((Grid)obj).Enabled, value, serializer);
+						((Grid)obj).Enabled = (bool)SerializationHost.ReadConvertValue(((Grid)obj).Enabled, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -3665,7 +3665,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Grid)obj).Disabled = (bool)SerializationHost.ConvertFromInvariantString(((Grid)obj).Disabled, value, serializer);
+						((Grid)obj).Disabled = (bool)SerializationHost.ReadConvertValue(((Grid)obj).Disabled, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the grid is enabled or disabled.
@@ -3681,7 +3681,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((TickMark)obj).Style = (TickMarkStyle)SerializationHost.ConvertFromInvariantString(((TickMark)obj).Style, value, serializer);
+						((TickMark)obj).Style = (TickMarkStyle)SerializationHost.ReadConvertValue(((TickMark)obj).Style, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a style of the tick mark.
@@ -3692,7 +3692,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((TickMark)obj).Size = (float)SerializationHost.ConvertFromInvariantString(((TickMark)obj).Size, value, serializer);
+						((TickMark)obj).Size = (float)SerializationHost.ReadConvertValue(((TickMark)obj).Size, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a size of the tick mark.
@@ -3708,7 +3708,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).IntervalOffset = (double)SerializationHost.ConvertFromInvariantString(((StripLine)obj).IntervalOffset, value, serializer);
+						((StripLine)obj).IntervalOffset = (double)SerializationHost.ReadConvertValue(((StripLine)obj).IntervalOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an interval offset of the strip line position.
@@ -3719,7 +3719,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((StripLine)obj).IntervalOffsetType, value, serializer);
+						((StripLine)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((StripLine)obj).IntervalOffsetType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of the interval offset of the strip line position.
@@ -3730,7 +3730,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).Interval = (double)SerializationHost.ConvertFromInvariantString(((StripLine)obj).Interval, value, serializer);
+						((StripLine)obj).Interval = (double)SerializationHost.ReadConvertValue(((StripLine)obj).Interval, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an interval between axis cross-point and strip line.
@@ -3741,7 +3741,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((StripLine)obj).IntervalType, value, serializer);
+						((StripLine)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((StripLine)obj).IntervalType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of interval between axis cross-point and strip line.
@@ -3752,7 +3752,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).StripWidth = (double)SerializationHost.ConvertFromInvariantString(((StripLine)obj).StripWidth, value, serializer);
+						((StripLine)obj).StripWidth = (double)SerializationHost.ReadConvertValue(((StripLine)obj).StripWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a strip width in the current axis.
@@ -3763,7 +3763,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).StripWidthType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((StripLine)obj).StripWidthType, value, serializer);
+						((StripLine)obj).StripWidthType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((StripLine)obj).StripWidthType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of strip width.
@@ -3774,7 +3774,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BackColor = (Color)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BackColor, value, serializer);
+						((StripLine)obj).BackColor = (Color)SerializationHost.ReadConvertValue(((StripLine)obj).BackColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the strip background color.
@@ -3785,7 +3785,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BorderColor = (Color)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BorderColor, value, serializer);
+						((StripLine)obj).BorderColor = (Color)SerializationHost.ReadConvertValue(((StripLine)obj).BorderColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color of the strip border.
@@ -3796,7 +3796,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BorderStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BorderStyle, value, serializer);
+						((StripLine)obj).BorderStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((StripLine)obj).BorderStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the border style of the strip border.
@@ -3807,7 +3807,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BorderWidth = (int)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BorderWidth, value, serializer);
+						((StripLine)obj).BorderWidth = (int)SerializationHost.ReadConvertValue(((StripLine)obj).BorderWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the width of the strip border.
@@ -3818,7 +3818,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BackImage = (string)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BackImage, value, serializer);
+						((StripLine)obj).BackImage = (string)SerializationHost.ReadConvertValue(((StripLine)obj).BackImage, value, serializer);
 						handled = true;
 					}
 //*** Strip background image file name.
@@ -3829,7 +3829,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BackImageMode, value, serializer);
+						((StripLine)obj).BackImageMode = (ChartImageWrapMode)SerializationHost.ReadConvertValue(((StripLine)obj).BackImageMode, value, serializer);
 						handled = true;
 					}
 //*** Strip background image mode.
@@ -3840,7 +3840,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BackImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BackImageTranspColor, value, serializer);
+						((StripLine)obj).BackImageTranspColor = (Color)SerializationHost.ReadConvertValue(((StripLine)obj).BackImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent color
@@ -3852,7 +3852,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BackImageAlign, value, serializer);
+						((StripLine)obj).BackImageAlign = (ChartImageAlign)SerializationHost.ReadConvertValue(((StripLine)obj).BackImageAlign, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the alignment of the background image.
@@ -3863,7 +3863,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BackGradientType = (GradientType)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BackGradientType, value, serializer);
+						((StripLine)obj).BackGradientType = (GradientType)SerializationHost.ReadConvertValue(((StripLine)obj).BackGradientType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the strip gradient type.
@@ -3874,7 +3874,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BackGradientEndColor = (Color)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BackGradientEndColor, value, serializer);
+						((StripLine)obj).BackGradientEndColor = (Color)SerializationHost.ReadConvertValue(((StripLine)obj).BackGradientEndColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the strip background gradient end color.
@@ -3885,7 +3885,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ConvertFromInvariantString(((StripLine)obj).BackHatchStyle, value, serializer);
+						((StripLine)obj).BackHatchStyle = (ChartHatchStyle)SerializationHost.ReadConvertValue(((StripLine)obj).BackHatchStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the strip background hatch style.
@@ -3896,7 +3896,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).Title = (string)SerializationHost.ConvertFromInvariantString(((StripLine)obj).Title, value, serializer);
+						((StripLine)obj).Title = (string)SerializationHost.ReadConvertValue(((StripLine)obj).Title, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a strip title.
@@ -3907,7 +3907,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).TitleColor = (Color)SerializationHost.ConvertFromInvariantString(((StripLine)obj).TitleColor, value, serializer);
+						((StripLine)obj).TitleColor = (Color)SerializationHost.ReadConvertValue(((StripLine)obj).TitleColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a color of the strip title.
@@ -3918,7 +3918,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).TitleAlignment = (StringAlignment)SerializationHost.ConvertFromInvariantString(((StripLine)obj).TitleAlignment, value, serializer);
+						((StripLine)obj).TitleAlignment = (StringAlignment)SerializationHost.ReadConvertValue(((StripLine)obj).TitleAlignment, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the alignment of the strip title.
@@ -3929,7 +3929,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).TitleLineAlignment = (StringAlignment)SerializationHost.ConvertFromInvariantString(((StripLine)obj).TitleLineAlignment, value, serializer);
+						((StripLine)obj).TitleLineAlignment = (StringAlignment)SerializationHost.ReadConvertValue(((StripLine)obj).TitleLineAlignment, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating the strip title alignment with respect
@@ -3941,7 +3941,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).TitleFont = (Font)SerializationHost.ConvertFromInvariantString(((StripLine)obj).TitleFont, value, serializer);
+						((StripLine)obj).TitleFont = (Font)SerializationHost.ReadConvertValue(((StripLine)obj).TitleFont, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a font of the strip title.
@@ -3952,7 +3952,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).TitleAngle = (int)SerializationHost.ConvertFromInvariantString(((StripLine)obj).TitleAngle, value, serializer);
+						((StripLine)obj).TitleAngle = (int)SerializationHost.ReadConvertValue(((StripLine)obj).TitleAngle, value, serializer);
 						handled = true;
 					}
 //*** Strip title angle
@@ -3963,7 +3963,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((StripLine)obj).ToolTip = (string)SerializationHost.ConvertFromInvariantString(((StripLine)obj).ToolTip, value, serializer);
+						((StripLine)obj).ToolTip = (string)SerializationHost.ReadConvertValue(((StripLine)obj).ToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the strip tool-tip.
@@ -3979,7 +3979,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisLabels)obj).LabelStyle = (Label)SerializationHost.ConvertFromInvariantString(((AxisLabels)obj).LabelStyle, value, serializer);
+						((AxisLabels)obj).LabelStyle = (Label)SerializationHost.ReadConvertValue(((AxisLabels)obj).LabelStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the axis label style.
@@ -3995,7 +3995,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).IntervalOffset = (double)SerializationHost.ConvertFromInvariantString(((Label)obj).IntervalOffset, value, serializer);
+						((Label)obj).IntervalOffset = (double)SerializationHost.ReadConvertValue(((Label)obj).IntervalOffset, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the gap between the axis position zero and the first label.
@@ -4006,7 +4006,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((Label)obj).IntervalOffsetType, value, serializer);
+						((Label)obj).IntervalOffsetType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((Label)obj).IntervalOffsetType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of the interval offset from the first tick.
@@ -4017,7 +4017,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).Interval = (double)SerializationHost.ConvertFromInvariantString(((Label)obj).Interval, value, serializer);
+						((Label)obj).Interval = (double)SerializationHost.ReadConvertValue(((Label)obj).Interval, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an interval between neighboring labels.
@@ -4028,7 +4028,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((Label)obj).IntervalType, value, serializer);
+						((Label)obj).IntervalType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((Label)obj).IntervalType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of interval between neighboring labels.
@@ -4039,7 +4039,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).Font = (Font)SerializationHost.ConvertFromInvariantString(((Label)obj).Font, value, serializer);
+						((Label)obj).Font = (Font)SerializationHost.ReadConvertValue(((Label)obj).Font, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a font of the axis labels.
@@ -4050,7 +4050,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).FontColor = (Color)SerializationHost.ConvertFromInvariantString(((Label)obj).FontColor, value, serializer);
+						((Label)obj).FontColor = (Color)SerializationHost.ReadConvertValue(((Label)obj).FontColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a color of the axis label.
@@ -4061,7 +4061,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).FontAngle = (int)SerializationHost.ConvertFromInvariantString(((Label)obj).FontAngle, value, serializer);
+						((Label)obj).FontAngle = (int)SerializationHost.ReadConvertValue(((Label)obj).FontAngle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a angle of the axis label.
@@ -4072,7 +4072,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).OffsetLabels = (bool)SerializationHost.ConvertFromInvariantString(((Label)obj).OffsetLabels, value, serializer);
+						((Label)obj).OffsetLabels = (bool)SerializationHost.ReadConvertValue(((Label)obj).OffsetLabels, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether labels are offset.
@@ -4083,7 +4083,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).ShowEndLabels = (bool)SerializationHost.ConvertFromInvariantString(((Label)obj).ShowEndLabels, value, serializer);
+						((Label)obj).ShowEndLabels = (bool)SerializationHost.ReadConvertValue(((Label)obj).ShowEndLabels, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether to show first and last labels
@@ -4095,7 +4095,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).TruncatedLabels = (bool)SerializationHost.ConvertFromInvariantString(((Label)obj).TruncatedLabels, value, serializer);
+						((Label)obj).TruncatedLabels = (bool)SerializationHost.ReadConvertValue(((Label)obj).TruncatedLabels, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether to truncate first and last labels
@@ -4107,7 +4107,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).Format = (string)SerializationHost.ConvertFromInvariantString(((Label)obj).Format, value, serializer);
+						((Label)obj).Format = (string)SerializationHost.ReadConvertValue(((Label)obj).Format, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a user-defined format for the axis label.
@@ -4118,7 +4118,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((Label)obj).Enabled = (bool)SerializationHost.ConvertFromInvariantString(((Label)obj).Enabled, value, serializer);
+						((Label)obj).Enabled = (bool)SerializationHost.ReadConvertValue(((Label)obj).Enabled, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -4133,7 +4133,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).ToolTip = (string)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).ToolTip, value, serializer);
+						((CustomLabel)obj).ToolTip = (string)SerializationHost.ReadConvertValue(((CustomLabel)obj).ToolTip, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a tool tip text of the label.
@@ -4144,7 +4144,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).Image = (string)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).Image, value, serializer);
+						((CustomLabel)obj).Image = (string)SerializationHost.ReadConvertValue(((CustomLabel)obj).Image, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets an image file name for the axis label image.
@@ -4155,7 +4155,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).ImageTranspColor = (Color)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).ImageTranspColor, value, serializer);
+						((CustomLabel)obj).ImageTranspColor = (Color)SerializationHost.ReadConvertValue(((CustomLabel)obj).ImageTranspColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a System.Drawing.Color that represents the transperent color
@@ -4167,7 +4167,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).GridTick = (GridTick)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).GridTick, value, serializer);
+						((CustomLabel)obj).GridTick = (GridTick)SerializationHost.ReadConvertValue(((CustomLabel)obj).GridTick, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a grid and/or tick mark for axis custom labels.
@@ -4178,7 +4178,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).From = (double)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).From, value, serializer);
+						((CustomLabel)obj).From = (double)SerializationHost.ReadConvertValue(((CustomLabel)obj).From, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the beginning of the custom label range.
@@ -4189,7 +4189,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).To = (double)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).To, value, serializer);
+						((CustomLabel)obj).To = (double)SerializationHost.ReadConvertValue(((CustomLabel)obj).To, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the end of the custom label range.
@@ -4200,7 +4200,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).Text = (string)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).Text, value, serializer);
+						((CustomLabel)obj).Text = (string)SerializationHost.ReadConvertValue(((CustomLabel)obj).Text, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets text for this custom label.
@@ -4211,7 +4211,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).TextColor = (Color)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).TextColor, value, serializer);
+						((CustomLabel)obj).TextColor = (Color)SerializationHost.ReadConvertValue(((CustomLabel)obj).TextColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets text color for this custom label.
@@ -4222,7 +4222,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).MarkColor = (Color)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).MarkColor, value, serializer);
+						((CustomLabel)obj).MarkColor = (Color)SerializationHost.ReadConvertValue(((CustomLabel)obj).MarkColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets mark color for this custom label.
@@ -4233,7 +4233,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).Row = (LabelRow)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).Row, value, serializer);
+						((CustomLabel)obj).Row = (LabelRow)SerializationHost.ReadConvertValue(((CustomLabel)obj).Row, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets axis label position (row).
@@ -4244,7 +4244,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).RowIndex = (int)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).RowIndex, value, serializer);
+						((CustomLabel)obj).RowIndex = (int)SerializationHost.ReadConvertValue(((CustomLabel)obj).RowIndex, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a row where the custom label will be displayed.
@@ -4255,7 +4255,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((CustomLabel)obj).LabelMark = (LabelMark)SerializationHost.ConvertFromInvariantString(((CustomLabel)obj).LabelMark, value, serializer);
+						((CustomLabel)obj).LabelMark = (LabelMark)SerializationHost.ReadConvertValue(((CustomLabel)obj).LabelMark, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the type of the mark for this label.
@@ -4271,7 +4271,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).IntervalAutoMode = (IntervalAutoMode)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).IntervalAutoMode, value, serializer);
+						((AxisScale)obj).IntervalAutoMode = (IntervalAutoMode)SerializationHost.ReadConvertValue(((AxisScale)obj).IntervalAutoMode, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value which specifies the mode of auto-calculation
@@ -4283,7 +4283,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).Reverse = (bool)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).Reverse, value, serializer);
+						((AxisScale)obj).Reverse = (bool)SerializationHost.ReadConvertValue(((AxisScale)obj).Reverse, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the values on the axis increase
@@ -4295,7 +4295,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).StartFromZero = (bool)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).StartFromZero, value, serializer);
+						((AxisScale)obj).StartFromZero = (bool)SerializationHost.ReadConvertValue(((AxisScale)obj).StartFromZero, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether this axis shoud start from zero.
@@ -4306,7 +4306,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).Margin = (bool)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).Margin, value, serializer);
+						((AxisScale)obj).Margin = (bool)SerializationHost.ReadConvertValue(((AxisScale)obj).Margin, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether there will be a margin between
@@ -4320,7 +4320,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).Maximum = (double)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).Maximum, value, serializer);
+						((AxisScale)obj).Maximum = (double)SerializationHost.ReadConvertValue(((AxisScale)obj).Maximum, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the maximum value of an axis.
@@ -4331,7 +4331,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).Minimum = (double)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).Minimum, value, serializer);
+						((AxisScale)obj).Minimum = (double)SerializationHost.ReadConvertValue(((AxisScale)obj).Minimum, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the minimum value of an axis.
@@ -4342,7 +4342,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).Crossing = (double)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).Crossing, value, serializer);
+						((AxisScale)obj).Crossing = (double)SerializationHost.ReadConvertValue(((AxisScale)obj).Crossing, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value of the axis cross point with other axis.
@@ -4353,7 +4353,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).Enabled = (AxisEnabled)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).Enabled, value, serializer);
+						((AxisScale)obj).Enabled = (AxisEnabled)SerializationHost.ReadConvertValue(((AxisScale)obj).Enabled, value, serializer);
 						handled = true;
 					}
 //*** A value indicating whether an axis is on or off.
@@ -4364,7 +4364,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).Logarithmic = (bool)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).Logarithmic, value, serializer);
+						((AxisScale)obj).Logarithmic = (bool)SerializationHost.ReadConvertValue(((AxisScale)obj).Logarithmic, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether an axis is logarithmic.
@@ -4377,7 +4377,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).LogarithmBase = (double)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).LogarithmBase, value, serializer);
+						((AxisScale)obj).LogarithmBase = (double)SerializationHost.ReadConvertValue(((AxisScale)obj).LogarithmBase, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a base of a logarithm.
@@ -4388,7 +4388,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).ScaleBreakStyle = (AxisScaleBreakStyle)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).ScaleBreakStyle, value, serializer);
+						((AxisScale)obj).ScaleBreakStyle = (AxisScaleBreakStyle)SerializationHost.ReadConvertValue(((AxisScale)obj).ScaleBreakStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the scale breaks style.
@@ -4399,18 +4399,18 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScale)obj).View = (AxisDataView)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).View, value, serializer);
+						((AxisScale)obj).ScaleView = (AxisDataView)SerializationHost.ReadConvertValue(((AxisScale)obj).ScaleView, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a AxisDataView object with a View of data on this axis.
 					if(!set)
-						return ((AxisScale)obj).View;
+						return ((AxisScale)obj).ScaleView;
 				}
 				if(componentName == -27157)
 				{
 					if(set)
 					{
-						((AxisScale)obj).ScrollBar = (AxisScrollBar)SerializationHost.ConvertFromInvariantString(((AxisScale)obj).ScrollBar, value, serializer);
+						((AxisScale)obj).ScrollBar = (AxisScrollBar)SerializationHost.ReadConvertValue(((AxisScale)obj).ScrollBar, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a AxisScrollBar object representing scroll bar on this axis.
@@ -4428,7 +4428,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScaleBreakStyle)obj).StartFromZero = (AutoBool)SerializationHost.ConvertFromInvariantString(((AxisScaleBreakStyle)obj).StartFromZero, value, serializer);
+						((AxisScaleBreakStyle)obj).StartFromZero = (AutoBool)SerializationHost.ReadConvertValue(((AxisScaleBreakStyle)obj).StartFromZero, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the start position of the break
@@ -4440,7 +4440,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScaleBreakStyle)obj).MaxNumberOfBreaks = (int)SerializationHost.ConvertFromInvariantString(((AxisScaleBreakStyle)obj).MaxNumberOfBreaks, value, serializer);
+						((AxisScaleBreakStyle)obj).MaxNumberOfBreaks = (int)SerializationHost.ReadConvertValue(((AxisScaleBreakStyle)obj).MaxNumberOfBreaks, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the maximum number of scale breaks per axis.
@@ -4451,7 +4451,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScaleBreakStyle)obj).CollapsibleSpaceThreshold = (int)SerializationHost.ConvertFromInvariantString(((AxisScaleBreakStyle)obj).CollapsibleSpaceThreshold, value, serializer);
+						((AxisScaleBreakStyle)obj).CollapsibleSpaceThreshold = (int)SerializationHost.ReadConvertValue(((AxisScaleBreakStyle)obj).CollapsibleSpaceThreshold, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the threshold size of empty space which can be collapsed
@@ -4463,7 +4463,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScaleBreakStyle)obj).Enabled = (bool)SerializationHost.ConvertFromInvariantString(((AxisScaleBreakStyle)obj).Enabled, value, serializer);
+						((AxisScaleBreakStyle)obj).Enabled = (bool)SerializationHost.ReadConvertValue(((AxisScaleBreakStyle)obj).Enabled, value, serializer);
 						handled = true;
 					}
 					if(!set)
@@ -4473,7 +4473,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScaleBreakStyle)obj).BreakLineType = (BreakLineType)SerializationHost.ConvertFromInvariantString(((AxisScaleBreakStyle)obj).BreakLineType, value, serializer);
+						((AxisScaleBreakStyle)obj).BreakLineType = (BreakLineType)SerializationHost.ReadConvertValue(((AxisScaleBreakStyle)obj).BreakLineType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the visual look of the line which is used to separate breaks.
@@ -4484,7 +4484,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScaleBreakStyle)obj).Spacing = (double)SerializationHost.ConvertFromInvariantString(((AxisScaleBreakStyle)obj).Spacing, value, serializer);
+						((AxisScaleBreakStyle)obj).Spacing = (double)SerializationHost.ReadConvertValue(((AxisScaleBreakStyle)obj).Spacing, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the size of the space between two layout segments.
@@ -4495,7 +4495,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScaleBreakStyle)obj).LineColor = (Color)SerializationHost.ConvertFromInvariantString(((AxisScaleBreakStyle)obj).LineColor, value, serializer);
+						((AxisScaleBreakStyle)obj).LineColor = (Color)SerializationHost.ReadConvertValue(((AxisScaleBreakStyle)obj).LineColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the color of the line which is used for drawing breaks.
@@ -4506,7 +4506,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScaleBreakStyle)obj).LineWidth = (int)SerializationHost.ConvertFromInvariantString(((AxisScaleBreakStyle)obj).LineWidth, value, serializer);
+						((AxisScaleBreakStyle)obj).LineWidth = (int)SerializationHost.ReadConvertValue(((AxisScaleBreakStyle)obj).LineWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the width of the line which is used to separate breaks.
@@ -4517,7 +4517,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScaleBreakStyle)obj).LineStyle = (ChartDashStyle)SerializationHost.ConvertFromInvariantString(((AxisScaleBreakStyle)obj).LineStyle, value, serializer);
+						((AxisScaleBreakStyle)obj).LineStyle = (ChartDashStyle)SerializationHost.ReadConvertValue(((AxisScaleBreakStyle)obj).LineStyle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the style of the line which is used to separate breaks.
@@ -4533,7 +4533,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).Position = (double)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).Position, value, serializer);
+						((AxisDataView)obj).Position = (double)SerializationHost.ReadConvertValue(((AxisDataView)obj).Position, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a position of the axis view.
@@ -4544,7 +4544,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).Size = (double)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).Size, value, serializer);
+						((AxisDataView)obj).Size = (double)SerializationHost.ReadConvertValue(((AxisDataView)obj).Size, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a size of the view. In the units of "SizeType"
@@ -4556,7 +4556,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).SizeType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).SizeType, value, serializer);
+						((AxisDataView)obj).SizeType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((AxisDataView)obj).SizeType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of the size value.
@@ -4567,7 +4567,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).MinSize = (double)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).MinSize, value, serializer);
+						((AxisDataView)obj).MinSize = (double)SerializationHost.ReadConvertValue(((AxisDataView)obj).MinSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the minimum size of the axis's View.
@@ -4578,7 +4578,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).MinSizeType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).MinSizeType, value, serializer);
+						((AxisDataView)obj).MinSizeType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((AxisDataView)obj).MinSizeType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets minimal size type.
@@ -4589,7 +4589,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).Zoomable = (bool)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).Zoomable, value, serializer);
+						((AxisDataView)obj).Zoomable = (bool)SerializationHost.ReadConvertValue(((AxisDataView)obj).Zoomable, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the view is zoomable using mouse.
@@ -4600,7 +4600,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).SmallScrollSize = (double)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).SmallScrollSize, value, serializer);
+						((AxisDataView)obj).SmallScrollSize = (double)SerializationHost.ReadConvertValue(((AxisDataView)obj).SmallScrollSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a small scroll movement size. In the units of "SmallScrollSizeType"
@@ -4612,7 +4612,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).SmallScrollSizeType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).SmallScrollSizeType, value, serializer);
+						((AxisDataView)obj).SmallScrollSizeType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((AxisDataView)obj).SmallScrollSizeType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of the small scroll movement.
@@ -4623,7 +4623,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).SmallScrollMinSize = (double)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).SmallScrollMinSize, value, serializer);
+						((AxisDataView)obj).SmallScrollMinSize = (double)SerializationHost.ReadConvertValue(((AxisDataView)obj).SmallScrollMinSize, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a minimum small scroll movement size. In the units of
@@ -4635,7 +4635,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisDataView)obj).SmallScrollMinSizeType = (DateTimeIntervalType)SerializationHost.ConvertFromInvariantString(((AxisDataView)obj).SmallScrollMinSizeType, value, serializer);
+						((AxisDataView)obj).SmallScrollMinSizeType = (DateTimeIntervalType)SerializationHost.ReadConvertValue(((AxisDataView)obj).SmallScrollMinSizeType, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a type of the minimum small scroll movement size.
@@ -4651,7 +4651,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScrollBar)obj).PositionInside = (bool)SerializationHost.ConvertFromInvariantString(((AxisScrollBar)obj).PositionInside, value, serializer);
+						((AxisScrollBar)obj).PositionInside = (bool)SerializationHost.ReadConvertValue(((AxisScrollBar)obj).PositionInside, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating the position of the scrollbar.
@@ -4662,7 +4662,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScrollBar)obj).Enabled = (bool)SerializationHost.ConvertFromInvariantString(((AxisScrollBar)obj).Enabled, value, serializer);
+						((AxisScrollBar)obj).Enabled = (bool)SerializationHost.ReadConvertValue(((AxisScrollBar)obj).Enabled, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether the scroll bar is enabled.
@@ -4673,7 +4673,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScrollBar)obj).Buttons = (ScrollBarButtonStyle)SerializationHost.ConvertFromInvariantString(((AxisScrollBar)obj).Buttons, value, serializer);
+						((AxisScrollBar)obj).Buttons = (ScrollBarButtonStyle)SerializationHost.ReadConvertValue(((AxisScrollBar)obj).Buttons, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a style of the scroll bar buttons.
@@ -4684,7 +4684,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScrollBar)obj).Size = (double)SerializationHost.ConvertFromInvariantString(((AxisScrollBar)obj).Size, value, serializer);
+						((AxisScrollBar)obj).Size = (double)SerializationHost.ReadConvertValue(((AxisScrollBar)obj).Size, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a height of the scroll bar when it is positioned along
@@ -4696,7 +4696,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScrollBar)obj).ButtonColor = (Color)SerializationHost.ConvertFromInvariantString(((AxisScrollBar)obj).ButtonColor, value, serializer);
+						((AxisScrollBar)obj).ButtonColor = (Color)SerializationHost.ReadConvertValue(((AxisScrollBar)obj).ButtonColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a color for scroll bar buttons.
@@ -4707,7 +4707,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScrollBar)obj).LineColor = (Color)SerializationHost.ConvertFromInvariantString(((AxisScrollBar)obj).LineColor, value, serializer);
+						((AxisScrollBar)obj).LineColor = (Color)SerializationHost.ReadConvertValue(((AxisScrollBar)obj).LineColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a line color of the scroll bar.
@@ -4718,7 +4718,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((AxisScrollBar)obj).BackColor = (Color)SerializationHost.ConvertFromInvariantString(((AxisScrollBar)obj).BackColor, value, serializer);
+						((AxisScrollBar)obj).BackColor = (Color)SerializationHost.ReadConvertValue(((AxisScrollBar)obj).BackColor, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a background color of the scroll bar.
@@ -4736,7 +4736,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3D)obj).Area3DStyle = (ChartArea3DStyle)SerializationHost.ConvertFromInvariantString(((ChartArea3D)obj).Area3DStyle, value, serializer);
+						((ChartArea3D)obj).Area3DStyle = (ChartArea3DStyle)SerializationHost.ReadConvertValue(((ChartArea3D)obj).Area3DStyle, value, serializer);
 						handled = true;
 					}
 //*** Get 3D settings for this chart area.
@@ -4752,7 +4752,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).Enable3D = (bool)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).Enable3D, value, serializer);
+						((ChartArea3DStyle)obj).Enable3D = (bool)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).Enable3D, value, serializer);
 						handled = true;
 					}
 //*** Represents whether the chart area is three-dimensional.
@@ -4763,7 +4763,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).RightAngleAxes = (bool)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).RightAngleAxes, value, serializer);
+						((ChartArea3DStyle)obj).RightAngleAxes = (bool)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).RightAngleAxes, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether this chart area has right angle
@@ -4775,7 +4775,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).Clustered = (bool)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).Clustered, value, serializer);
+						((ChartArea3DStyle)obj).Clustered = (bool)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).Clustered, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a value indicating whether three dimensional series should
@@ -4787,7 +4787,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).Light = (LightStyle)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).Light, value, serializer);
+						((ChartArea3DStyle)obj).Light = (LightStyle)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).Light, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the lightning mode.
@@ -4798,7 +4798,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).Perspective = (int)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).Perspective, value, serializer);
+						((ChartArea3DStyle)obj).Perspective = (int)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).Perspective, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets a perspective of the chart.
@@ -4809,7 +4809,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).XAngle = (int)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).XAngle, value, serializer);
+						((ChartArea3DStyle)obj).XAngle = (int)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).XAngle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the rotation angle relative to the X axis.
@@ -4820,7 +4820,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).YAngle = (int)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).YAngle, value, serializer);
+						((ChartArea3DStyle)obj).YAngle = (int)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).YAngle, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the rotation angle relative to the Y axis.
@@ -4831,7 +4831,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).WallWidth = (int)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).WallWidth, value, serializer);
+						((ChartArea3DStyle)obj).WallWidth = (int)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).WallWidth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the width of the chart's walls.
@@ -4842,7 +4842,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).PointDepth = (int)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).PointDepth, value, serializer);
+						((ChartArea3DStyle)obj).PointDepth = (int)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).PointDepth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets chart element depth.
@@ -4853,7 +4853,7 @@ namespace App.ChartStyling
 				{
 					if(set)
 					{
-						((ChartArea3DStyle)obj).PointGapDepth = (int)SerializationHost.ConvertFromInvariantString(((ChartArea3DStyle)obj).PointGapDepth, value, serializer);
+						((ChartArea3DStyle)obj).PointGapDepth = (int)SerializationHost.ReadConvertValue(((ChartArea3DStyle)obj).PointGapDepth, value, serializer);
 						handled = true;
 					}
 //*** Gets or sets the gap between series values.

@@ -175,7 +175,7 @@ namespace App.ChartStyling
                                 else
                                 {
                                     if (propertyId == 12554)
-                                        result = ((Dundas.Charting.WinControl.Chart)target).BorderSkin;
+                                        result = ((Dundas.Charting.WinControl.Chart)target).BorderSkinAttributes;
                                 }
                             }
                         }
@@ -292,7 +292,7 @@ namespace App.ChartStyling
                 else
                 {
                     if (propertyId == -9552)
-                        result = ((Dundas.Charting.WinControl.AxisScale)target).View;
+                        result = ((Dundas.Charting.WinControl.AxisScale)target).ScaleView;
                     else
                     {
                         if (propertyId == -27157)
@@ -343,81 +343,81 @@ namespace App.ChartStyling
                 }
             }
             // Each collection accepts only the one item id returned by
-            // SerializationHost.GetPropertyId for its element name. Any other id throws instead of
+            // SerializationHost.GetStringHashCode for its element name. Any other id throws instead of
             // creating an object of the wrong type.
             if (target is Dundas.Charting.WinControl.NamedImagesCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒷᓊᓖᓎᓍᒲᓖᓊᓐᓎ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒷᓊᓖᓎᓍᒲᓖᓊᓐᓎ")))
                     return new Dundas.Charting.WinControl.NamedImage();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒷᓊᓖᓎᓍᒲᓖᓊᓐᓎᓜᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.SeriesCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒼᓎᓛᓒᓎᓜ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒼᓎᓛᓒᓎᓜ")))
                     return new Dundas.Charting.WinControl.Series();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒼᓎᓛᓒᓎᓜᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.DataPointCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒭᓊᓝᓊᒹᓘᓒᓗᓝ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒭᓊᓝᓊᒹᓘᓒᓗᓝ")))
                     return new Dundas.Charting.WinControl.DataPoint();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒭᓊᓝᓊᒹᓘᓒᓗᓝᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.LegendCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒵᓎᓐᓎᓗᓍ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒵᓎᓐᓎᓗᓍ")))
                     return new Dundas.Charting.WinControl.Legend();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒵᓎᓐᓎᓗᓍᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.LegendCellColumnCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒵᓎᓐᓎᓗᓍᒬᓎᓕᓕᒬᓘᓕᓞᓖᓗ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒵᓎᓐᓎᓗᓍᒬᓎᓕᓕᒬᓘᓕᓞᓖᓗ")))
                     return new Dundas.Charting.WinControl.LegendCellColumn();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒵᓎᓐᓎᓗᓍᒬᓎᓕᓕᒬᓘᓕᓞᓖᓗᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.LegendItemsCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒵᓎᓐᓎᓗᓍᒲᓝᓎᓖ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒵᓎᓐᓎᓗᓍᒲᓝᓎᓖ")))
                     return new Dundas.Charting.WinControl.LegendItem();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒵᓎᓐᓎᓗᓍᒲᓝᓎᓖᓜᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.LegendCellCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒵᓎᓐᓎᓗᓍᒬᓎᓕᓕ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒵᓎᓐᓎᓗᓍᒬᓎᓕᓕ")))
                     return new Dundas.Charting.WinControl.LegendCell();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒵᓎᓐᓎᓗᓍᒬᓎᓕᓕᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.TitleCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒽᓒᓝᓕᓎ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒽᓒᓝᓕᓎ")))
                     return new Dundas.Charting.WinControl.Title();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒽᓒᓝᓕᓎᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.ChartAreaCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒬᓑᓊᓛᓝᒪᓛᓎᓊ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒬᓑᓊᓛᓝᒪᓛᓎᓊ")))
                     return new Dundas.Charting.WinControl.ChartArea();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒬᓑᓊᓛᓝᒪᓛᓎᓊᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.StripLinesCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒼᓝᓛᓒᓙᒵᓒᓗᓎ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒼᓝᓛᓒᓙᒵᓒᓗᓎ")))
                     return new Dundas.Charting.WinControl.StripLine();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒼᓝᓛᓒᓙᒵᓒᓗᓎᓜᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));
             }
             if (target is Dundas.Charting.WinControl.CustomLabelsCollection )
             {
-                if (propertyId == SerializationHost.GetPropertyId(StringDecoder.Decode("ᒬᓞᓜᓝᓘᓖᒵᓊᓋᓎᓕ")))
+                if (propertyId == SerializationHost.GetStringHashCode(StringDecoder.Decode("ᒬᓞᓜᓝᓘᓖᒵᓊᓋᓎᓕ")))
                     return new Dundas.Charting.WinControl.CustomLabel();
                 else
                     throw new InvalidOperationException(messagePrefix + StringDecoder.Decode("ᒭᓞᓗᓍᓊᓜᒗᒬᓑᓊᓛᓝᓒᓗᓐᒗᓀᓒᓗᒬᓘᓗᓝᓛᓘᓕᒗᒬᓞᓜᓝᓘᓖᒵᓊᓋᓎᓕᓜᒬᓘᓕᓕᓎᓌᓝᓒᓘᓗ"));

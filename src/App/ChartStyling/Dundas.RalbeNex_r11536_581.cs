@@ -121,7 +121,7 @@ namespace App.ChartStyling
                     // the decoded constant when the list has exactly one item, and otherwise the
                     // item's index; for example, the third item of five gets "2".
                     // DeserializeObject matches items back by this marker.
-                    if (this.IsTemplateMode())
+                    if (this.TemplateMode)
                     {
                         if (parent is IList)
                         {
@@ -406,7 +406,7 @@ namespace App.ChartStyling
             // The reset runs after Load, so malformed XML throws before the object is touched.
             // Properties absent from the XML end at their reset state rather than keeping old
             // values.
-            if (this.IsResetWhenLoading())
+            if (this.ResetWhenLoading)
             {
                 this.ResetObjectProperties(objectToDeserialize);
             }
@@ -437,7 +437,7 @@ namespace App.ChartStyling
                 // child elements, item 7 uses index 7 - 3 - 3 = 1, so a short pattern repeats over
                 // a long list. A marker equal to the decoded constant applies to every item, and
                 // the first matching child wins.
-                if ((this.IsTemplateMode() && (objectToDeserialize is IList)) && (xmlParentNode.FirstChild.Attributes[StringDecoder.Decode("ᓈᒽᓎᓖᓙᓕᓊᓝᓎᓈ")] != null))
+                if ((this.TemplateMode && (objectToDeserialize is IList)) && (xmlParentNode.FirstChild.Attributes[StringDecoder.Decode("ᓈᒽᓎᓖᓙᓕᓊᓝᓎᓈ")] != null))
                 {
                     int itemIndex = 0;
                     IEnumerator enumerator = ((IList)objectToDeserialize).GetEnumerator();
@@ -527,7 +527,7 @@ namespace App.ChartStyling
                             object propertyValue = descriptor.GetValue(objectToDeserialize);
                             count += this.DeserializeObject(propertyValue, objectToDeserialize, childNode.Name, childNode, xmlDocument);
                         }
-                        else if (!this.IsUnknownAttributeIgnored())
+                        else if (!this.IgnoreUnknownAttributes)
                         {
                             throw new InvalidOperationException(StringDecoder.Decode("ᒬᓊᓗᒐᓝᒉᓍᓎᓜᓎᓛᓒᓊᓕᓒᓣᓎᒉᓙᓛᓘᓙᓎᓛᓝᓢᒗᒉᒾᓗᓔᓗᓘᓠᓗᒉᓙᓛᓘᓙᓎᓛᓝᓢᒉᓗᓊᓖᓎᒉᒋ") + childNode.Name + StringDecoder.Decode("ᒋᒉᓒᓗᒉᓘᓋᓓᓎᓌᓝᒉ") + objectToDeserialize.GetType().ToString());
                         }
@@ -602,7 +602,7 @@ namespace App.ChartStyling
                 }
                 property.SetValue(target, newValue, null);
             }
-            else if (!this.IsUnknownAttributeIgnored())
+            else if (!this.IgnoreUnknownAttributes)
             {
                 throw new InvalidOperationException(StringDecoder.Decode("ᒬᓊᓗᒐᓝᒉᓍᓎᓜᓎᓛᓒᓊᓕᓒᓣᓎᒉᓙᓛᓘᓙᓎᓛᓝᓢᒗᒉᒾᓗᓔᓗᓘᓠᓗᒉᓙᓛᓘᓙᓎᓛᓝᓢᒉᓗᓊᓖᓎᒉᒋ") + propertyName + StringDecoder.Decode("ᒋᒉᓒᓗᒉᓘᓋᓓᓎᓌᓝᒉ") + target.GetType().ToString());
             }

@@ -45,16 +45,16 @@ namespace App.ChartStyling
                 return;
             // A list that is itself selected for reset is emptied as a whole, without resetting
             // its items one by one.
-            if (objectToReset is IList && serializer.SerializeElement(elementName, parent))
+            if (objectToReset is IList && serializer.IsSerializableContent(elementName, parent))
             {
                 ((IList)objectToReset).Clear();
                 return;
             }
-            SerializableProperties[] sp = ChartPropertyAccessor.GetObjectProperties(objectToReset);
+            SerializableProperties[] sp = ChartPropertyAccessor.GetSerializableProperties(objectToReset);
             foreach (SerializableProperties s in sp)
             {
                 string name = s.ToString();
-                bool shouldSerialize = serializer.SerializeElement(name, objectToReset);
+                bool shouldSerialize = serializer.IsSerializableContent(name, objectToReset);
                 object obj = ChartPropertyAccessor.GetPropertyValue(objectToReset, (short)s);
                 if (obj is IList)
                 {
@@ -72,12 +72,12 @@ namespace App.ChartStyling
                         // A list that is not selected is kept, but each item is reset according to
                         // its own element name.
                         foreach (object listobj in (IList)obj)
-                            ResetPropertiesRecursive(serializer, listobj, objectToReset, serializer.GetElementName(listobj));
+                            ResetPropertiesRecursive(serializer, listobj, objectToReset, serializer.GetObjectName(listobj));
                     }
                 }
                 else
                 {
-                    if (ChartPropertyAccessor.IsObjectBrowsable(objectToReset, (short)s))
+                    if (ChartPropertyAccessor.IsPropertyIncluded(objectToReset, (short)s))
                     {
                         if (shouldSerialize)
                         {
@@ -120,7 +120,7 @@ namespace App.ChartStyling
             if (obj is string)
                 return (string)obj;
             if (obj is Font)
-                return SerializationHost.SerializeFont((Font)obj);
+                return SerializationHost.FontToString((Font)obj);
             if (obj is Color)
                 return SerializationHost.ColorTypeConverter.ConvertToString(null, CultureInfo.InvariantCulture, obj);
             if (obj is Size)
@@ -150,9 +150,9 @@ namespace App.ChartStyling
                 return str;
             }
             if (obj is Image)
-                return SerializationHost.SerializeImageToBase64String((Image)obj);
+                return SerializationHost.ImageToString((Image)obj);
 
-            return obj.ToString();
+            return Convert.ToString(obj, CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -186,7 +186,7 @@ namespace App.ChartStyling
                 {
                     bool useDefaultObject = false;
                     string defaultValueAsString = string.Empty;
-                    object newProperty = ChartPropertyAccessor.GetPropertyValue(objectToDeserialize, propertyId, ref defaultValueAsString, ref useDefaultObject);
+                    object newProperty = SmartClientSerializerHelper.GetNewListItem(objectToDeserialize, propertyId, ref defaultValueAsString, ref useDefaultObject);
 
                     // Remember where this item's data starts so the same bytes can be read a
                     // second time into a more specific object if the item names one.
@@ -207,7 +207,7 @@ namespace App.ChartStyling
                             defaultValueAsString = (string)objectOfTypeSpecificationElement;
                             if (defaultValueAsString != null && defaultValueAsString.Length > 0)
                             {
-                                secondNewProperty = ChartPropertyAccessor.GetPropertyValue(objectToDeserialize, propertyId, ref defaultValueAsString, ref useDefaultObject);
+                                secondNewProperty = SmartClientSerializerHelper.GetNewListItem(objectToDeserialize, propertyId, ref defaultValueAsString, ref useDefaultObject);
                                 // Only keep the second instance when the accessor reports it as a
                                 // default object and still returns a type string; otherwise the
                                 // generic item is inserted as before.
@@ -281,9 +281,9 @@ namespace App.ChartStyling
             }
             // The object's ID is written first; position marks the point just after it so the code
             // can tell later whether any property followed.
-            writer.Write(SerializationHost.GetIDFromObject(elementName));
+            writer.Write(SerializationHost.GetStringHashCode(elementName));
             long position = writer.Seek(0, SeekOrigin.Current);
-            SerializableProperties[] sp = ChartPropertyAccessor.GetObjectProperties(objectToSerialize);
+            SerializableProperties[] sp = ChartPropertyAccessor.GetSerializableProperties(objectToSerialize);
             foreach (SerializableProperties s in sp)
             {
                 string name = s.ToString();
@@ -292,11 +292,11 @@ namespace App.ChartStyling
                     this.SerializeCollection(obj, name, writer);
                 else
                 {
-                    if (ChartPropertyAccessor.IsObjectBrowsable(objectToSerialize, (short)s))
+                    if (ChartPropertyAccessor.IsPropertyIncluded(objectToSerialize, (short)s))
                     {
                         // Only elements selected for serialization are written, and then only when
                         // they differ from their defaults.
-                        if (this.SerializeElement(name, objectToSerialize))
+                        if (this.IsSerializableContent(name, objectToSerialize))
                             this.SerializePropertyIfChanged(ChartPropertyAccessor.Read(objectToSerialize, (short)s), objectToSerialize, name, (short)s, writer);
                     }
                     else
@@ -340,7 +340,7 @@ namespace App.ChartStyling
             if (defaultValue != null && ChartPropertyAccessor.Read(parent, objectId).Equals(defaultValue))
                 return;
             
-            this.SerializeObject(objectAsString, parent, elementName, writer);
+            this.WritePropertyValue(objectAsString, elementName, writer);
         }
         #endregion SerializeObject
     }

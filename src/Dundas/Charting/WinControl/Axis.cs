@@ -9,7 +9,7 @@ namespace Dundas.Charting.WinControl
 	/// An axis of a chart area: its scale (AxisScale), its labels (AxisLabels), strip lines
 	/// and sub-axes.
 	/// </summary>
-	public class Axis : AxisLabels
+	public partial class Axis : AxisLabels
 	{
 		#region Fields
 
@@ -31,7 +31,6 @@ namespace Dundas.Charting.WinControl
 		private Grid minorGrid;
 		private TickMark majorTickMark;
 		private TickMark minorTickMark;
-		private bool enabled = true;
 		private StripLinesCollection stripLines;
 		private SubAxisCollection subAxes;
 
@@ -50,6 +49,14 @@ namespace Dundas.Charting.WinControl
 		}
 
 		internal Axis(ChartArea chartArea, AxisName axisName) : this()
+		{
+			this.SetParent(chartArea, axisName);
+		}
+
+		/// <summary>
+		/// Makes the axis the given axis of the chart area.
+		/// </summary>
+		internal void SetParent(ChartArea chartArea, AxisName axisName)
 		{
 			this.chartArea = chartArea;
 			this._axisName = axisName;
@@ -72,17 +79,6 @@ namespace Dundas.Charting.WinControl
 		internal virtual string SubAxisName
 		{
 			get { return string.Empty; }
-		}
-
-		[Category("Appearance"), DefaultValue(true), Description("Indicates that the axis is shown.")]
-		public bool Enabled
-		{
-			get { return this.enabled; }
-			set
-			{
-				this.enabled = value;
-				this.Invalidate();
-			}
 		}
 
 		[Category("Title"), DefaultValue(""), Description("Axis title.")]
@@ -145,24 +141,48 @@ namespace Dundas.Charting.WinControl
 		public Grid MajorGrid
 		{
 			get { return this.majorGrid; }
+			set
+			{
+				value.axis = this;
+				this.majorGrid = value;
+				this.Invalidate();
+			}
 		}
 
 		[Category("Grid"), Description("Minor grid lines.")]
 		public Grid MinorGrid
 		{
 			get { return this.minorGrid; }
+			set
+			{
+				value.axis = this;
+				this.minorGrid = value;
+				this.Invalidate();
+			}
 		}
 
 		[Category("Tick Marks"), Description("Major tick marks.")]
 		public TickMark MajorTickMark
 		{
 			get { return this.majorTickMark; }
+			set
+			{
+				value.axis = this;
+				this.majorTickMark = value;
+				this.Invalidate();
+			}
 		}
 
 		[Category("Tick Marks"), Description("Minor tick marks.")]
 		public TickMark MinorTickMark
 		{
 			get { return this.minorTickMark; }
+			set
+			{
+				value.axis = this;
+				this.minorTickMark = value;
+				this.Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -254,7 +274,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal float GetOuterSize(ChartGraphics graph)
 		{
-			if(!this.enabled)
+			if(this.Enabled == AxisEnabled.False)
 			{
 				return 0;
 			}
@@ -298,7 +318,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal void PaintGrids(ChartGraphics graph)
 		{
-			if(!this.enabled)
+			if(this.Enabled == AxisEnabled.False)
 			{
 				return;
 			}
@@ -350,7 +370,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal void Paint(ChartGraphics graph)
 		{
-			if(!this.enabled)
+			if(this.Enabled == AxisEnabled.False)
 			{
 				return;
 			}

@@ -215,6 +215,21 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
+		[Category("Appearance"), DefaultValue(AxisEnabled.Auto), Description("Whether the axis is shown: as its series need it, always or never.")]
+		public AxisEnabled Enabled { get; set; } = AxisEnabled.Auto;
+
+		[Category("Scale"), DefaultValue(true), Description("Indicates that the scale starts from zero.")]
+		public bool StartFromZero { get; set; } = true;
+
+		[Category("Scale"), DefaultValue(IntervalAutoMode.FixedCount), Description("How the interval is chosen when it is not set.")]
+		public IntervalAutoMode IntervalAutoMode { get; set; } = IntervalAutoMode.FixedCount;
+
+		[Category("Scale"), Description("Scale breaks of the axis.")]
+		public AxisScaleBreakStyle ScaleBreakStyle { get; set; } = new AxisScaleBreakStyle();
+
+		[Category("Scale"), Description("Scroll bar of the axis.")]
+		public AxisScrollBar ScrollBar { get; set; } = new AxisScrollBar();
+
 		/// <summary>
 		/// The visible part of the scale; its Size is NaN while the whole scale is shown.
 		/// </summary>
@@ -222,6 +237,7 @@ namespace Dundas.Charting.WinControl
 		public AxisDataView ScaleView
 		{
 			get { return this.scaleView; }
+			set { this.scaleView = value; }
 		}
 
 		/// <summary>
@@ -652,5 +668,32 @@ namespace Dundas.Charting.WinControl
 			get { return this.size; }
 			set { this.size = value; }
 		}
+
+		[Category("Scale"), DefaultValue(double.NaN), Description("Start of the visible part of the scale; NaN shows the whole scale.")]
+		public double Position { get; set; } = double.NaN;
+
+		[Category("Scale"), DefaultValue(DateTimeIntervalType.Auto), Description("Type of the size.")]
+		public DateTimeIntervalType SizeType { get; set; } = DateTimeIntervalType.Auto;
+
+		[Category("Scale"), DefaultValue(double.NaN), Description("Smallest size of the visible part.")]
+		public double MinSize { get; set; } = double.NaN;
+
+		[Category("Scale"), DefaultValue(DateTimeIntervalType.Auto), Description("Type of the smallest size.")]
+		public DateTimeIntervalType MinSizeType { get; set; } = DateTimeIntervalType.Auto;
+
+		[Category("Scale"), DefaultValue(true), Description("Indicates that the user may zoom the scale.")]
+		public bool Zoomable { get; set; } = true;
+
+		[Category("Scroll"), DefaultValue(double.NaN), Description("Step of a small scroll.")]
+		public double SmallScrollSize { get; set; } = double.NaN;
+
+		[Category("Scroll"), DefaultValue(DateTimeIntervalType.Auto), Description("Type of the small scroll step.")]
+		public DateTimeIntervalType SmallScrollSizeType { get; set; } = DateTimeIntervalType.Auto;
+
+		[Category("Scroll"), DefaultValue(1.0), Description("Smallest step of a small scroll.")]
+		public double SmallScrollMinSize { get; set; } = 1.0;
+
+		[Category("Scroll"), DefaultValue(DateTimeIntervalType.Auto), Description("Type of the smallest small scroll step.")]
+		public DateTimeIntervalType SmallScrollMinSizeType { get; set; } = DateTimeIntervalType.Auto;
 	}
 }

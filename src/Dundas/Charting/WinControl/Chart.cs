@@ -16,7 +16,7 @@ namespace Dundas.Charting.WinControl
 	/// titles, and it paints them.
 	/// </summary>
 	[ToolboxItem(true), Description("Chart control.")]
-	public class Chart : ChartImage
+	public partial class Chart : ChartImage
 	{
 		#region Fields
 

@@ -219,6 +219,12 @@ namespace Dundas.Charting.WinControl
 		public ChartArea3DStyle Area3DStyle
 		{
 			get { return this.area3DStyle; }
+			set
+			{
+				value.chartArea = (ChartArea)this;
+				this.area3DStyle = value;
+				this.Invalidate();
+			}
 		}
 
 		/// <summary>
@@ -361,7 +367,7 @@ namespace Dundas.Charting.WinControl
 	/// <summary>
 	/// A chart area: the place where the axes and the series are drawn.
 	/// </summary>
-	public class ChartArea : ChartArea3D
+	public partial class ChartArea : ChartArea3D
 	{
 		#region Fields
 
@@ -414,24 +420,48 @@ namespace Dundas.Charting.WinControl
 		public Axis AxisX
 		{
 			get { return this.axisX; }
+			set
+			{
+				value.SetParent(this, AxisName.X);
+				this.axisX = value;
+				this.Invalidate();
+			}
 		}
 
 		[Category("Axes"), Description("Primary Y axis.")]
 		public Axis AxisY
 		{
 			get { return this.axisY; }
+			set
+			{
+				value.SetParent(this, AxisName.Y);
+				this.axisY = value;
+				this.Invalidate();
+			}
 		}
 
 		[Category("Axes"), Description("Secondary X axis.")]
 		public Axis AxisX2
 		{
 			get { return this.axisX2; }
+			set
+			{
+				value.SetParent(this, AxisName.X2);
+				this.axisX2 = value;
+				this.Invalidate();
+			}
 		}
 
 		[Category("Axes"), Description("Secondary Y axis.")]
 		public Axis AxisY2
 		{
 			get { return this.axisY2; }
+			set
+			{
+				value.SetParent(this, AxisName.Y2);
+				this.axisY2 = value;
+				this.Invalidate();
+			}
 		}
 
 		[Category("Axes"), Description("The four axes: X, Y, X2 and Y2.")]
@@ -560,7 +590,7 @@ namespace Dundas.Charting.WinControl
 			{
 				bool secondary = axis == this.axisX2 || axis == this.axisY2;
 				bool used = !secondary || ((axis == this.axisX2) ? this.GetXAxisSeries(AxisType.Secondary, string.Empty) : this.GetYAxisSeries(AxisType.Secondary, string.Empty)).Count > 0;
-				if(used && axis.Enabled)
+				if(axis.Enabled == AxisEnabled.True || (used && axis.Enabled == AxisEnabled.Auto))
 				{
 					axes.Add(axis);
 				}
@@ -749,11 +779,11 @@ namespace Dundas.Charting.WinControl
 	/// and the chart type that the 3D scene draws.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class ChartArea3DStyle
+	public partial class ChartArea3DStyle
 	{
 		#region Fields
 
-		private ChartArea chartArea;
+		internal ChartArea chartArea;
 		private bool enable3D = false;
 		private int xAngle = 30;
 		private int yAngle = 30;

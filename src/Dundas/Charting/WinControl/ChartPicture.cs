@@ -94,6 +94,12 @@ namespace Dundas.Charting.WinControl
 		public BorderSkinAttributes BorderSkinAttributes
 		{
 			get { return this.borderSkin; }
+			set
+			{
+				this.borderSkin = value;
+				this.borderSkin.common = this.common;
+				this.Invalidate();
+			}
 		}
 
 		[Category("Appearance"), DefaultValue(true), Description("Indicates that soft shadows are drawn.")]

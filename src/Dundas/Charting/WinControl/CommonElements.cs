@@ -138,6 +138,14 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
+		/// <summary>
+		/// Number written in the invariant culture.
+		/// </summary>
+		internal static double Parse(string text)
+		{
+			return double.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
 		#endregion
 	}
 }

@@ -14,7 +14,6 @@ namespace Dundas.Charting.WinControl
 
 		private double xValue = 0;
 		private double[] yValue = new double[1];
-		private string axisLabel = string.Empty;
 		private bool empty = false;
 
 		// Position of the point in percents of the picture where it was last drawn
@@ -76,17 +75,6 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Data"), DefaultValue(""), Description("Label of the point on the X axis.")]
-		public string AxisLabel
-		{
-			get { return this.axisLabel; }
-			set
-			{
-				this.axisLabel = (value == null) ? string.Empty : value;
-				this.Invalidate();
-			}
-		}
-
 		[Category("Data"), DefaultValue(false), Description("Indicates that the point has no value.")]
 		public bool Empty
 		{
@@ -101,6 +89,14 @@ namespace Dundas.Charting.WinControl
 		#endregion
 
 		#region Methods
+
+		/// <summary>
+		/// Sets the Y values back to zeros, as many as the series gives each point.
+		/// </summary>
+		internal void ResetYValues()
+		{
+			this.YValues = new double[(this.series != null) ? this.series.YValuesPerPoint : 1];
+		}
 
 		/// <summary>
 		/// Sets the Y values: numbers and dates (as OLE dates).
@@ -220,7 +216,7 @@ namespace Dundas.Charting.WinControl
 			result = result.Replace("#VALX", this.xValue.ToString(CultureInfo.CurrentCulture));
 			result = result.Replace("#VALY", this.yValue[0].ToString(CultureInfo.CurrentCulture));
 			result = result.Replace("#VAL", this.yValue[0].ToString(CultureInfo.CurrentCulture));
-			result = result.Replace("#AXISLABEL", this.axisLabel);
+			result = result.Replace("#AXISLABEL", this.AxisLabel);
 			if(this.series != null)
 			{
 				result = result.Replace("#SERIESNAME", this.series.Name);

@@ -11,7 +11,7 @@ namespace Dundas.Charting.WinControl
 	/// Attributes shared by a series and its points: the appearance and the custom attributes
 	/// ("name=value, name=value"). A point that has not set an attribute takes the series' one.
 	/// </summary>
-	public class DataPointAttributes
+	public partial class DataPointAttributes
 	{
 		#region Fields
 

@@ -109,6 +109,22 @@ namespace Dundas.Charting.WinControl
 
 		#endregion
 
+		#region Saved settings
+
+		[Category("Interval"), DefaultValue(double.NaN), Description("Offset of the lines.")]
+		public double IntervalOffset { get; set; } = double.NaN;
+
+		[Category("Interval"), DefaultValue(DateTimeIntervalType.NotSet), Description("Type of the interval.")]
+		public DateTimeIntervalType IntervalType { get; set; } = DateTimeIntervalType.NotSet;
+
+		[Category("Interval"), DefaultValue(DateTimeIntervalType.NotSet), Description("Type of the interval offset.")]
+		public DateTimeIntervalType IntervalOffsetType { get; set; } = DateTimeIntervalType.NotSet;
+
+		[Category("Appearance"), DefaultValue(true), Description("Disabled flag of the lines as saved with the chart.")]
+		public bool Disabled { get; set; } = true;
+
+		#endregion
+
 		/// <summary>
 		/// Interval of the lines in use: their own, else the axis' (a fifth of it for minor
 		/// lines).

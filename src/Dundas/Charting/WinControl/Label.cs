@@ -166,6 +166,16 @@ namespace Dundas.Charting.WinControl
 
 		#endregion
 
+		#region Saved settings
+
+		[Category("Appearance"), DefaultValue(false), Description("Indicates that neighbouring labels are placed in two rows.")]
+		public bool OffsetLabels { get; set; }
+
+		[Category("Appearance"), DefaultValue(false), Description("Indicates that labels that do not fit are cut.")]
+		public bool TruncatedLabels { get; set; }
+
+		#endregion
+
 		private void Invalidate()
 		{
 			if(this._axis != null)
@@ -314,6 +324,32 @@ namespace Dundas.Charting.WinControl
 
 		#endregion
 
+		#region Saved settings
+
+		[Category("Appearance"), Description("Color of the label text.")]
+		public Color TextColor { get; set; } = Color.Empty;
+
+		[Category("Appearance"), Description("Color of the label mark.")]
+		public Color MarkColor { get; set; } = Color.Empty;
+
+		[Category("Image"), DefaultValue(""), Description("Name of the image of the label.")]
+		public string Image { get; set; } = string.Empty;
+
+		[Category("Image"), Description("Color of the image drawn as transparent.")]
+		public Color ImageTranspColor { get; set; } = Color.Empty;
+
+		[Category("Misc"), DefaultValue(""), Description("Tooltip of the label.")]
+		public string ToolTip { get; set; } = string.Empty;
+
+		[Category("Position"), DefaultValue(LabelRow.First), Description("Row of the label: the first one next to the axis or the second one.")]
+		public LabelRow Row
+		{
+			get { return (this.rowIndex == 0) ? LabelRow.First : LabelRow.Second; }
+			set { this.RowIndex = (value == LabelRow.First) ? 0 : 1; }
+		}
+
+		#endregion
+
 		private void Invalidate()
 		{
 			if(this.parentAxis != null)
@@ -367,6 +403,73 @@ namespace Dundas.Charting.WinControl
 				this.Invalidate();
 			}
 		}
+
+		#region Saved settings
+
+		[Category("Position"), DefaultValue(0.0), Description("Interval at which the strip repeats; 0 draws it once.")]
+		public double Interval { get; set; }
+
+		[Category("Position"), DefaultValue(DateTimeIntervalType.Auto), Description("Type of the interval.")]
+		public DateTimeIntervalType IntervalType { get; set; } = DateTimeIntervalType.Auto;
+
+		[Category("Position"), DefaultValue(DateTimeIntervalType.Auto), Description("Type of the interval offset.")]
+		public DateTimeIntervalType IntervalOffsetType { get; set; } = DateTimeIntervalType.Auto;
+
+		[Category("Position"), DefaultValue(DateTimeIntervalType.Auto), Description("Type of the strip width.")]
+		public DateTimeIntervalType StripWidthType { get; set; } = DateTimeIntervalType.Auto;
+
+		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching.")]
+		public ChartHatchStyle BackHatchStyle { get; set; } = ChartHatchStyle.None;
+
+		[Category("Appearance"), DefaultValue(""), Description("File name of the background image.")]
+		public string BackImage { get; set; } = string.Empty;
+
+		[Category("Appearance"), DefaultValue(ChartImageWrapMode.Tile), Description("How the background image fills the element.")]
+		public ChartImageWrapMode BackImageMode { get; set; } = ChartImageWrapMode.Tile;
+
+		[Category("Appearance"), Description("Color of the background image drawn as transparent.")]
+		public Color BackImageTranspColor { get; set; } = Color.Empty;
+
+		[Category("Appearance"), DefaultValue(ChartImageAlign.TopLeft), Description("Alignment of an unscaled background image.")]
+		public ChartImageAlign BackImageAlign { get; set; } = ChartImageAlign.TopLeft;
+
+		[Category("Appearance"), DefaultValue(GradientType.None), Description("Background gradient.")]
+		public GradientType BackGradientType { get; set; } = GradientType.None;
+
+		[Category("Appearance"), Description("End color of the background gradient.")]
+		public Color BackGradientEndColor { get; set; } = Color.Empty;
+
+		[Category("Appearance"), Description("Border color.")]
+		public Color BorderColor { get; set; } = Color.Empty;
+
+		[Category("Appearance"), DefaultValue(ChartDashStyle.Solid), Description("Border style.")]
+		public ChartDashStyle BorderStyle { get; set; } = ChartDashStyle.Solid;
+
+		[Category("Appearance"), DefaultValue(1), Description("Border width.")]
+		public int BorderWidth { get; set; } = 1;
+
+		[Category("Title"), DefaultValue(""), Description("Title text of the strip.")]
+		public string Title { get; set; } = string.Empty;
+
+		[Category("Title"), Description("Color of the strip title.")]
+		public Color TitleColor { get; set; } = Color.Black;
+
+		[Category("Title"), Description("Font of the strip title.")]
+		public Font TitleFont { get; set; } = new Font("Microsoft Sans Serif", 8F);
+
+		[Category("Title"), DefaultValue(StringAlignment.Far), Description("Horizontal alignment of the strip title.")]
+		public StringAlignment TitleAlignment { get; set; } = StringAlignment.Far;
+
+		[Category("Title"), DefaultValue(StringAlignment.Near), Description("Vertical alignment of the strip title.")]
+		public StringAlignment TitleLineAlignment { get; set; } = StringAlignment.Near;
+
+		[Category("Title"), DefaultValue(0), Description("Angle of the strip title.")]
+		public int TitleAngle { get; set; }
+
+		[Category("Misc"), DefaultValue(""), Description("Tooltip of the strip.")]
+		public string ToolTip { get; set; } = string.Empty;
+
+		#endregion
 
 		private void Invalidate()
 		{

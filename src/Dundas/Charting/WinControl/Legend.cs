@@ -8,7 +8,7 @@ namespace Dundas.Charting.WinControl
 	/// A legend: a box that lists the series of the chart, and custom items, each with its
 	/// color.
 	/// </summary>
-	public class Legend : ChartElement
+	public partial class Legend : ChartElement
 	{
 		#region Fields
 
@@ -208,7 +208,7 @@ namespace Dundas.Charting.WinControl
 	/// <summary>
 	/// An item of a legend: its name and color.
 	/// </summary>
-	public class LegendItem
+	public partial class LegendItem
 	{
 		#region Fields
 

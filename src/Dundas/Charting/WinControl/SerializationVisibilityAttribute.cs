@@ -1,6 +1,6 @@
 using System;
 
-namespace Dundas.Charting.WinControl
+namespace Dundas.Charting.WinControl.Utilities
 {
 	/// <summary>
 	/// Tells the chart serializer how a property is written: hidden, as an attribute or as an
@@ -9,19 +9,22 @@ namespace Dundas.Charting.WinControl
 	[AttributeUsage(AttributeTargets.All)]
 	public sealed class SerializationVisibilityAttribute : Attribute
 	{
-		private Utilities.SerializationVisibility visibility;
+		private SerializationVisibility visibility;
 
-		public SerializationVisibilityAttribute(Utilities.SerializationVisibility visibility)
+		public SerializationVisibilityAttribute(SerializationVisibility visibility)
 		{
 			this.visibility = visibility;
 		}
 
-		public Utilities.SerializationVisibility Visibility
+		public SerializationVisibility Visibility
 		{
 			get { return this.visibility; }
 		}
 	}
+}
 
+namespace Dundas.Charting.WinControl
+{
 	/// <summary>
 	/// Converter of the chart picture to clipboard formats.
 	/// </summary>

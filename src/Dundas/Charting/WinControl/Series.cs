@@ -10,7 +10,7 @@ namespace Dundas.Charting.WinControl
 	/// A data series: its points, the chart type and chart area it is drawn in, and its value
 	/// types and data binding members.
 	/// </summary>
-	public class Series : DataPointAttributes
+	public partial class Series : DataPointAttributes
 	{
 		#region Fields
 
@@ -23,7 +23,6 @@ namespace Dundas.Charting.WinControl
 		private string chartArea = string.Empty;
 		private string legend = string.Empty;
 		private bool enabled = true;
-		private bool showInLegend = true;
 		private int yValuesPerPoint = 1;
 		private ChartValueTypes xValueType = ChartValueTypes.Auto;
 		private ChartValueTypes yValueType = ChartValueTypes.Auto;
@@ -181,17 +180,6 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Legend"), DefaultValue(true), Description("Indicates that the series is shown in the legend.")]
-		public bool ShowInLegend
-		{
-			get { return this.showInLegend; }
-			set
-			{
-				this.showInLegend = value;
-				this.Invalidate();
-			}
-		}
-
 		[Category("Data"), DefaultValue(1), Description("Number of Y values of each point.")]
 		public int YValuesPerPoint
 		{
@@ -340,6 +328,11 @@ namespace Dundas.Charting.WinControl
 		public DataPointAttributes EmptyPointStyle
 		{
 			get { return this.emptyPointStyle; }
+			set
+			{
+				this.emptyPointStyle = value;
+				this.Invalidate();
+			}
 		}
 
 		[Category("Data Source"), DefaultValue(""), Description("Data source member of the X values.")]

@@ -7,7 +7,7 @@ namespace Dundas.Charting.WinControl
 	/// <summary>
 	/// A title of the chart: a text docked to a side of the chart.
 	/// </summary>
-	public class Title : ChartElement
+	public partial class Title : ChartElement
 	{
 		#region Fields
 
@@ -126,7 +126,7 @@ namespace Dundas.Charting.WinControl
 	/// Border skin of the chart: a frame drawn around the chart picture.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class BorderSkinAttributes
+	public partial class BorderSkinAttributes
 	{
 		// Common elements of the chart
 		internal CommonElements common = null;

@@ -146,17 +146,19 @@ namespace Dundas.Charting.WinControl.Utilities
 				return ((Chart)obj).BorderLineStyle;
 				}// BorderSkin
 				if(propertyId == 12554) {
-				if(setValue) {((Chart)obj).BorderSkin = (BorderSkinAttributes)SerializerBase.ReadConvertValue(((Chart)obj).BorderSkin, propertyValue, binaryReader); return null;}
-				return ((Chart)obj).BorderSkin;
+				if(setValue) {((Chart)obj).BorderSkinAttributes = (BorderSkinAttributes)SerializerBase.ReadConvertValue(((Chart)obj).BorderSkinAttributes, propertyValue, binaryReader); return null;}
+				return ((Chart)obj).BorderSkinAttributes;
 				}// BuildNumber
 				if(propertyId == 4006) {
 				if(setValue) {((Chart)obj).BuildNumber = (string)SerializerBase.ReadConvertValue(((Chart)obj).BuildNumber, propertyValue, binaryReader); return null;}
 				return ((Chart)obj).BuildNumber;
 				}// UI
+#if CHART_UI
 				if(propertyId == 29629) {
 				if(setValue) {((Chart)obj).UI = (ChartUI)SerializerBase.ReadConvertValue(((Chart)obj).UI, propertyValue, binaryReader); return null;}
 				return ((Chart)obj).UI;
 				}
+#endif
 				// NamedImage
 						}
 						// A NamedImage is not matched by the Chart block above, so the order
@@ -2460,8 +2462,8 @@ namespace Dundas.Charting.WinControl.Utilities
 				return ((AxisScale)obj).ScaleBreakStyle;
 				}// View
 				if(propertyId == -9552) {
-				if(setValue) {((AxisScale)obj).View = (AxisDataView)SerializerBase.ReadConvertValue(((AxisScale)obj).View, propertyValue, binaryReader); return null;}
-				return ((AxisScale)obj).View;
+				if(setValue) {((AxisScale)obj).ScaleView = (AxisDataView)SerializerBase.ReadConvertValue(((AxisScale)obj).ScaleView, propertyValue, binaryReader); return null;}
+				return ((AxisScale)obj).ScaleView;
 				}// ScrollBar
 				if(propertyId == -27157) {
 				if(setValue) {((AxisScale)obj).ScrollBar = (AxisScrollBar)SerializerBase.ReadConvertValue(((AxisScale)obj).ScrollBar, propertyValue, binaryReader); return null;}
@@ -2639,6 +2641,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				return ((ChartArea3DStyle)obj).PointGapDepth;
 				}// ChartUI
 						}
+#if CHART_UI
 						if(obj is ChartUI)
 			{
 				// ContextMenu
@@ -2809,6 +2812,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				return ((Command)obj).PopupStyle;
 				}
 				}
+#endif
 						// Control reaches this point only when no block handled the code for this
 						// object: an unknown type, an unknown code, or a set request for a
 						// read-only member. Sets fail loudly, while gets return null, which cannot

@@ -9,8 +9,6 @@ using System.Xml.Serialization;
 using Microsoft.Win32;
 using Dundas.Charting.WinControl;
 using Dundas.Charting.WinControl.Utilities;
-using Dundas.Charting.WinControl.Formulas;
-using Dundas.Charting.WinControl.UI;
 using Dundas.Charting.WinControl.Design;   
 
 namespace Dundas.Charting.WinControl.Utilities
@@ -572,6 +570,7 @@ namespace Dundas.Charting.WinControl.Utilities
 			}
 			
             // UI
+#if CHART_UI
 			if( obj is ChartUI )
 			{
 				// Both modes handled; true is returned either way, so the caller should read
@@ -785,6 +784,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				}
 			}
 
+#endif
             // Reached when the object type, the id or the reset/query combination has no handler;
             // the caller must then use its own default handling, and shouldSerialize is still
             // true.

@@ -882,6 +882,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				if(propertyId==22232){return 100;}
 				if(propertyId==-11604){return 100;}
 			}
+#if CHART_UI
 			// ************************************************************************
 			//** ContextMenuAttributes
 			// ************************************************************************
@@ -939,6 +940,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				if(propertyId==-15764){return null;}
 			}
 			
+#endif
 			// Unknown type, unknown id, or a default that really is null: all three return null.
 			return null;
 		}

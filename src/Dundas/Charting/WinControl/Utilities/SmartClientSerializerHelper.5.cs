@@ -217,6 +217,7 @@ namespace Dundas.Charting.WinControl.Utilities
 			if (obj is ChartArea3DStyle)
 				properties.AddRange(ChartArea3DStyle_Properties);
 
+#if CHART_UI
 			// Get serializable properties for ChartUI type
 			if (obj is ChartUI)
 				properties.AddRange(ChartUI_Properties);
@@ -237,6 +238,7 @@ namespace Dundas.Charting.WinControl.Utilities
 			if (obj is Command)
 				properties.AddRange(Command_Properties);
 
+#endif
 			// Remove duplicated properties
 			for (int i = 0; i < properties.Count; i++)
 			{
@@ -364,6 +366,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				if (propertyId == 31688) return false;	// Area3DStyle
 			}
 
+#if CHART_UI
 			// Check ChartUI object
 			if (obj is ChartUI)
 			{
@@ -378,6 +381,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				if (propertyId == 12554) return false;	// BorderSkin
 			}
 
+#endif
 			// By default, properties are serialized as attributes
 			return true;
 		}
@@ -404,8 +408,10 @@ namespace Dundas.Charting.WinControl.Utilities
 				else if (propertyId == 2434) objValue = ((Chart)obj).Titles; // Titles
 				else if (propertyId == 5927) objValue = ((Chart)obj).Annotations; // Annotations
 				else if (propertyId == 30401) objValue = ((Chart)obj).ChartAreas; // ChartAreas
-				else if (propertyId == 12554) objValue = ((Chart)obj).BorderSkin; // BorderSkin
+				else if (propertyId == 12554) objValue = ((Chart)obj).BorderSkinAttributes; // BorderSkin
+#if CHART_UI
 				else if (propertyId == 29629) objValue = ((Chart)obj).UI; // UI
+#endif
 			}
 			// Check Series object
 			if (obj is Series)
@@ -497,7 +503,7 @@ namespace Dundas.Charting.WinControl.Utilities
 			if (obj is AxisScale)
 			{
 				if (propertyId == -6861) objValue = ((AxisScale)obj).ScaleBreakStyle; // ScaleBreakStyle
-				else if (propertyId == -9552) objValue = ((AxisScale)obj).View; // View
+				else if (propertyId == -9552) objValue = ((AxisScale)obj).ScaleView; // View
 				else if (propertyId == -27157) objValue = ((AxisScale)obj).ScrollBar; // ScrollBar
 			}
 			// Check ChartArea3D object
@@ -505,6 +511,7 @@ namespace Dundas.Charting.WinControl.Utilities
 			{
 				if (propertyId == 31688) objValue = ((ChartArea3D)obj).Area3DStyle; // Area3DStyle
 			}
+#if CHART_UI
 			// Check ChartUI object
 			if (obj is ChartUI)
 			{
@@ -534,6 +541,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				if (propertyId == -9397) objValue = ((Command)obj).SubCommands; // SubCommands
 			}
 			
+#endif
 			// Return property object
 			return objValue;
 		}
@@ -720,6 +728,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				else 
 					throw new System.InvalidOperationException("Serializer can not create new collection item for object " + "Dundas.Charting.WinControl.CustomLabelsCollection");
 			}
+#if CHART_UI
 			// Context menu and toolbar item lists accept only CommandUIItem items.
 			if (obj is CommandUIItemCollection)
 			{
@@ -736,6 +745,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				else 
 					throw new System.InvalidOperationException("Serializer can not create new collection item for object " + "Dundas.Charting.WinControl.CommandCollection");
 			}
+#endif
 			// This is reached when obj is not one of the collection types above. The message uses
 			// the runtime type name, and a null obj throws on GetType before this message is
 			// built.

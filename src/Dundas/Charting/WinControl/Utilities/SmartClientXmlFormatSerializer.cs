@@ -9,7 +9,7 @@ namespace Dundas.Charting.WinControl.Utilities
 	/// <summary>
 	/// Class implements Property Grid Smart Client XML serialization engine.
 	/// </summary>
-	internal class SmartClientXmlFormatSerializer : XmlFormatSerializer
+	internal class SmartClientXmlFormatSerializer : App.ChartStyling.PropertyXmlSerializer
 	{
         #region Implementation of SerializerBase abstract methods
 
@@ -26,7 +26,7 @@ namespace Dundas.Charting.WinControl.Utilities
         {
             // Resetting is shared with the binary format so that both give the same defaults
             // before loading.
-            SmartClientBinaryFormatSerializer.ResetSmartClientObjectProperties(
+            App.ChartStyling.PropertyBinarySerializer.ResetPropertiesRecursive(
                 this, 
                 objectToReset, 
                 parent,
@@ -356,7 +356,7 @@ namespace Dundas.Charting.WinControl.Utilities
 			XmlAttribute xmlAttribute = xmlDocument.CreateAttribute(elementName);
 			// Uses the same value-to-string conversion as the binary serializer so that both
 			// formats read values back the same way.
-			xmlAttribute.Value = SmartClientBinaryFormatSerializer.ValueToString(this, objectToSerialize);
+			xmlAttribute.Value = App.ChartStyling.PropertyBinarySerializer.ValueToString(this, objectToSerialize);
 			xmlParentNode.Attributes.Append(xmlAttribute);
         }
 
