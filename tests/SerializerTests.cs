@@ -183,7 +183,9 @@ namespace WinChart.Tests
 			// With no serializable mask, "*.*" keeps out everything.
 			chart.Serializer.SerializableContent = "";
 			chart.Serializer.NonSerializableContent = "*.*";
-			Assert.DoesNotContain("=", SaveXml(chart).Replace("<?xml version=\"1.0\"", ""));
+			XmlDocument nothing = new XmlDocument();
+			nothing.LoadXml(SaveXml(chart));
+			Assert.Equal(0, nothing.DocumentElement.Attributes.Count + nothing.DocumentElement.ChildNodes.Count);
 			Assert.Throws<ArgumentException>(() => chart.Serializer.SerializableContent = "Chart");
 		}
 
