@@ -165,6 +165,36 @@ namespace Dundas.Charting.WinControl
 			get { return this.minorTickMark; }
 		}
 
+		#region Interlacing
+
+		// Strips between every other pair of major grid lines, and their color
+		private bool interlaced = false;
+		private Color interlacedColor = Color.LightGray;
+
+		[Category("Grid"), DefaultValue(false), Description("Indicates that strips are drawn between every other pair of major grid lines.")]
+		public bool Interlaced
+		{
+			get { return this.interlaced; }
+			set
+			{
+				this.interlaced = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("Grid"), DefaultValue(typeof(Color), "LightGray"), Description("Color of the interlaced strips.")]
+		public Color InterlacedColor
+		{
+			get { return this.interlacedColor; }
+			set
+			{
+				this.interlacedColor = value;
+				this.Invalidate();
+			}
+		}
+
+		#endregion
+
 		/// <summary>
 		/// Chart area that holds the axis.
 		/// </summary>
@@ -318,6 +348,20 @@ namespace Dundas.Charting.WinControl
 				else if(!strip.IsEmpty)
 				{
 					graph.FillRectangleRel(this.chartArea.Project(strip), stripLine.BackColor, Color.Empty, 0, ChartDashStyle.NotSet);
+				}
+			}
+			if(this.interlaced)
+			{
+				// Strips from the first major grid line to the second, the third to the fourth...
+				System.Collections.Generic.List<double> lines = this.GetIntervalValues(this.majorGrid.GetInterval(true));
+				for(int index = 0; index + 1 < lines.Count; index += 2)
+				{
+					float from = (float)this.GetLinearPosition(lines[index]);
+					float to = (float)this.GetLinearPosition(lines[index + 1]);
+					RectangleF strip = this.IsVertical
+						? RectangleF.FromLTRB(plot.X, Math.Min(from, to), plot.Right, Math.Max(from, to))
+						: RectangleF.FromLTRB(Math.Min(from, to), plot.Y, Math.Max(from, to), plot.Bottom);
+					graph.FillRectangleRel(this.chartArea.Project(strip), this.interlacedColor, Color.Empty, 0, ChartDashStyle.NotSet);
 				}
 			}
 			Grid[] grids = { this.minorGrid, this.majorGrid };

@@ -322,7 +322,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal bool a(ref COPCoordinates coordinates)
 		{
-			return this.area3DStyle.Perspective != 0;
+			return !this.area3DStyle.RightAngleAxes && this.area3DStyle.Perspective != 0;
 		}
 
 		/// <summary>
@@ -715,7 +715,7 @@ namespace Dundas.Charting.WinControl
 				SizeF shift = Matrix3D.GetDepthShift(this.GetSceneDepth(), this.area3DStyle.XAngle, this.area3DStyle.YAngle);
 				RectangleF front = this.plotAreaPosition;
 				this.plotAreaPosition = new RectangleF(front.X + Math.Max(0, -shift.Width), front.Y + Math.Max(0, shift.Height), Math.Max(1, front.Width - Math.Abs(shift.Width)), Math.Max(1, front.Height - Math.Abs(shift.Height)));
-				this.matrix3D.Initialize(this.plotAreaPosition, this.GetSceneDepth(), this.area3DStyle.XAngle, this.area3DStyle.YAngle, this.area3DStyle.Perspective);
+				this.matrix3D.Initialize(this.plotAreaPosition, this.GetSceneDepth(), this.area3DStyle.XAngle, this.area3DStyle.YAngle, this.area3DStyle.RightAngleAxes ? 0 : this.area3DStyle.Perspective);
 			}
 
 			graph.FillRectangleRel(this.Project(this.plotAreaPosition), this.backColor, Color.Empty, 0, ChartDashStyle.NotSet);
@@ -761,6 +761,7 @@ namespace Dundas.Charting.WinControl
 		private int pointDepth = 100;
 		private LightStyle light = LightStyle.Simplistic;
 		private bool clustered = false;
+		private bool rightAngleAxes = false;
 
 		#endregion
 
@@ -868,6 +869,17 @@ namespace Dundas.Charting.WinControl
 			set
 			{
 				this.clustered = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("3D"), DefaultValue(false), Description("Indicates that the axes keep right angles: the scene is drawn without perspective.")]
+		public bool RightAngleAxes
+		{
+			get { return this.rightAngleAxes; }
+			set
+			{
+				this.rightAngleAxes = value;
 				this.Invalidate();
 			}
 		}

@@ -13,7 +13,7 @@ namespace Dundas.Charting.WinControl
 	/// The chart picture: the control that holds the chart areas, legends and titles, lays them
 	/// out and paints them.
 	/// </summary>
-	public class ChartPicture : Control
+	public partial class ChartPicture : Control
 	{
 		#region Fields
 
@@ -25,6 +25,10 @@ namespace Dundas.Charting.WinControl
 		private TitleCollection titles;
 		private BorderSkinAttributes borderSkin;
 		private bool softShadows = true;
+
+		// Space of the picture inside a toolbar placed outside the chart, where the border
+		// skin frames the chart
+		private RectangleF frameRectangle = new RectangleF(0, 0, 100, 100);
 
 		#endregion
 
@@ -58,6 +62,7 @@ namespace Dundas.Charting.WinControl
 			this.borderSkin.common = this.common;
 			this.BackColor = Color.White;
 			this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+			this.CreateUI();
 		}
 
 		#endregion
@@ -152,6 +157,7 @@ namespace Dundas.Charting.WinControl
 			chartGraph.FillRectangleRel(new RectangleF(0, 0, 100, 100), this.BackColor, Color.Empty, 0, ChartDashStyle.NotSet);
 
 			this.ResizeElements(chartGraph);
+			this.ui.Toolbar.Paint(chartGraph, true);
 
 			foreach(Title title in this.titles)
 			{
@@ -182,7 +188,7 @@ namespace Dundas.Charting.WinControl
 			IBorderType borderType = this.common.ChartSkin.FindChartBorderSkin(this.borderSkin.SkinStyle.ToString());
 			if(borderType != null)
 			{
-				borderType.DrawBorder(chartGraph, this.borderSkin, new RectangleF(0, 0, 100, 100));
+				borderType.DrawBorder(chartGraph, this.borderSkin, this.frameRectangle);
 			}
 
 			this.OnPostPaint(this, new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
@@ -190,18 +196,23 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// Lays out the elements inside the border skin's frame: titles and legends are docked
-		/// to the sides of the free space, the chart areas that are placed automatically share
-		/// what remains, one under another.
+		/// Lays out the elements inside the border skin's frame: a toolbar placed outside the
+		/// chart takes its side of the picture and the frame the rest, a toolbar inside the
+		/// chart its side inside the frame; titles and legends are docked to the sides of the
+		/// free space, the chart areas that are placed automatically share what remains, one
+		/// under another.
 		/// </summary>
 		internal void ResizeElements(ChartGraphics chartGraph)
 		{
 			RectangleF free = new RectangleF(0, 0, 100, 100);
+			this.ui.Toolbar.AdjustAreasPosition(true, chartGraph, ref free);
+			this.frameRectangle = free;
 			IBorderType borderType = this.common.ChartSkin.FindChartBorderSkin(this.borderSkin.SkinStyle.ToString());
 			if(borderType != null)
 			{
 				borderType.AdjustAreasPosition(chartGraph, ref free);
 			}
+			this.ui.Toolbar.AdjustAreasPosition(false, chartGraph, ref free);
 			foreach(Title title in this.titles)
 			{
 				if(title.Visible && title.Position.Auto)

@@ -20,7 +20,7 @@ namespace Dundas.Charting.WinControl
 	/// <summary>
 	/// Chart UI (toolbar and context menus ) objects.
 	/// </summary>
-	public class ChartUI : IChartUIService, IDisposable
+	public partial class ChartUI : DC01.IChartElementWithMigration, IDisposable
 	{
 		//
 		// private member data
@@ -109,6 +109,7 @@ namespace Dundas.Charting.WinControl
 			menuImageProvider = new MenuImageProvider();
 			components.Add(menuImageProvider);
 			menuImageProvider.SetImageList(imageList);
+			commandManager = new CommandManager(this);
 			commandList = new CommandCollection(this);
 			commandList.Initialize();
 			contextMenuAttributes = new ContextMenuAttributes(this);
@@ -166,8 +167,8 @@ namespace Dundas.Charting.WinControl
 				if(value != null)
 				{
 					this.contextMenuAttributes = value;
-					((IChartUIService)this.contextMenuAttributes).Parent = this;
-					((IChartUIService)this.contextMenuAttributes).Chart = this.Chart;
+					((DC01.IChartElementWithMigration)this.contextMenuAttributes).Parent = this;
+					((DC01.IChartElementWithMigration)this.contextMenuAttributes).Chart = this.Chart;
 				}
 			}
 		}
@@ -197,8 +198,8 @@ namespace Dundas.Charting.WinControl
 				if(value != null)
 				{
 					this.toolbarAttributes = value;
-					((IChartUIService)this.toolbarAttributes).Parent = this;
-					((IChartUIService)this.toolbarAttributes).Chart = this.Chart;
+					((DC01.IChartElementWithMigration)this.toolbarAttributes).Parent = this;
+					((DC01.IChartElementWithMigration)this.toolbarAttributes).Chart = this.Chart;
 				}
 			}
 		}
@@ -226,7 +227,7 @@ namespace Dundas.Charting.WinControl
 							
 					foreach(Command command in commandList)
 					{
-						if(command.IsVisibleInEnvironment)
+						if(command.Visible)
 							result.Add(command);
 					}
 					return result;
@@ -326,12 +327,12 @@ namespace Dundas.Charting.WinControl
 		{
 			get 
 			{ 
-				return ((IChartUIService)this).Chart; 
+				return ((DC01.IChartElementWithMigration)this).Chart; 
 			}
 			
 			set 
 			{ 
-				((IChartUIService)this).Chart = value;
+				((DC01.IChartElementWithMigration)this).Chart = value;
 			}
 		}
 
@@ -343,7 +344,7 @@ namespace Dundas.Charting.WinControl
 			get 
 			{ 
 				// This requires Chart to be set.
-				return this.Chart.chart;
+				return (ServiceContainer)this.Chart.Common.container;
 			}
 		}
 
@@ -355,7 +356,7 @@ namespace Dundas.Charting.WinControl
 			get 
 			{ 
 				if(this.Chart != null)
-					return this.Chart.chartInternal.Chart;
+					return this.Chart.Common.Chart;
 				else
 					return null;
 			}
@@ -372,7 +373,7 @@ namespace Dundas.Charting.WinControl
 				// be set.
 				if(this.chart == null)
 				{
-					this.chart = (ChartImage)this.Chart.GetService(typeof(ChartImage));
+					this.chart = (ChartImage)this.Chart.Common.container.GetService(typeof(ChartImage));
 				}
 				return this.chart; 
 			}
@@ -562,16 +563,16 @@ namespace Dundas.Charting.WinControl
 
 			CommandUIManager tmpchapi = this.commandUIMgr;
 
-			ChartCommand[] checkCommands = CommandManager.GetCommands(ChartCommandType.FinancialIndicatorsGroup).ToArray();
+			CommandExecutor[] checkCommands = CommandManager.GetCommands(ChartCommandType.FinancialIndicatorsGroup).ToArray();
 
 			foreach(Series ser in serries)
 			{
-				foreach(ChartCommand comand in checkCommands)
+				foreach(CommandExecutor comand in checkCommands)
 				{
 					// Error bars are excluded from reapplication.
-					if(comand.CommandType != ChartCommandType.ErrorBar)
+					if(comand.Type != ChartCommandType.ErrorBar)
 					{
-						CommandUIManager.UIFormulaLink link = tmpchapi.GetUIFormula(ser, comand.CommandType.ToString());
+						CommandUIManager.UIFormulaLink link = tmpchapi.GetUIFormula(ser, comand.Type.ToString());
 						if(link != null)
 						{
 							// The legend text and position of the derived series are captured
@@ -579,11 +580,11 @@ namespace Dundas.Charting.WinControl
 							// series.
 							string legen = link.series.LegendText;
 							int numInner = this.ChartObject.Series.IndexOf(link.series);
-							Command comandUI = this.Commands.FindCommand(comand.CommandType);
+							Command comandUI = this.Commands.FindCommand(comand.Type);
 							comand.Execute(comandUI, ser,link.uiformula);
 							// The link is looked up again because Execute may have produced a new
 							// derived series.
-							link = tmpchapi.GetUIFormula(ser, comand.CommandType.ToString());
+							link = tmpchapi.GetUIFormula(ser, comand.Type.ToString());
 							if(link != null)
 							{
 								// Failures while restoring the legend text or position are
@@ -636,7 +637,7 @@ namespace Dundas.Charting.WinControl
 		/// <returns>index or -1 if didn't find the image</returns>
 		internal int AddImageToImageList(Command command)
 		{
-			string id = command.ObtainName();
+			string id = command.Name;
 
 			// Images are cached by command name, and the name lookup ignores case.
 			if(allImages.Contains(id))
@@ -665,7 +666,7 @@ namespace Dundas.Charting.WinControl
 		/// <param name="command">command</param>
 		internal void ChangeImageInImageList(Command command)
 		{
-			string id = command.ObtainName();
+			string id = command.Name;
 			int numberImage = -1;
 
 			if(allImages.Contains(id))
@@ -701,19 +702,19 @@ namespace Dundas.Charting.WinControl
 
 			// While the chart is processing, the click is ignored and the previous hit test result
 			// is kept.
-			if(this.Chart.IsProcessing())
+			if(this.IsCommandExecutionMode)
 				return;
 			
 		
 			bool isIgnoreTransparentObjects = false;
-			isIgnoreTransparentObjects = this.Chart.ChartUI.CommandManager.ChartCommands.IgnoreTransparentObjects;
+			isIgnoreTransparentObjects = this.Chart.UI.CommandManager.ChartCommands.IgnoreTransparentObjects;
 
 			// store info about mouse
 			this.hitTestResult = this.Chart.HitTest(e.X,e.Y,isIgnoreTransparentObjects);
 			this.mouseDownEventArgs = e;
 
 			// check if an annotation is clicked
-			this.Chart.ChartUI.CommandManager.ChartCommands.HandleMouseDown(sender,e,ref cancelInternal);
+			this.Chart.UI.CommandManager.ChartCommands.HandleMouseDown(sender,e,ref cancelInternal);
 
 			// checkl for right click - show shortcut menu
 			if(e.Button == MouseButtons.Right && 
@@ -728,7 +729,7 @@ namespace Dundas.Charting.WinControl
 				// Right-clicking the toolbar does not open the chart context menu.
 				if(this.hitTestResult.Object != (object)this.Toolbar)
 				{
-					this.ContextMenu.ShowContextMenu();
+					this.ContextMenu.Show();
 				}
 				
 			}
@@ -770,7 +771,7 @@ namespace Dundas.Charting.WinControl
 			// The flag ensures SetBeforeCursor restores the cursor only after SetCursor has run.
 			// Repeated restore calls do nothing.
 			waitCursorStatus = true;
-			beforeCursor = this.Chart.chartCursor;
+			beforeCursor = this.Chart.currentCursor;
 			this.Chart.Cursor = cursor;
 		}
 
@@ -798,7 +799,7 @@ namespace Dundas.Charting.WinControl
 				// The first activation switches to run mode. Later calls do nothing until
 				// RunTimeCompletedStart switches back.
 				isInDesign = false;
-				this.Toolbar.toolbar.ApplySerializableProperties();
+				this.Toolbar.ctbControl.ApplySerializableProperties();
 				OnCommandMessage(CommandMessage.BeginInit, this, null);
 			}
 		}
@@ -818,7 +819,7 @@ namespace Dundas.Charting.WinControl
 				// Links created through SetCommand while IsInDesign() was true were not
 				// initialised, so they are initialised here.
 				InitCommands();
-				this.Toolbar.toolbar.HandleActive(false);
+				this.Toolbar.ctbControl.HandleActive(false);
 			}
 		}
 
@@ -840,7 +841,7 @@ namespace Dundas.Charting.WinControl
 		internal bool IsInProcess()
 		{
 			// This returns true during a run or while the chart is processing.
-			return !isInDesign || this.Chart != null && this.Chart.IsProcessing();
+			return !isInDesign || this.Chart != null && this.IsCommandExecutionMode;
 		}
 
 		/// <summary>
@@ -916,7 +917,7 @@ namespace Dundas.Charting.WinControl
 		Category("Chart"),
 		Description("Setup chart command."),
 		]
-		internal CommandUI SetCommand(System.ComponentModel.Component item)
+		public CommandUI SetCommand(System.ComponentModel.Component item)
 		{				
 			// An unlinked component gets a new CommandUI that is not stored in the table.
 			CommandUI result = (CommandUI)_componentsWithCommands[item];
@@ -935,7 +936,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		/// <param name="component">menu item</param>
 		/// <param name="commandUI">command</param>
-		internal void SetCommand(System.ComponentModel.Component component, CommandUI commandUI)
+		public void SetCommand(System.ComponentModel.Component component, CommandUI commandUI)
 		{	
 			// A null command or an empty name unlinks the component and stops its existing
 			// command.
@@ -943,14 +944,14 @@ namespace Dundas.Charting.WinControl
 			{
 				if(_componentsWithCommands.ContainsKey(component))
 				{
-					SetCommand(component).Stop();
+					SetCommand(component).DetachUI();
 					_componentsWithCommands.Remove(component);
 				}
 			}
 			else
 			{
-				if(commandUI.chartControl == null)
-					commandUI.chartControl = this;
+				if(commandUI.m_backupChartUI == null)
+					commandUI.m_backupChartUI = this;
 
 				
 					// The command name is checked against the registry only outside a run and
@@ -959,7 +960,7 @@ namespace Dundas.Charting.WinControl
 						throw( new ArgumentException("Command isn't registered in the chart control: " + commandUI.CommandName));
 				_componentsWithCommands[component] = commandUI;
 				if(!IsInDesign())
-					commandUI.Init(this, component);
+					commandUI.AttachUI(this, component);
 	
 			}
 		}
@@ -1006,8 +1007,8 @@ namespace Dundas.Charting.WinControl
 			{
 				CommandUI commandUI = (CommandUI)entry.Value;
 
-				if(!commandUI.isInitiated)
-					commandUI.Init(this, (Component)entry.Key);	
+				if(!commandUI.IsAttached)
+					commandUI.AttachUI(this, (Component)entry.Key);	
 			}
 		}
 
@@ -1020,16 +1021,16 @@ namespace Dundas.Charting.WinControl
 			{
 				CommandUI commandUI = (CommandUI)entry.Value;
 
-				commandUI.Stop();
+				commandUI.DetachUI();
 			}
 		}
 
 		#endregion Mouse interaction among chart components
 		
-		#region IChartUIService interface members
+		#region IChartElementWithMigration interface members
 
 		// Parent
-		IChartUIService IChartUIService.Parent
+		DC01.IChartElementWithMigration DC01.IChartElementWithMigration.Parent
 		{
 			get
 			{
@@ -1043,7 +1044,7 @@ namespace Dundas.Charting.WinControl
 		}
 
 		// ChartPicture
-		ChartPicture IChartUIService.Chart
+		ChartPicture DC01.IChartElementWithMigration.Chart
 		{
 			get
 			{
@@ -1055,12 +1056,12 @@ namespace Dundas.Charting.WinControl
 				// The chart is handed down to the commands, toolbar and context menu, so none of
 				// those fields may be null when this runs.
 				this.chartControl = value;
-				((IChartUIService)this.commandList).Chart = value;
-				((IChartUIService)this.toolbarAttributes).Chart = value;
-				((IChartUIService)this.contextMenuAttributes).Chart = value;
+				((DC01.IChartElementWithMigration)this.commandList).Chart = value;
+				((DC01.IChartElementWithMigration)this.toolbarAttributes).Chart = value;
+				((DC01.IChartElementWithMigration)this.contextMenuAttributes).Chart = value;
 			}
 		}
-		#endregion IChartUIService interface members
+		#endregion IChartElementWithMigration interface members
 
 		#region  IDisposable interface members
 

@@ -97,7 +97,7 @@ namespace Dundas.Charting.WinControl
         /// </summary>
         internal void Rebind()
         {
-            if (this.IsAttached == true && m_chartUI.CommandRebindingSuspended == false)
+            if (this.IsAttached == true && m_chartUI.IsInDesign() == false)
             {
                 // Update UI
                 UpdateUI(UpdateUIPart.Complete);
@@ -176,7 +176,7 @@ namespace Dundas.Charting.WinControl
                     this.Command.CommandUIs.Add(this);
 
                     // Update UI
-                    if (this.m_chartUI.CommandRebindingSuspended == false)
+                    if (this.m_chartUI.IsInDesign() == false)
                         this.UpdateUI(UpdateUIPart.Complete);
                 }
             }
@@ -306,7 +306,7 @@ namespace Dundas.Charting.WinControl
                             // Controls show their description through the chart's shared ToolTip.
                             // Toolbar buttons carry their own ToolTipText instead. Menu items
                             // receive no tooltip.
-                            this.m_chartUI.ChartToolTip.SetToolTip(control, this.Command.Description);
+                            this.m_chartUI.toolTip1.SetToolTip(control, this.Command.Description);
                         }
                         if (m_component is System.Windows.Forms.ToolBarButton)
                         {
@@ -326,7 +326,7 @@ namespace Dundas.Charting.WinControl
                     {
                         // When the command has no image, the existing image on the component is
                         // left unchanged rather than cleared.
-                        if (this.Command.Image != null)
+                        if (this.Command.GetImage() != null)
                         {
                             if (m_component is System.Windows.Forms.Button)
                             {
@@ -471,7 +471,7 @@ namespace Dundas.Charting.WinControl
             //
             if (this.Command.GetCommandInterfaceType() != CommandInterfaceType.Container)
             {
-                this.Command.Execute(this.Owner.GetChart(), this.Parameters);
+                this.Command.Execute(this.Owner.ChartObject, this.Parameters);
             }
             else
             {
@@ -487,7 +487,7 @@ namespace Dundas.Charting.WinControl
                 else if (sender is MenuItem)
                 {
                     MenuItem menuItem = (MenuItem)sender;
-                    this.Command.Execute(this.Owner.GetChart(), this.Parameters);
+                    this.Command.Execute(this.Owner.ChartObject, this.Parameters);
                 }
             }
         }
@@ -532,7 +532,7 @@ namespace Dundas.Charting.WinControl
                 }
                 else
                 {
-                    this.Command.Execute(this.Owner.GetChart(), this.Parameters);
+                    this.Command.Execute(this.Owner.ChartObject, this.Parameters);
                 }
             }
         }
@@ -617,7 +617,7 @@ namespace Dundas.Charting.WinControl
                 // name.
                 if (this.m_command == null || this.m_command.Name != this.m_commandName)
                 {
-                    this.m_command = this.m_chartUI.commands.FindCommand(this.m_commandName);
+                    this.m_command = this.m_chartUI.commandList.FindCommand(this.m_commandName);
                 }
                 return this.m_command;
             }
@@ -659,7 +659,7 @@ namespace Dundas.Charting.WinControl
                 this.m_command = null;
 
                 // Restore link again if chart is initialized
-                if (this.Owner != null && this.Owner.CommandLinkEnabled == true)
+                if (this.Owner != null && this.Owner.IsInDesign() == false)
                 {
                     this.AttachUI(this.Owner, this.Component);
                 }

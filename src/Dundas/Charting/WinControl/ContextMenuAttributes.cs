@@ -88,7 +88,7 @@ namespace Dundas.Charting.WinControl
                 // When the serializer resets default values and the list is still the default one,
                 // a new, unowned empty collection is returned so the default commands are not
                 // written out. Changes made to that returned collection are not kept.
-                if (this.ParentChart != null && this.ParentChart.serializationStatus &&
+                if (this.ParentChart != null && this.ParentChart.Chart.serializationStatus != Utilities.SerializationStatus.None &&
                     this.ParentChart.Serializer != null && this.ParentChart.Serializer.IsResetWhenDefault &&
                     this.menuItems.IsDefault())
                 {
@@ -117,7 +117,7 @@ namespace Dundas.Charting.WinControl
         public ContextMenu GetMenu()
 		{
 			// The hit-test point is the chart picture's own X and Y.
-			return GetMenu( new Point( this.ParentChart.chartPicture.X, this.ParentChart.chartPicture.Y ) );
+			return GetMenu( new Point( this.ParentChart.MouseDownEventArgs.X, this.ParentChart.MouseDownEventArgs.Y ) );
 		}
 
 		/// <summary>
@@ -138,7 +138,7 @@ namespace Dundas.Charting.WinControl
 				// The active hot region must be set before the menu is built, because the commands
 				// are filtered against the element at this location. It is reset afterwards so
 				// this temporary hit does not remain active.
-				this.ParentChart.ActiveHotRegion = this.ParentChart.chartPicture.HitTest( location.X, location.Y );
+				this.ParentChart.ActiveHotRegion = this.ParentChart.Chart.HitTest( location.X, location.Y );
 				ContextMenu result = this.InternalGetMenu();
 				this.ParentChart.ResetActiveHotRegion();
 				return result;
@@ -166,10 +166,10 @@ namespace Dundas.Charting.WinControl
             {
                 // This is reached only when at least one command passed the filters.
                 contextMenu.Show(
-                    (Control)this.ParentChart.chartPicture,
+                    (Control)this.ParentChart.Chart,
                     new Point(
-                    this.ParentChart.chartPicture.X + 1,
-                    this.ParentChart.chartPicture.Y + 1));
+                    this.ParentChart.MouseDownEventArgs.X + 1,
+                    this.ParentChart.MouseDownEventArgs.Y + 1));
             }
         }
 
@@ -180,10 +180,10 @@ namespace Dundas.Charting.WinControl
         private ContextMenu InternalGetMenu()
         {
             // Create command context class
-            CommandContext context = CommandContext.GetContext(this.ParentChart.chartPicture, this.ParentChart.chartPicture);
+            CommandContext context = CommandContext.GetContext(this.ParentChart.Chart, this.ParentChart.Chart);
 
             // Update the applicable state of commands
-            this.ParentChart.UpdateApplicableCommandState();
+            this.ParentChart.UpdateState();
 
             // Create menu
             ContextMenu menu = this.ParentChart.chartContextMenu;
@@ -201,7 +201,7 @@ namespace Dundas.Charting.WinControl
                     command.Visible &&
                     command.CommandType != ChartCommandType.Spacer &&
                     context.ShouldHaveCommand(command.GetCommandExecutionType()) &&
-                    command.IsEnabled(this.ParentChart.chartPicture, item.Parameters))
+                    command.IsEnabled(this.ParentChart.Chart, item.Parameters))
                 {
                     bool addSeperator = true;
                     // Repeated commands are dropped only when they are separators. Suppose the
@@ -213,7 +213,7 @@ namespace Dundas.Charting.WinControl
                     }
                     if (addSeperator)
                     {
-                        menu.MenuItems.Add(command.CreateMenuItem(this.ParentChart.chartPicture, item.Parameters));
+                        menu.MenuItems.Add(command.CreateMenuItem(this.ParentChart.Chart, item.Parameters));
                     }
                     // This is updated even when a separator is skipped, so a run of three or more
                     // separators still yields only one.
@@ -233,7 +233,7 @@ namespace Dundas.Charting.WinControl
         public void ResetItems()
         {
             // Outside serialization, a reset leaves the list empty.
-            if (this.ParentChart != null && !this.ParentChart.serializationStatus)
+            if (this.ParentChart != null && this.ParentChart.Chart.serializationStatus == Utilities.SerializationStatus.None)
             {
                 this.menuItems.Clear();
             }
@@ -287,7 +287,7 @@ namespace Dundas.Charting.WinControl
                 // that.
                 if (((DC01.IChartElementWithMigration)this).Chart != null)
                 {
-                    return ((DC01.IChartElementWithMigration)this).Chart.chartUI;
+                    return ((DC01.IChartElementWithMigration)this).Chart.UI;
                 }
                 return null;
             }

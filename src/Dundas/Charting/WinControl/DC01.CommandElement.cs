@@ -94,7 +94,7 @@ namespace Dundas.Charting.WinControl
 			get
 			{
 				if(this._chart != null)
-					return this._chart._chartUI;
+					return this._chart.UI;
 				return null;
 			}
 		}

@@ -89,7 +89,7 @@ namespace Dundas.Charting.WinControl
 			get
 			{
 				if(this.chart != null)
-					return this.chart._chartUI;
+					return this.chart.UI;
 				return null;
 			}
 		}

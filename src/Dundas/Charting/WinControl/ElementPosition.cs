@@ -24,6 +24,10 @@ namespace Dundas.Charting.WinControl
 		// Element that owns the position
 		internal ChartElement chartElement = null;
 
+		// Chart repainted when a position that belongs to no chart element (the toolbar's)
+		// changes
+		internal CommonElements chart = null;
+
 		#endregion
 
 		#region Constructors
@@ -132,6 +136,10 @@ namespace Dundas.Charting.WinControl
 			if(this.chartElement != null)
 			{
 				this.chartElement.Invalidate();
+			}
+			else if(this.chart != null)
+			{
+				this.chart.Invalidate();
 			}
 		}
 

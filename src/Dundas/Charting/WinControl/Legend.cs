@@ -153,7 +153,7 @@ namespace Dundas.Charting.WinControl
 					bool inLegend = series.Legend == this.name || (series.Legend.Length == 0 && chart.Legends.Count > 0 && chart.Legends[0] == this);
 					if(series.Enabled && series.ShowInLegend && inLegend)
 					{
-						items.Add(new LegendItem(series.Name, series.Color, string.Empty));
+						items.Add(new LegendItem((series.LegendText.Length > 0) ? series.LegendText : series.Name, series.Color, string.Empty));
 					}
 				}
 			}

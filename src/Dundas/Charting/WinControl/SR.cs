@@ -81,5 +81,14 @@ namespace Dundas.Charting.WinControl
 		}
 
 		#endregion
+
+		#region Command exception texts
+
+		internal static string ExceptionChartCommandNotFound { get { return "The chart has no command of the name: "; } }
+		internal static string ExceptionCommandParametersInvalid { get { return "Command parameters are not in the 'name=value, name=value' format: "; } }
+		internal static string ExceptionTypeConverterFormatInvalid { get { return "The value is not in the format of the type converter: "; } }
+		internal static string ExceptionTypeConverterDestinationTypeIsNull { get { return "destinationType"; } }
+
+		#endregion
 	}
 }

@@ -131,6 +131,9 @@ namespace Dundas.Charting.WinControl
 		// Common elements of the chart
 		internal CommonElements common = null;
 
+		// Element whose skin it is: the chart's or the toolbar's
+		internal object parent = null;
+
 		private BorderSkinStyle skinStyle = BorderSkinStyle.None;
 		private Color pageColor = Color.White;
 		private Color frameBackColor = Color.Gray;

@@ -11,7 +11,7 @@ namespace Dundas.Charting.WinControl
     /// Toolbar attributes.
     /// </summary>
     public class ToolbarAttributes: 
-        IChartPickable
+        IChartElementWithMigration
     {
         #region Internals
         
@@ -24,7 +24,7 @@ namespace Dundas.Charting.WinControl
         #region Fields
 
         /// <summary>Parent object.</summary>
-        private IChartPickable _parent = null;
+        private IChartElementWithMigration _parent = null;
 
         /// <summary>Chart object.</summary>
         private ChartPicture chartPicture = null;
@@ -117,14 +117,14 @@ namespace Dundas.Charting.WinControl
             this.toolBoxPanel.MouseMove += new MouseEventHandler(OnCoreMouseMove);
         }
         
-        internal ToolbarAttributes(IChartPickable parent)
+        internal ToolbarAttributes(IChartElementWithMigration parent)
             : this()
         {
             // A toolbar created through this constructor must always have a parent.
             if(parent == null)
                 throw new ArgumentNullException("parent");
             _parent = parent;
-            ((IChartPickable)this).Parent = parent;
+            ((IChartElementWithMigration)this).Parent = parent;
         }
         #endregion
 
@@ -190,7 +190,7 @@ namespace Dundas.Charting.WinControl
                 // While the designer serializes an unmodified collection, an empty throw-away
                 // collection is returned so the default buttons are not written out. Changes made
                 // to that returned collection are not kept.
-                if(chartUI != null && chartUI.isDesignMode && chartUI.Chart != null && chartUI.Chart.serializing && !_items.IsModified)
+                if(chartUI != null && chartUI.Chart.IsDesignMode && chartUI.Chart != null && chartUI.Chart.serializationStatus != SerializationStatus.None && !_items.IsModified)
                 {
                     return new CommandUIItemCollection(null);
                 }
@@ -427,7 +427,7 @@ namespace Dundas.Charting.WinControl
         /// <summary>
         /// Chart UI object.
         /// </summary>
-        internal ChartUI chartUI { get { return ((IChartPickable)this).Chart != null ? ((IChartPickable)this).Chart.chartUI : null; } }
+        internal ChartUI chartUI { get { return ((IChartElementWithMigration)this).Chart != null ? ((IChartElementWithMigration)this).Chart.UI : null; } }
 
 		/// <summary>
 		/// Returns true if items collection are to be saved to the chart serialization file.
@@ -450,7 +450,7 @@ namespace Dundas.Charting.WinControl
 		{
             // At run time, a reset removes every item. In design mode, the defaults are restored
             // only if the collection was modified.
-            if(chartUI != null && !chartUI.isDesignMode)
+            if(chartUI != null && !chartUI.Chart.IsDesignMode)
             {
                 _items.Clear();
                 return;
@@ -464,7 +464,8 @@ namespace Dundas.Charting.WinControl
                 // Add default buttons to the toolbar
                 foreach (ChartCommandType cmt in TBDefaultItems)
                 {
-                    this._items.Add( new CommandUIItem( cmt.ToString(), "" ) );
+                    if (chartUI == null || chartUI.commandList.FindCommand(cmt) != null)
+                        this._items.Add( new CommandUIItem( cmt.ToString(), "" ) );
                 }
 
                 // Clearing IsModified after refilling makes ShouldSerializeItems return false, so
@@ -482,7 +483,7 @@ namespace Dundas.Charting.WinControl
             // with a non-null chart.
             cbarControl.OwnerChart = chartUI.Chart;
             _position.chart = chartUI.Chart.Common;
-            _borderSkin.chart = chartUI.Chart;
+            _borderSkin.common = chartUI.Chart.Common;
 
             // Defaults are added only to an empty collection and are marked unmodified so they are
             // not serialized. EndInit performs the same fill.
@@ -491,7 +492,8 @@ namespace Dundas.Charting.WinControl
                 // Add default buttons to the toolbar
                 foreach (ChartCommandType cmt in TBDefaultItems)
                 {
-                    this._items.Add( new CommandUIItem( cmt.ToString(), "" ) );
+                    if (chartUI == null || chartUI.commandList.FindCommand(cmt) != null)
+                        this._items.Add( new CommandUIItem( cmt.ToString(), "" ) );
                 }
                 this._items.IsModified = false;
             }
@@ -529,7 +531,7 @@ namespace Dundas.Charting.WinControl
             if(item.innerCommand is CoreButton)
             {
                 CoreButton button = (CoreButton)item.innerCommand;
-                chartUI.SetCommandUI(button.Control, null);
+                chartUI.SetCommand(button.Control, null);
             }
             try
             {
@@ -565,7 +567,7 @@ namespace Dundas.Charting.WinControl
             // message is thrown.
             if(item.Command == null)
             {
-                string msg = ChartUI.GetResourceString("ExceptionToolbarItemNoCommand", new object[] { item.CommandName, "" });
+                string msg = ChartUI.GetStringRes("ExceptionToolbarItemNoCommand", new object[] { item.CommandName, "" });
                 throw new Exception(msg);
             }
 
@@ -588,22 +590,22 @@ namespace Dundas.Charting.WinControl
                 // Mixed interface, a plain drop-down otherwise.
                 if(item.Command.SubCommands.Count > 0)
                 {
-                    if(item.Command.Settings.CommandInterface == CommandInterfaceType.Mixed)
+                    if(item.Command.GetCommandInterfaceType() == CommandInterfaceType.Mixed)
                         ((ToolBoxButton)newButton.Control).SetStyle(Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropButton);
                     else
                         ((ToolBoxButton)newButton.Control).SetStyle(Dundas.Charting.WinControl.ToolBox.CoolBarButtonStyle.DropDown);
                 }
                 // An image index of -1 means no image, so the button keeps showing its text.
-                if(item.Command.Image!=-1)
+                if(chartUI.AddImageToImageList(item.Command)!=-1)
                 {
-                    ((ToolBoxButton)newButton.Control).SetImage(item.Command.Image);
+                    ((ToolBoxButton)newButton.Control).SetImage(chartUI.AddImageToImageList(item.Command));
 
                     ((ToolBoxButton)newButton.Control).DisplayImage = true;
                     ((ToolBoxButton)newButton.Control).DisplayText = false;
                 }
                 // Register the click handler of the button
                 CUIMouseEventHandler clickHandler = new CUIMouseEventHandler(item);
-                chartUI.SetCommandUI(newButton.Control, clickHandler);
+                chartUI.SetCommand(newButton.Control, clickHandler);
             }
 
             // Add or insert command to the toolbar
@@ -684,7 +686,8 @@ namespace Dundas.Charting.WinControl
                         // Add default buttons to the toolbar
                         foreach (ChartCommandType cmt in TBDefaultItems)
                         {
-                            this._items.Add(new CommandUIItem(cmt.ToString(), ""));
+                            if (chartUI.commandList.FindCommand(cmt) != null)
+                                this._items.Add(new CommandUIItem(cmt.ToString(), ""));
                         }
 
                         this._items.IsModified = false;
@@ -721,7 +724,7 @@ namespace Dundas.Charting.WinControl
 			// design mode only Enabled decides.
 			if(chartUI == null || chartUI.Chart == null)
 				return false;
-			if(chartUI.Chart.IsDesigning())
+			if(chartUI.Chart.IsDesignMode)
 				return Enabled;
 			if(chartUI.Chart.isPrinting || chartUI.Chart.isSavingImage)
 				return false;
@@ -736,7 +739,7 @@ namespace Dundas.Charting.WinControl
 			if(chartUI != null && chartUI.Chart != null && this.ctbControl!=null)
 			{
 				RectangleF rect = this.Position.ToRectangleF();
-				RectangleF borderWidth = GetBorderWidth(chartUI.Chart.graph);
+				RectangleF borderWidth = GetBorderWidth(chartUI.Chart.Common.graph);
 				RectangleF insideMargin;
 				// Inner margins are reserved only when there is no skin, the position is automatic
 				// and the toolbar sits outside the chart. GetHeight applies the same condition,
@@ -851,9 +854,9 @@ namespace Dundas.Charting.WinControl
 						// around it.
 						float height = this.GetHeight(graph);
                         if(this.Docking == ToolbarDocking.Top)
-						    Position.SetValues(elementsRect.X, elementsRect.Y, elementsRect.Width, height);
+						    Position.SetPositionNoAuto(elementsRect.X, elementsRect.Y, elementsRect.Width, height);
                         else
-                            Position.SetValues(elementsRect.X, elementsRect.Bottom - height, elementsRect.Width, height);
+                            Position.SetPositionNoAuto(elementsRect.X, elementsRect.Bottom - height, elementsRect.Width, height);
                         
                         elementsRect.Height -= height;
                         if(this.Docking == ToolbarDocking.Top)
@@ -984,7 +987,7 @@ namespace Dundas.Charting.WinControl
 		internal void OnMouseDown(Chart chart, System.Windows.Forms.MouseEventArgs e, ref bool resetShiftState)
 		{
 			// Check if toolbar is active
-			chartUI.OnMouseDown(chart, e, ref resetShiftState);
+			chartUI.HandleMouseDown(chart, e, ref resetShiftState);
             // PointF.Empty means no drag is in progress. The grab offset inside the grip area is
             // stored so the toolbar does not jump to the cursor. An offset of exactly (0, 0) also
             // equals PointF.Empty.
@@ -1039,7 +1042,7 @@ namespace Dundas.Charting.WinControl
 					PointF newPosition = new PointF(e.X-toolbarPosition.X, e.Y-toolbarPosition.Y);
 					newPosition.X = newPosition.X*100f/chart.Width;
 					newPosition.Y = newPosition.Y*100f/chart.Height;
-					RectangleF borderWidth = this.GetBorderWidth(chart.chart.graph);
+					RectangleF borderWidth = this.GetBorderWidth(chart.Common.graph);
 
 					// Estimated toolbar height in percent, used as the bottom limit below.
 					float height = this.cbarControl.Height*100F/chart.Width+borderWidth.Y+borderWidth.Width;
@@ -1225,12 +1228,12 @@ namespace Dundas.Charting.WinControl
 
         #endregion // Internal methods
 
-        #region IChartPickable
+        #region IChartElementWithMigration
 
         /// <summary>
         /// Gets and sets the parent object.
         /// </summary>
-        IChartPickable IChartPickable.Parent
+        IChartElementWithMigration IChartElementWithMigration.Parent
         {
             get { return _parent; }
             set	{ _parent = value; }
@@ -1239,7 +1242,7 @@ namespace Dundas.Charting.WinControl
         /// <summary>
         /// Gets and sets ChartPicture (chart UI) object.
         /// </summary>
-        ChartPicture IChartPickable.Chart
+        ChartPicture IChartElementWithMigration.Chart
         {
             get { return chartPicture; }
             set
@@ -1253,12 +1256,12 @@ namespace Dundas.Charting.WinControl
                     {
                         Init();
                     }
-                    ((IChartPickable)this._items).Chart = value;
+                    ((IChartElementWithMigration)this._items).Chart = value;
                 }
             }
         }
 
-        #endregion // IChartPickable
+        #endregion // IChartElementWithMigration
         
         /// <summary>
         /// Default toolbar items.

@@ -116,7 +116,7 @@ namespace Dundas.Charting.WinControl.Commands
 				{
 					ret = new CommandResult(
 						false, 
-						ChartUI.FormatString("CommandIncorrectContext",cmd.Text)
+						ChartUI.GetStringRes("CommandIncorrectContext",cmd.Text)
 						);
 					
 				}

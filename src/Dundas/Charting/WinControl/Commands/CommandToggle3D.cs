@@ -85,7 +85,7 @@ namespace Dundas.Charting.WinControl.Commands
 			// With no context and no parameters, state comes only from the first chart area.
 			if( context == null && parameters == string.Empty )
 			{
-				Chart chart		= cmd.ChartUI.ChartControl;
+				Chart chart		= cmd.ChartUI.ChartObject;
 
 				ChartCommandType type = this.type;
 				switch( type )
@@ -107,7 +107,7 @@ namespace Dundas.Charting.WinControl.Commands
 			else
 			{
 				ArrayList list	= CreateMergeContext( cmd, context, parameters, ContextElementType.ChartArea );
-				Chart chart		= cmd.ChartUI.ChartControl;
+				Chart chart		= cmd.ChartUI.ChartObject;
 
 				bool enableState			= list.Count > 0;
 
@@ -149,7 +149,7 @@ namespace Dundas.Charting.WinControl.Commands
 		{
 			if( context == null && parameters == string.Empty )
 			{
-				Chart chart		= cmd.ChartUI.ChartControl;
+				Chart chart		= cmd.ChartUI.ChartObject;
 			
 				ChartCommandType type = this.type;
 				switch( type )
@@ -169,7 +169,7 @@ namespace Dundas.Charting.WinControl.Commands
 			else
 			{
 				ArrayList list	= CreateMergeContext( cmd, context, parameters, ContextElementType.ChartArea );
-				Chart chart		= cmd.ChartUI.ChartControl;
+				Chart chart		= cmd.ChartUI.ChartObject;
 
 				// Shows as pressed only when every area in the context has the option on; an empty
 				// list counts as pressed.

@@ -70,9 +70,9 @@ namespace Dundas.Charting.WinControl.Commands
         {
 			if(cmd.ChartUI == null) 
 			{
-				return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+				return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
 			}
-			Chart chartControl = cmd.ChartUI.ChartControl;
+			Chart chartControl = cmd.ChartUI.ChartObject;
 
 			System.Collections.ArrayList elementColl = this.CreateMergeContext(cmd, selectedObject, parameters, ContextElementType.Series);
 			if(elementColl.Count == 0)
