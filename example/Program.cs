@@ -7,7 +7,7 @@ namespace ChartExample
 {
 	/// <summary>
 	/// The library's start: a form with a chart of two stacked column series, a legend and a
-	/// title.
+	/// title, its toolbar and its context menu.
 	/// </summary>
 	internal static class Program
 	{
@@ -40,6 +40,9 @@ namespace ChartExample
 					series.Points[point].AxisLabel = quarters[point];
 				}
 			}
+
+			chart.UI.Toolbar.Enabled = true;
+			chart.UI.ContextMenu.Enabled = true;
 
 			form.Controls.Add(chart);
 			Application.Run(form);

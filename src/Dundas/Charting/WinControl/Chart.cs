@@ -205,7 +205,15 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			this.Paint(e.Graphics, false);
+			this.common.painting = true;
+			try
+			{
+				this.Paint(e.Graphics, false);
+			}
+			finally
+			{
+				this.common.painting = false;
+			}
 			base.OnPaint(e);
 		}
 

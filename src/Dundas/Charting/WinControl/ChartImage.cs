@@ -164,7 +164,10 @@ namespace Dundas.Charting.WinControl
 			Bitmap			image = new Bitmap( this.Width , this.Height );
 			Graphics		graph = Graphics.FromImage( image );
 
+			// The toolbar takes no space in an image of the chart
+			this.isSavingImage = true;
 			this.Paint( graph, false );
+			this.isSavingImage = false;
 
 			graph.Dispose();
 			graph = null;

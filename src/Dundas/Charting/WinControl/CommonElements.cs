@@ -31,6 +31,10 @@ namespace Dundas.Charting.WinControl
 		// Hot regions recorded while painting
 		private HotRegionsList hotRegionsList = new HotRegionsList();
 
+		// Set while the chart control paints itself: changes made by the painting (labels
+		// generated from the scale) repaint nothing
+		internal bool painting = false;
+
 		// Processing mode: painting and/or collecting hot regions
 		private bool processModePaint = true;
 		private bool processModeRegions = true;
@@ -132,7 +136,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal void Invalidate()
 		{
-			if(this.chartPicture != null)
+			if(this.chartPicture != null && !this.painting)
 			{
 				this.chartPicture.Invalidate();
 			}

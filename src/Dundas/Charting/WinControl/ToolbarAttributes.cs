@@ -970,12 +970,43 @@ namespace Dundas.Charting.WinControl
         }
 
 		/// <summary>
-		/// Paints the toolbar shadow and borders.
+		/// Paints the toolbar shadow, background and borders (or border skin) around the toolbar
+		/// control, and the move grip left of it; records the toolbar area and the grip area.
 		/// </summary>
 		/// <param name="graph">Graphics object.</param>
 		/// <param name="drawShadow">Indicates if the method should draw shadow.</param>
 		internal void Paint(ChartGraphics graph, bool drawShadow)
 		{
+			toolbarAreaPosition = RectangleF.Empty;
+			toolbarMoveArea = RectangleF.Empty;
+			if(!IsVisible())
+				return;
+
+			// Toolbar area: the control with the border margins and the grip around it
+			RectangleF borderWidth = GetBorderWidth(graph);
+			RectangleF control = graph.GetRelativeRectangle(ctbControl.Bounds);
+			RectangleF area = RectangleF.FromLTRB(control.X - borderWidth.X, control.Y - borderWidth.Y, control.Right + borderWidth.Width, control.Bottom + borderWidth.Height);
+			if(drawShadow && ShadowOffset > 0)
+			{
+				SizeF offset = graph.GetRelativeSize(new SizeF(ShadowOffset, ShadowOffset));
+				graph.FillRectangleRel(new RectangleF(area.X + offset.Width, area.Y + offset.Height, area.Width, area.Height), ShadowColor, Color.Empty, 0, ChartDashStyle.NotSet);
+			}
+			IBorderType skin = chartUI.Chart.Common.ChartSkin.FindChartBorderSkin(BorderSkin.SkinStyle.ToString());
+			graph.FillRectangleRel(area, ctbControl.BackColor, (skin == null) ? BorderColor : Color.Empty, (skin == null) ? BorderWidth : 0, BorderStyle);
+			if(skin != null)
+				skin.DrawBorder(graph, BorderSkin, area);
+
+			toolbarAreaPosition = graph.GetAbsoluteRectangle(area);
+			if(AllowMouseMoving)
+			{
+				// Grip: rows of dots in the space left of the control
+				toolbarMoveArea = RectangleF.FromLTRB(ctbControl.Left - _gripSize, ctbControl.Top, ctbControl.Left, ctbControl.Bottom);
+				Color dots = ControlPaint.Dark(ctbControl.BackColor);
+				for(float y = toolbarMoveArea.Top + 3; y + 2 <= toolbarMoveArea.Bottom - 2; y += 4)
+				{
+					graph.FillRectangleRel(graph.GetRelativeRectangle(new RectangleF(toolbarMoveArea.X + 2, y, 2, 2)), dots, Color.Empty, 0, ChartDashStyle.NotSet);
+				}
+			}
 		}
 		
         /// <summary>
