@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
 using DC01 = Dundas.Charting;
 
 namespace Dundas.Charting.WinControl
@@ -240,6 +241,43 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal CUIMouseEventHandler(CommandUIItem item) : base(item.CommandName, true, true, true, item.Parameters)
 		{
+		}
+
+		/// <summary>
+		/// Hooks the arrow part of a drop button to the menu of the sub-commands; the click
+		/// of the button is hooked as for any control.
+		/// </summary>
+		protected override bool DoAttach()
+		{
+			ToolBoxButton button = this.Component as ToolBoxButton;
+			if(button != null)
+			{
+				button.DropDown += new EventHandler(this.OnDropDown);
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Unhooks the arrow part of a drop button.
+		/// </summary>
+		protected override bool DoDetach()
+		{
+			ToolBoxButton button = this.Component as ToolBoxButton;
+			if(button != null)
+			{
+				button.DropDown -= new EventHandler(this.OnDropDown);
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Drops the menu of the sub-commands down under the button.
+		/// </summary>
+		private void OnDropDown(object sender, EventArgs e)
+		{
+			Control button = (Control)sender;
+			this.Owner.m_toolBar = button.Parent;
+			this.Command.Popup(button, new Point(0, button.Height));
 		}
 
 		/// <summary>

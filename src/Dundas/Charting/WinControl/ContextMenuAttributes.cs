@@ -116,7 +116,7 @@ namespace Dundas.Charting.WinControl
 		/// <returns>Context menu object.</returns>
         public ContextMenu GetMenu()
 		{
-			// The hit-test point is the chart picture's own X and Y.
+			// The hit-test point is where the mouse was last pressed on the chart.
 			return GetMenu( new Point( this.ParentChart.MouseDownEventArgs.X, this.ParentChart.MouseDownEventArgs.Y ) );
 		}
 
