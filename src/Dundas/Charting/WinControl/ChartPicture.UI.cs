@@ -226,19 +226,28 @@ namespace Dundas.Charting.WinControl
 		{
 			base.OnMouseDown(e);
 			bool resetShiftState = false;
-			this.ui.Toolbar.OnMouseDown((Chart)this, e, ref resetShiftState);
+			if(this is Chart)
+			{
+				this.ui.Toolbar.OnMouseDown((Chart)this, e, ref resetShiftState);
+			}
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
-			this.ui.Toolbar.OnMouseMove((Chart)this, e);
+			if(this is Chart)
+			{
+				this.ui.Toolbar.OnMouseMove((Chart)this, e);
+			}
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
-			this.ui.Toolbar.OnMouseUp((Chart)this, e);
+			if(this is Chart)
+			{
+				this.ui.Toolbar.OnMouseUp((Chart)this, e);
+			}
 		}
 
 		/// <summary>
