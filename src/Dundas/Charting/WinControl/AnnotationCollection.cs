@@ -10,6 +10,9 @@ namespace Dundas.Charting.WinControl
 	/// </summary>
 	public class AnnotationCollection : CollectionBase
 	{
+		// Annotation whose text is being edited; a right click opens no context menu then
+		internal object editingAnnotation = null;
+
 		public Annotation this[int index]
 		{
 			get { return (Annotation)this.List[index]; }

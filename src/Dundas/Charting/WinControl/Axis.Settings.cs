@@ -17,12 +17,6 @@ namespace Dundas.Charting.WinControl
 		[Category("Appearance"), DefaultValue(ChartDashStyle.Solid), Description("Style of the axis line.")]
 		public ChartDashStyle LineStyle { get; set; } = ChartDashStyle.Solid;
 
-		[Category("Appearance"), DefaultValue(false), Description("Indicates that every other interval is shaded.")]
-		public bool Interlaced { get; set; }
-
-		[Category("Appearance"), Description("Color of the shaded intervals.")]
-		public Color InterlacedColor { get; set; } = Color.Empty;
-
 		[Category("Appearance"), DefaultValue(true), Description("Indicates that the tick marks are drawn next to the axis line.")]
 		public bool MarksNextToAxis { get; set; } = true;
 

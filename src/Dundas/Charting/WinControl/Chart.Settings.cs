@@ -6,26 +6,19 @@ using Dundas.Charting.WinControl.Utilities;
 namespace Dundas.Charting.WinControl
 {
 	/// <summary>
-	/// Settings of the chart that it saves and loads besides those that it draws, its
-	/// annotations and its serializer.
+	/// Settings of the chart that it saves and loads besides those that it draws, and its
+	/// serializer.
 	/// </summary>
 	public partial class Chart
 	{
 		#region Fields
 
-		private AnnotationCollection annotations = new AnnotationCollection();
 		private Color[] paletteCustomColors = new Color[0];
 		private ChartSerializer serializer = null;
 
 		#endregion
 
 		#region Properties
-
-		[Category("Chart"), Description("Annotations of the chart."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-		public AnnotationCollection Annotations
-		{
-			get { return this.annotations; }
-		}
 
 		/// <summary>
 		/// Saves, loads and resets the chart's settings and data.

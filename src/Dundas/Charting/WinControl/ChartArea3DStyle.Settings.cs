@@ -11,9 +11,6 @@ namespace Dundas.Charting.WinControl
 	{
 		#region Properties
 
-		[Category("3D"), DefaultValue(true), Description("Indicates that the axes stay at right angles.")]
-		public bool RightAngleAxes { get; set; } = true;
-
 		[Category("3D"), DefaultValue(7), Description("Width of the walls in pixels.")]
 		public int WallWidth { get; set; } = 7;
 

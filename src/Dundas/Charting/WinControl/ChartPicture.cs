@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
+using Dundas.Charting.WinControl.Utilities;
 
 namespace Dundas.Charting.WinControl
 {
@@ -13,7 +14,7 @@ namespace Dundas.Charting.WinControl
 	/// The chart picture: the control that holds the chart areas, legends and titles, lays them
 	/// out and paints them.
 	/// </summary>
-	public class ChartPicture : Control
+	public partial class ChartPicture : Control
 	{
 		#region Fields
 
@@ -25,6 +26,13 @@ namespace Dundas.Charting.WinControl
 		private TitleCollection titles;
 		private BorderSkinAttributes borderSkin;
 		private bool softShadows = true;
+
+		// What the serializer is doing: nothing, loading, saving or resetting
+		internal SerializationStatus serializationStatus = SerializationStatus.None;
+
+		// Space of the picture inside a toolbar placed outside the chart, where the border
+		// skin frames the chart
+		private RectangleF frameRectangle = new RectangleF(0, 0, 100, 100);
 
 		#endregion
 
@@ -58,6 +66,7 @@ namespace Dundas.Charting.WinControl
 			this.borderSkin.common = this.common;
 			this.BackColor = Color.White;
 			this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+			this.CreateUI();
 		}
 
 		#endregion
@@ -158,6 +167,7 @@ namespace Dundas.Charting.WinControl
 			chartGraph.FillRectangleRel(new RectangleF(0, 0, 100, 100), this.BackColor, Color.Empty, 0, ChartDashStyle.NotSet);
 
 			this.ResizeElements(chartGraph);
+			this.ui.Toolbar.Paint(chartGraph, true);
 
 			foreach(Title title in this.titles)
 			{
@@ -188,7 +198,7 @@ namespace Dundas.Charting.WinControl
 			IBorderType borderType = this.common.ChartSkin.FindChartBorderSkin(this.borderSkin.SkinStyle.ToString());
 			if(borderType != null)
 			{
-				borderType.DrawBorder(chartGraph, this.borderSkin, new RectangleF(0, 0, 100, 100));
+				borderType.DrawBorder(chartGraph, this.borderSkin, this.frameRectangle);
 			}
 
 			this.OnPostPaint(this, new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
@@ -196,18 +206,23 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// Lays out the elements inside the border skin's frame: titles and legends are docked
-		/// to the sides of the free space, the chart areas that are placed automatically share
-		/// what remains, one under another.
+		/// Lays out the elements inside the border skin's frame: a toolbar placed outside the
+		/// chart takes its side of the picture and the frame the rest, a toolbar inside the
+		/// chart its side inside the frame; titles and legends are docked to the sides of the
+		/// free space, the chart areas that are placed automatically share what remains, one
+		/// under another.
 		/// </summary>
 		internal void ResizeElements(ChartGraphics chartGraph)
 		{
 			RectangleF free = new RectangleF(0, 0, 100, 100);
+			this.ui.Toolbar.AdjustAreasPosition(true, chartGraph, ref free);
+			this.frameRectangle = free;
 			IBorderType borderType = this.common.ChartSkin.FindChartBorderSkin(this.borderSkin.SkinStyle.ToString());
 			if(borderType != null)
 			{
 				borderType.AdjustAreasPosition(chartGraph, ref free);
 			}
+			this.ui.Toolbar.AdjustAreasPosition(false, chartGraph, ref free);
 			foreach(Title title in this.titles)
 			{
 				if(title.Visible && title.Position.Auto)

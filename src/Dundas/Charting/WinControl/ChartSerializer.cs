@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Threading;
 using App.ChartStyling;
 using Dundas.Charting.WinControl.Utilities;
 
@@ -161,7 +162,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		public void Save(string fileName)
 		{
-			this.serializer.Serialize(this.chart, fileName);
+			this.Run(SerializationStatus.Saving, delegate { this.serializer.Serialize(this.chart, fileName); });
 		}
 
 		/// <summary>
@@ -169,7 +170,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		public void Save(Stream stream)
 		{
-			this.serializer.Serialize(this.chart, stream);
+			this.Run(SerializationStatus.Saving, delegate { this.serializer.Serialize(this.chart, stream); });
 		}
 
 		/// <summary>
@@ -177,7 +178,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		public void Load(string fileName)
 		{
-			this.serializer.Deserialize(this.chart, fileName);
+			this.Run(SerializationStatus.Loading, delegate { this.serializer.Deserialize(this.chart, fileName); });
 			this.chart.Invalidate();
 		}
 
@@ -186,7 +187,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		public void Load(Stream stream)
 		{
-			this.serializer.Deserialize(this.chart, stream);
+			this.Run(SerializationStatus.Loading, delegate { this.serializer.Deserialize(this.chart, stream); });
 			this.chart.Invalidate();
 		}
 
@@ -196,8 +197,25 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		public void Reset()
 		{
-			this.serializer.ResetObjectProperties(this.chart);
+			this.Run(SerializationStatus.Resetting, delegate { this.serializer.ResetObjectProperties(this.chart); });
 			this.chart.Invalidate();
+		}
+
+		/// <summary>
+		/// Runs a serializer operation with the chart's serialization status set to it, so that
+		/// the chart's UI knows what the serializer is doing.
+		/// </summary>
+		private void Run(SerializationStatus status, ThreadStart operation)
+		{
+			this.chart.serializationStatus = status;
+			try
+			{
+				operation();
+			}
+			finally
+			{
+				this.chart.serializationStatus = SerializationStatus.None;
+			}
 		}
 
 		#endregion

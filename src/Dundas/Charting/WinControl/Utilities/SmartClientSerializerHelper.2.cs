@@ -153,12 +153,10 @@ namespace Dundas.Charting.WinControl.Utilities
 				if(setValue) {((Chart)obj).BuildNumber = (string)SerializerBase.ReadConvertValue(((Chart)obj).BuildNumber, propertyValue, binaryReader); return null;}
 				return ((Chart)obj).BuildNumber;
 				}// UI
-#if CHART_UI
 				if(propertyId == 29629) {
 				if(setValue) {((Chart)obj).UI = (ChartUI)SerializerBase.ReadConvertValue(((Chart)obj).UI, propertyValue, binaryReader); return null;}
 				return ((Chart)obj).UI;
 				}
-#endif
 				// NamedImage
 						}
 						// A NamedImage is not matched by the Chart block above, so the order
@@ -2641,7 +2639,6 @@ namespace Dundas.Charting.WinControl.Utilities
 				return ((ChartArea3DStyle)obj).PointGapDepth;
 				}// ChartUI
 						}
-#if CHART_UI
 						if(obj is ChartUI)
 			{
 				// ContextMenu
@@ -2812,7 +2809,6 @@ namespace Dundas.Charting.WinControl.Utilities
 				return ((Command)obj).PopupStyle;
 				}
 				}
-#endif
 						// Control reaches this point only when no block handled the code for this
 						// object: an unknown type, an unknown code, or a set request for a
 						// read-only member. Sets fail loudly, while gets return null, which cannot

@@ -570,7 +570,6 @@ namespace Dundas.Charting.WinControl.Utilities
 			}
 			
             // UI
-#if CHART_UI
 			if( obj is ChartUI )
 			{
 				// Both modes handled; true is returned either way, so the caller should read
@@ -784,7 +783,6 @@ namespace Dundas.Charting.WinControl.Utilities
 				}
 			}
 
-#endif
             // Reached when the object type, the id or the reset/query combination has no handler;
             // the caller must then use its own default handling, and shouldSerialize is still
             // true.

@@ -217,7 +217,6 @@ namespace Dundas.Charting.WinControl.Utilities
 			if (obj is ChartArea3DStyle)
 				properties.AddRange(ChartArea3DStyle_Properties);
 
-#if CHART_UI
 			// Get serializable properties for ChartUI type
 			if (obj is ChartUI)
 				properties.AddRange(ChartUI_Properties);
@@ -238,7 +237,6 @@ namespace Dundas.Charting.WinControl.Utilities
 			if (obj is Command)
 				properties.AddRange(Command_Properties);
 
-#endif
 			// Remove duplicated properties
 			for (int i = 0; i < properties.Count; i++)
 			{
@@ -366,7 +364,6 @@ namespace Dundas.Charting.WinControl.Utilities
 				if (propertyId == 31688) return false;	// Area3DStyle
 			}
 
-#if CHART_UI
 			// Check ChartUI object
 			if (obj is ChartUI)
 			{
@@ -381,7 +378,6 @@ namespace Dundas.Charting.WinControl.Utilities
 				if (propertyId == 12554) return false;	// BorderSkin
 			}
 
-#endif
 			// By default, properties are serialized as attributes
 			return true;
 		}
@@ -409,9 +405,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				else if (propertyId == 5927) objValue = ((Chart)obj).Annotations; // Annotations
 				else if (propertyId == 30401) objValue = ((Chart)obj).ChartAreas; // ChartAreas
 				else if (propertyId == 12554) objValue = ((Chart)obj).BorderSkinAttributes; // BorderSkin
-#if CHART_UI
 				else if (propertyId == 29629) objValue = ((Chart)obj).UI; // UI
-#endif
 			}
 			// Check Series object
 			if (obj is Series)
@@ -511,7 +505,6 @@ namespace Dundas.Charting.WinControl.Utilities
 			{
 				if (propertyId == 31688) objValue = ((ChartArea3D)obj).Area3DStyle; // Area3DStyle
 			}
-#if CHART_UI
 			// Check ChartUI object
 			if (obj is ChartUI)
 			{
@@ -541,7 +534,6 @@ namespace Dundas.Charting.WinControl.Utilities
 				if (propertyId == -9397) objValue = ((Command)obj).SubCommands; // SubCommands
 			}
 			
-#endif
 			// Return property object
 			return objValue;
 		}
@@ -728,7 +720,6 @@ namespace Dundas.Charting.WinControl.Utilities
 				else 
 					throw new System.InvalidOperationException("Serializer can not create new collection item for object " + "Dundas.Charting.WinControl.CustomLabelsCollection");
 			}
-#if CHART_UI
 			// Context menu and toolbar item lists accept only CommandUIItem items.
 			if (obj is CommandUIItemCollection)
 			{
@@ -745,7 +736,6 @@ namespace Dundas.Charting.WinControl.Utilities
 				else 
 					throw new System.InvalidOperationException("Serializer can not create new collection item for object " + "Dundas.Charting.WinControl.CommandCollection");
 			}
-#endif
 			// This is reached when obj is not one of the collection types above. The message uses
 			// the runtime type name, and a null obj throws on GetType before this message is
 			// built.
