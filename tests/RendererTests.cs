@@ -36,7 +36,7 @@ namespace WinChart.Tests
 			List<HotRegion> regions = new List<HotRegion>();
 			foreach(HotRegion region in chart.common.HotRegionsList.List)
 			{
-				if(region.GetElementType() == type)
+				if(region.Type == type)
 				{
 					regions.Add(region);
 				}
@@ -53,10 +53,10 @@ namespace WinChart.Tests
 
 			// The scale takes in the positive and the negative stacks: 10 and -3, on a round interval
 			Assert.Equal(new[] { -4.0, 10.0, 2.0 }, new[] { axisY.ActualMinimum, axisY.ActualMaximum, axisY.ActualInterval });
-			RectangleF second = columns.Find(r => r.GetIndex() == 0 && (string)r.GetOwner() == "S1").GetBounds();
+			RectangleF second = columns.Find(r => r.Index == 0 && (string)r.GetOwner() == "S1").Bounds;
 			Assert.Equal(axisY.GetPosition(10), second.Top, 3);
 			Assert.Equal(axisY.GetPosition(4), second.Bottom, 3);
-			RectangleF negative = columns.Find(r => r.GetIndex() == 1 && (string)r.GetOwner() == "S1").GetBounds();
+			RectangleF negative = columns.Find(r => r.Index == 1 && (string)r.GetOwner() == "S1").Bounds;
 			Assert.Equal(axisY.GetPosition(0), negative.Top, 3);
 			Assert.Equal(axisY.GetPosition(-3), negative.Bottom, 3);
 		}
@@ -76,7 +76,7 @@ namespace WinChart.Tests
 			using(Bitmap image = chart.GetImage())
 			{
 				Axis axisY = chart.ChartAreas[0].AxisY;
-				RectangleF bounds = ((HotRegion)chart.common.HotRegionsList.List[0]).GetBounds();
+				RectangleF bounds = ((HotRegion)chart.common.HotRegionsList.List[0]).Bounds;
 				Assert.Equal(axisY.GetPosition(20), bounds.Top, 3);
 				Assert.Equal(axisY.GetPosition(5), bounds.Bottom, 3);
 				Func<double, double, int, Color> pixel = (x, y, dx) => image.GetPixel((int)Math.Round(chart.ChartAreas[0].AxisX.GetPosition(x) * (image.Width - 1) / 100) + dx, (int)(axisY.GetPosition(y) * (image.Height - 1) / 100));
@@ -96,10 +96,10 @@ namespace WinChart.Tests
 			List<HotRegion> bars = PaintRegions(chart, ChartElementType.DataPoint);
 
 			// Depth recedes to the right: each bar's segments from left to right, the bars from top down
-			string[] order = bars.ConvertAll(r => (string)r.GetOwner() + ":" + r.GetIndex()).ToArray();
+			string[] order = bars.ConvertAll(r => (string)r.GetOwner() + ":" + r.Index).ToArray();
 			Assert.Equal(new[] { "S0:1", "S1:1", "S2:1", "S0:0", "S1:0", "S2:0" }, order);
 			chart.ChartAreas[0].Area3DStyle.YAngle = -30;
-			order = PaintRegions(chart, ChartElementType.DataPoint).ConvertAll(r => (string)r.GetOwner() + ":" + r.GetIndex()).ToArray();
+			order = PaintRegions(chart, ChartElementType.DataPoint).ConvertAll(r => (string)r.GetOwner() + ":" + r.Index).ToArray();
 			Assert.Equal(new[] { "S2:1", "S1:1", "S0:1", "S2:0", "S1:0", "S0:0" }, order);
 		}
 

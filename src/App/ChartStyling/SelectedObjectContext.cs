@@ -24,6 +24,38 @@ namespace App.ChartStyling
 		internal SelectedObjectContext()
 		{
 		}
+
+		/// <summary>
+		/// Kind of the element hit, as the hit test tells it.
+		/// </summary>
+		internal Dundas.Charting.WinControl.ChartElementType ChartElementType
+		{
+			get
+			{
+				Dundas.Charting.WinControl.HitTestResult hit = this.HitResult as Dundas.Charting.WinControl.HitTestResult;
+				return (hit != null) ? hit.ChartElementType : Dundas.Charting.WinControl.ChartElementType.Nothing;
+			}
+		}
+
+		/// <summary>
+		/// The element hit, as the hit test tells it.
+		/// </summary>
+		internal object Object
+		{
+			get
+			{
+				Dundas.Charting.WinControl.HitTestResult hit = this.HitResult as Dundas.Charting.WinControl.HitTestResult;
+				return (hit != null) ? hit.Object : this.HitResult;
+			}
+		}
+
+		/// <summary>
+		/// The titles of the chart of the title selected.
+		/// </summary>
+		internal Dundas.Charting.WinControl.TitleCollection Titles
+		{
+			get { return (this.Title != null && this.Title.GetChart() != null) ? this.Title.GetChart().Titles : null; }
+		}
 		/// <summary>
 		/// Shallow copy: the chart objects and HitResult are shared with the original, not
 		/// duplicated.
@@ -111,7 +143,7 @@ namespace App.ChartStyling
 						}
 						if (istResult is Dundas.Charting.WinControl.Label)
 						{
-							newContext.LabelAxis = ((Dundas.Charting.WinControl.Label) istResult).a();
+							newContext.LabelAxis = ((Dundas.Charting.WinControl.Label) istResult)._axis;
 						}
 						newContext.LabelObject = istResult;
 						newContext.ElementType = Dundas.Charting.WinControl.ContextElementType.AxisLabel;
@@ -198,7 +230,7 @@ namespace App.ChartStyling
 											// A legend item is linked to a series by name. An
 											// empty name means no series, and a failed lookup is
 											// swallowed, leaving Series and Area null.
-											string seriesName = ((Dundas.Charting.WinControl.LegendItem) istResult).a();
+											string seriesName = ((Dundas.Charting.WinControl.LegendItem) istResult).GetSeriesName();
 											if (seriesName != string.Empty)
 											{
 												try
@@ -273,10 +305,10 @@ namespace App.ChartStyling
 						case Dundas.Charting.WinControl.ChartElementType.Title:
 							break;
 						case Dundas.Charting.WinControl.ChartElementType.StripLines:
-							contextResult = ResolveElement(result.Axis.ju, chart, result);
+							contextResult = ResolveElement(result.Axis.ParentChartArea, chart, result);
 							break;
 						case Dundas.Charting.WinControl.ChartElementType.GridLines:
-							contextResult = ResolveElement(result.Axis.ju, chart, result);
+							contextResult = ResolveElement(result.Axis.ParentChartArea, chart, result);
 							break;
 						case Dundas.Charting.WinControl.ChartElementType.AxisTitle:
 							contextResult = ResolveElement(result.Axis, chart, result);

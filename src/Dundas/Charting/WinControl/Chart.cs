@@ -8,6 +8,7 @@ using System.IO;
 using System.Windows.Forms;
 using App.ChartStyling;
 using Dundas.Charting.WinControl.ChartTypes;
+using Dundas.Charting.WinControl.Utilities;
 
 namespace Dundas.Charting.WinControl
 {
@@ -34,6 +35,7 @@ namespace Dundas.Charting.WinControl
 
 		private ChartColorPalette palette = ChartColorPalette.Default;
 		private NamedImagesCollection images = new NamedImagesCollection();
+		private SelectionManagerExtended selectionManager;
 
 		#endregion
 
@@ -59,6 +61,7 @@ namespace Dundas.Charting.WinControl
 			this.serviceContainer.AddService(typeof(CustomAttributeRegistry), new CustomAttributeRegistry());
 			this.serviceContainer.AddService(typeof(ImageProvider), new ImageProvider(this.serviceContainer));
 			this.series = new SeriesCollection(this.serviceContainer);
+			this.selectionManager = new SelectionManagerExtended(this.serviceContainer);
 			this.dataManipulator = new DataManipulator(this);
 		}
 
@@ -79,6 +82,16 @@ namespace Dundas.Charting.WinControl
 		public DataManipulator DataManipulator
 		{
 			get { return this.dataManipulator; }
+		}
+
+		/// <summary>
+		/// Selection of chart elements with the mouse: on with EnableSelection; a click selects
+		/// the element under the mouse, marks it and raises SelectObject.
+		/// </summary>
+		[Category("Behavior"), Description("Selection of chart elements with the mouse."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		public SelectionManagerExtended SelectionManager
+		{
+			get { return this.selectionManager; }
 		}
 
 		[Category("Appearance"), Description("Images kept in the chart under names."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -205,15 +218,8 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
-			this.common.painting = true;
-			try
-			{
-				this.Paint(e.Graphics, false);
-			}
-			finally
-			{
-				this.common.painting = false;
-			}
+			this.Paint(e.Graphics, false);
+			this.selectionManager.DrawSelection(e.Graphics);
 			base.OnPaint(e);
 		}
 

@@ -749,6 +749,7 @@ namespace Dundas.Charting.WinControl
 			}
 
 			graph.FillRectangleRel(this.Project(this.plotAreaPosition), this.backColor, Color.Empty, 0, ChartDashStyle.NotSet);
+			this.common.HotRegionsList.AddHotRegion(this.plotAreaPosition, this, ChartElementType.PlottingArea, this);
 			foreach(Axis axis in axes)
 			{
 				axis.PaintGrids(graph);
@@ -768,7 +769,6 @@ namespace Dundas.Charting.WinControl
 				axis.Paint(graph);
 			}
 			graph.FillRectangleRel(this.Position.ToRectangleF(), Color.Empty, this.borderColor, this.borderWidth, this.borderStyle);
-			this.common.HotRegionsList.AddHotRegion(this.plotAreaPosition, this, ChartElementType.PlottingArea, this);
 		}
 
 		#endregion

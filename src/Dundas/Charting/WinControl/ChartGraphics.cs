@@ -52,6 +52,7 @@ namespace Dundas.Charting.WinControl
 		public Graphics Graphics
 		{
 			get { return this.graphics; }
+			set { this.graphics = value; }
 		}
 
 		/// <summary>

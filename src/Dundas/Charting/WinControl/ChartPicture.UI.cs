@@ -143,6 +143,7 @@ namespace Dundas.Charting.WinControl
 			{
 				return result;
 			}
+			this.RecordHotRegions();
 			PointF point = new PointF(x * 100F / (this.Width - 1), y * 100F / (this.Height - 1));
 			System.Collections.ArrayList regions = this.common.HotRegionsList.List;
 			for(int index = regions.Count - 1; index >= 0; index--)
@@ -152,7 +153,7 @@ namespace Dundas.Charting.WinControl
 				{
 					continue;
 				}
-				bool hit = (region.GetPath() != null) ? region.GetPath().IsVisible(point) : region.GetBounds().Contains(point);
+				bool hit = (region.Path != null) ? region.Path.IsVisible(point) : region.Bounds.Contains(point);
 				if(hit)
 				{
 					this.FillHitTestResult(result, region);
@@ -168,17 +169,17 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		private void FillHitTestResult(HitTestResult result, HotRegion region)
 		{
-			object element = region.GetTag();
+			object element = region.Object;
 			object owner = region.GetOwner();
-			result.ChartElementType = region.GetElementType();
+			result.ChartElementType = region.Type;
 			result.Object = element;
-			result.PointIndex = region.GetIndex();
+			result.PointIndex = region.Index;
 			Chart chart = this as Chart;
 			if(owner is Series)
 			{
 				result.Series = (Series)owner;
 			}
-			else if(owner is string && chart != null && region.GetElementType() == ChartElementType.DataPoint)
+			else if(owner is string && chart != null && region.Type == ChartElementType.DataPoint)
 			{
 				result.Series = chart.Series[(string)owner];
 			}
@@ -235,6 +236,7 @@ namespace Dundas.Charting.WinControl
 			if(this is Chart)
 			{
 				this.ui.Toolbar.OnMouseDown((Chart)this, e, ref resetShiftState);
+				((Chart)this).SelectionManager.HandleMouseSelection(this, e, ref resetShiftState);
 			}
 		}
 

@@ -140,6 +140,48 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal void Paint(Graphics graph, bool paintTopLevelElementOnly, RenderingType renderingType, XmlTextWriter svgTextWriter, Stream flashStream, string documentTitle, bool resizable, bool preserveAspectRatio)
 		{
+			bool painting = this.common.painting;
+			this.common.painting = true;
+			try
+			{
+				this.PaintPicture(graph, renderingType, svgTextWriter, documentTitle, resizable, preserveAspectRatio);
+			}
+			finally
+			{
+				this.common.painting = painting;
+			}
+		}
+
+		/// <summary>
+		/// True while the chart picture is painted.
+		/// </summary>
+		internal bool Painting
+		{
+			get { return this.common.painting; }
+		}
+
+		/// <summary>
+		/// Records the hot regions of the chart's elements when the chart has not been painted
+		/// yet, by painting it into an image.
+		/// </summary>
+		internal void RecordHotRegions()
+		{
+			if(this.common.HotRegionsList.List.Count == 0 && this.Width > 1 && this.Height > 1)
+			{
+				using(Bitmap image = new Bitmap(this.Width, this.Height))
+				using(Graphics graph = Graphics.FromImage(image))
+				{
+					this.Paint(graph, false);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Paints the chart picture: the background, then the titles, legends and chart areas,
+		/// then the border skin.
+		/// </summary>
+		private void PaintPicture(Graphics graph, RenderingType renderingType, XmlTextWriter svgTextWriter, string documentTitle, bool resizable, bool preserveAspectRatio)
+		{
 			if(this.Width <= 1 || this.Height <= 1)
 			{
 				return;

@@ -33,6 +33,28 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
+		/// The element that the commands act on: with the chart's selection on, the hit test
+		/// result of the element selected; else the result of the last hit test.
+		/// </summary>
+		internal HitTestResult SelectedObject
+		{
+			get
+			{
+				Chart chart = this.Chart as Chart;
+				if(chart != null && chart.SelectionManager.EnableSelection)
+				{
+					chart.SelectionManager.CheckInvalidated();
+					HitTestResult selected = chart.SelectionManager.SelectedContext.HitResult as HitTestResult;
+					if(selected != null)
+					{
+						return selected;
+					}
+				}
+				return this.hitTestResult;
+			}
+		}
+
+		/// <summary>
 		/// The chart UI's popup menu, emptied for a new menu.
 		/// </summary>
 		internal ContextMenu chartContextMenu

@@ -225,7 +225,7 @@ namespace Dundas.Charting.WinControl
 			Chart chart = chartUI.ChartObject;
 			if(context is ChartPicture)
 			{
-				context = chartUI.hitTestResult;
+				context = chartUI.SelectedObject;
 			}
 			if(context != null)
 			{
@@ -296,7 +296,7 @@ namespace Dundas.Charting.WinControl
 			Chart chart = chartUI.ChartObject;
 			if(selectedOnly)
 			{
-				this.AddContext(result, ObjectInfo.Get(chartUI.hitTestResult, chart), elementType);
+				this.AddContext(result, ObjectInfo.Get(chartUI.SelectedObject, chart), elementType);
 				return result;
 			}
 			ArrayList elements = new ArrayList();

@@ -41,14 +41,16 @@ namespace Dundas.Charting.WinControl
 
 		#region Properties
 
-		internal GraphicsPath GetPath()
+		internal GraphicsPath Path
 		{
-			return path;
-		}
-
-		internal void SetPath(GraphicsPath value)
-		{
-			path = value;
+			get
+			{
+				return path;
+			}
+			set
+			{
+				path = value;
+			}
 		}
 
 		internal bool IsVisible()
@@ -61,24 +63,28 @@ namespace Dundas.Charting.WinControl
 			visible = value;
 		}
 
-		internal RectangleF GetBounds()
+		internal RectangleF Bounds
 		{
-			return boundingRectangle;
+			get
+			{
+				return boundingRectangle;
+			}
+			set
+			{
+				boundingRectangle = value;
+			}
 		}
 
-		internal void SetBounds(RectangleF value)
+		internal object Object
 		{
-			boundingRectangle = value;
-		}
-
-		internal object GetTag()
-		{
-			return element;
-		}
-
-		internal void SetTag(object value)
-		{
-			element = value;
+			get
+			{
+				return element;
+			}
+			set
+			{
+				element = value;
+			}
 		}
 
 		internal object GetOwner()
@@ -91,14 +97,16 @@ namespace Dundas.Charting.WinControl
 			seriesRef = value;
 		}
 
-		internal int GetIndex()
+		internal int Index
 		{
-			return pointIndex;
-		}
-
-		internal void SetIndex(int value)
-		{
-			pointIndex = value;
+			get
+			{
+				return pointIndex;
+			}
+			set
+			{
+				pointIndex = value;
+			}
 		}
 
 		internal string GetText()
@@ -111,14 +119,39 @@ namespace Dundas.Charting.WinControl
 			tooltip = value;
 		}
 
-		internal ChartElementType GetElementType()
+		internal ChartElementType Type
 		{
-			return elementType;
+			get
+			{
+				return elementType;
+			}
+			set
+			{
+				elementType = value;
+			}
 		}
 
-		internal void SetElementType(ChartElementType value)
+		/// <summary>
+		/// Name of the series of a data point's region.
+		/// </summary>
+		internal string Series
 		{
-			elementType = value;
+			get
+			{
+				return seriesRef as string;
+			}
+		}
+
+		/// <summary>
+		/// True for a region recorded in relative coordinates (percents of the picture), which
+		/// the selection markers turn into pixels.
+		/// </summary>
+		internal bool IsAbsolute
+		{
+			get
+			{
+				return true;
+			}
 		}
 
 		#endregion // Properties

@@ -36,7 +36,7 @@ namespace Dundas.Charting.WinControl
 		internal void AddHotRegion(ChartGraphics graph, RectangleF rectangle, DataPoint point, string seriesName, int pointIndex)
 		{
 			HotRegion region = this.CreateRegion(point, ChartElementType.DataPoint, seriesName, pointIndex);
-			region.SetBounds(rectangle);
+			region.Bounds = rectangle;
 			this.regionList.Add(region);
 		}
 
@@ -60,8 +60,8 @@ namespace Dundas.Charting.WinControl
 					relative.Transform(matrix);
 				}
 			}
-			region.SetPath(relative);
-			region.SetBounds(relative.GetBounds());
+			region.Path = relative;
+			region.Bounds = relative.GetBounds();
 			this.regionList.Add(region);
 		}
 
@@ -71,17 +71,17 @@ namespace Dundas.Charting.WinControl
 		internal void AddHotRegion(RectangleF rectangle, object element, ChartElementType type, object owner)
 		{
 			HotRegion region = this.CreateRegion(element, type, owner, -1);
-			region.SetBounds(rectangle);
+			region.Bounds = rectangle;
 			this.regionList.Add(region);
 		}
 
 		private HotRegion CreateRegion(object element, ChartElementType type, object owner, int index)
 		{
 			HotRegion region = new HotRegion();
-			region.SetTag(element);
-			region.SetElementType(type);
+			region.Object = element;
+			region.Type = type;
 			region.SetOwner(owner);
-			region.SetIndex(index);
+			region.Index = index;
 			return region;
 		}
 	}

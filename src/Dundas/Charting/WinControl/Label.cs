@@ -350,6 +350,14 @@ namespace Dundas.Charting.WinControl
 
 		#endregion
 
+		/// <summary>
+		/// Axis of the label.
+		/// </summary>
+		internal Axis GetAxis()
+		{
+			return this.parentAxis;
+		}
+
 		private void Invalidate()
 		{
 			if(this.parentAxis != null)

@@ -153,7 +153,9 @@ namespace Dundas.Charting.WinControl
 					bool inLegend = series.Legend == this.name || (series.Legend.Length == 0 && chart.Legends.Count > 0 && chart.Legends[0] == this);
 					if(series.Enabled && series.ShowInLegend && inLegend)
 					{
-						items.Add(new LegendItem((series.LegendText.Length > 0) ? series.LegendText : series.Name, series.Color, string.Empty));
+						LegendItem item = new LegendItem((series.LegendText.Length > 0) ? series.LegendText : series.Name, series.Color, string.Empty);
+						item.seriesName = series.Name;
+						items.Add(item);
 					}
 				}
 			}
@@ -188,6 +190,7 @@ namespace Dundas.Charting.WinControl
 		{
 			RectangleF position = this.Position.ToRectangleF();
 			graph.FillRectangleRel(position, this.backColor, this.borderColor, 1, ChartDashStyle.Solid);
+			this.common.HotRegionsList.AddHotRegion(position, this, ChartElementType.LegendArea, this);
 			SizeF marker = graph.MeasureStringRel("WW", this.font);
 			float y = position.Y + 1;
 			foreach(LegendItem item in this.GetItems())
@@ -199,7 +202,6 @@ namespace Dundas.Charting.WinControl
 				this.common.HotRegionsList.AddHotRegion(new RectangleF(position.X, y, position.Width, size.Height), item, ChartElementType.LegendItem, this);
 				y += size.Height;
 			}
-			this.common.HotRegionsList.AddHotRegion(position, this, ChartElementType.LegendArea, this);
 		}
 
 		#endregion
@@ -220,6 +222,9 @@ namespace Dundas.Charting.WinControl
 		private Color color = Color.Empty;
 		private string image = string.Empty;
 
+		// Name of the series that the legend shows by the item, empty for a custom item
+		internal string seriesName = string.Empty;
+
 		#endregion
 
 		#region Constructors
@@ -236,6 +241,14 @@ namespace Dundas.Charting.WinControl
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Name of the series that the item stands for; empty for a custom item.
+		/// </summary>
+		internal string GetSeriesName()
+		{
+			return this.seriesName;
+		}
 
 		#region Properties
 

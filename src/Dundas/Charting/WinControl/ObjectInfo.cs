@@ -193,7 +193,7 @@ namespace Dundas.Charting.WinControl
 		{
 			if(element is ChartPicture)
 			{
-				element = chart.UI.hitTestResult;
+				element = chart.UI.SelectedObject;
 			}
 			return new CommandContext(ObjectInfo.Get(element, (Chart)chart));
 		}

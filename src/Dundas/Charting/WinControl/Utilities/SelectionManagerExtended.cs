@@ -662,11 +662,11 @@ namespace Dundas.Charting.WinControl.Utilities
                         if (_isDoubleClick)
                             return base.GetMarkers(graph);
 
-                        regions = GetHTMatches(SelectedContext, ChartElementType.DataPoint, false);
+                        regions = GetHTMatches(SelectedContext.HitResult, ChartElementType.DataPoint, false);
 
                         bounds = RectangleF.Empty;
 
-                        ChartArea chartArea = SelectedContext.ChartArea;
+                        ChartArea chartArea = SelectedContext.Area;
                         Series series = SelectedContext.Series;
 
                         String chartType = series.ChartType; 
@@ -703,7 +703,7 @@ namespace Dundas.Charting.WinControl.Utilities
                             }
                             // In 3D, the first region that produced markers is enough, except for
                             // the chart type tested here.
-                            if(players.Count > 0 && SelectedContext.ChartArea.Area3DStyle.Enable3D && !chartType.Contains(StringDecoder.Decode("ᒹᓢᓛᓊᓖᓒᓍ")))
+                            if(players.Count > 0 && SelectedContext.Area.Area3DStyle.Enable3D && !chartType.Contains(StringDecoder.Decode("ᒹᓢᓛᓊᓖᓒᓍ")))
                                 break;
                             
                         }
@@ -756,7 +756,7 @@ namespace Dundas.Charting.WinControl.Utilities
                 case ChartElementType.DataPointLabel:
                     {
                         // After a double click the labels of every point in the series are marked.
-                        regions = GetHTMatches(SelectedContext, ChartElementType.DataPointLabel, IgnoreIndex: _isDoubleClick);
+                        regions = GetHTMatches(SelectedContext.HitResult, ChartElementType.DataPointLabel, IgnoreIndex: _isDoubleClick);
                         bounds = RectangleF.Empty;
                         foreach (HotRegion region in regions)
                         {
