@@ -79,5 +79,39 @@ namespace WinChart.Tests
 			line.Series.Add("Empty");
 			Assert.Throws<InvalidOperationException>(() => line.DataManipulator.FormulaFinancial(FinancialFormula.MovingAverage, "2", "Empty:Y", "X:Y"));
 		}
+
+		[Fact]
+		public void IndicatorCommandsAddTheirSeriesAndFollowTheData()
+		{
+			Chart chart = new Chart();
+			chart.Size = new System.Drawing.Size(400, 300);
+			chart.ChartAreas.Add("Default");
+			Series series = chart.Series.Add("S");
+			series.Type = SeriesChartType.StackedColumn;
+			for(int index = 1; index <= 5; index++)
+			{
+				series.Points.AddXY(index, index);
+			}
+			List<CommandResult> results = new List<CommandResult>();
+			chart.CommandFired += delegate(object sender, CommandFiredArgs e) { results.Add(e.Result); };
+
+			chart.UI.Commands.FindCommand(ChartCommandType.MovingAverage).Execute(series, "params=3");
+			chart.UI.Commands.FindCommand(ChartCommandType.BollingerBands).Execute(series, "params=2;2");
+			chart.UI.Commands.FindCommand(ChartCommandType.ErrorBar).Execute(series, "");
+			Assert.Equal(new[] { 2.0, 3.0, 4.0 }, Array.FindAll(Values(chart, "S_MovingAverage", 0), value => value != 0));
+			Assert.Equal(new[] { "S_BollingerBandsUpper", "S_BollingerBandsLower", "S_ErrorBar" }, new[] { chart.Series[2].Name, chart.Series[3].Name, chart.Series[4].Name });
+
+			// A change of the input series applies the formula again before the next paint
+			series.Points.AddXY(6, 12);
+			chart.GetImage().Dispose();
+			Assert.Equal(7.0, chart.Series["S_MovingAverage"].Points[5].YValues[0]);
+			Assert.Contains(chart.common.HotRegionsList.List.ToArray(), region => ((HotRegion)region).GetOwner() == chart.Series["S_ErrorBar"]);
+
+			// An empty input series or a bad parameter gives the command's error
+			Series empty = chart.Series.Add("Empty");
+			chart.UI.Commands.FindCommand(ChartCommandType.MovingAverage).Execute(empty, "params=3");
+			chart.UI.Commands.FindCommand(ChartCommandType.MovingAverage).Execute(series, "params=0");
+			Assert.Equal(new[] { true, true, true, false, false }, results.ConvertAll(result => result.IsSuccess).ToArray());
+		}
 	}
 }

@@ -193,6 +193,9 @@ namespace Dundas.Charting.WinControl
 				chartImage.BindDataSource();
 			}
 
+			// The formulas of series whose data changed are applied again
+			this.ui.ReapplyChangedFormulas();
+
 			ChartGraphics chartGraph = new ChartGraphics(this.common, graph, this.Width, this.Height);
 			this.common.graph = chartGraph;
 			this.common.HotRegionsList.Clear();

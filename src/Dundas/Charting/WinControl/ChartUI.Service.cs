@@ -18,6 +18,9 @@ namespace Dundas.Charting.WinControl
 		// menu closes
 		internal Control m_toolBar = null;
 
+		// Formulas that the commands applied to the chart's series
+		private SeriesFormulaRegistry seriesFormulaRegistry = null;
+
 		#endregion
 
 		#region Service properties
@@ -51,6 +54,21 @@ namespace Dundas.Charting.WinControl
 					}
 				}
 				return this.hitTestResult;
+			}
+		}
+
+		/// <summary>
+		/// Formulas that the commands applied to the chart's series.
+		/// </summary>
+		internal SeriesFormulaRegistry SeriesFormulaRegistry
+		{
+			get
+			{
+				if(this.seriesFormulaRegistry == null)
+				{
+					this.seriesFormulaRegistry = new SeriesFormulaRegistry(this);
+				}
+				return this.seriesFormulaRegistry;
 			}
 		}
 
@@ -96,6 +114,26 @@ namespace Dundas.Charting.WinControl
 		#endregion
 
 		#region Service methods
+
+		/// <summary>
+		/// Applies again the formulas of the series whose data changed since the last paint.
+		/// </summary>
+		internal void ReapplyChangedFormulas()
+		{
+			Chart chart = this.Chart as Chart;
+			if(chart == null)
+			{
+				return;
+			}
+			foreach(Series series in new System.Collections.ArrayList(chart.Series))
+			{
+				if(series.dataChanged)
+				{
+					series.dataChanged = false;
+					this.ReaplyUIFormula(series);
+				}
+			}
+		}
 
 		/// <summary>
 		/// Forgets the element that the last hit test found.

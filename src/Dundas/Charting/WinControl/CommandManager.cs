@@ -39,6 +39,12 @@ namespace Dundas.Charting.WinControl
 			{
 				this.chartCommands.Add(new CommandToggle3D(type));
 			}
+			CommandFinancialIndicators indicators = new CommandFinancialIndicators(ChartCommandType.FinancialIndicatorsGroup);
+			this.chartCommands.Add(indicators);
+			foreach(ChartCommandType type in indicators.GetSubCommandTypes())
+			{
+				this.chartCommands.Add((type == ChartCommandType.ErrorBar) ? new CommandErrorBarFinancialIndicator() : new CommandFinancialIndicators(type));
+			}
 		}
 
 		/// <summary>
@@ -144,7 +150,8 @@ namespace Dundas.Charting.WinControl
 
 	/// <summary>
 	/// The formulas that commands applied to the chart's series: for a series and a formula
-	/// command, the series that the formula made and the formula's parameters.
+	/// command, the series that the formula made and the formula's parameters, from the series
+	/// formula registry.
 	/// </summary>
 	internal class CommandUIManager
 	{
@@ -167,25 +174,21 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// The formula of the command type applied to the series: the chart's series named
-		/// after the series and the command type ("Series1_MovingAverage"), with the formula
-		/// parameters kept in its custom attributes; null when the chart has none.
+		/// The formula of the command type applied to the series, as the chart UI's series
+		/// formula registry holds it: the series that the formula made and the parameters to
+		/// apply it again with; null when the series has none.
 		/// </summary>
 		internal UIFormulaLink GetUIFormula(Series series, string commandType)
 		{
-			Chart chart = this.chartUI.ChartObject;
-			string formulaSeriesName = series.Name + "_" + commandType;
-			foreach(Series formulaSeries in chart.Series)
+			SeriesFormulaRegistry.FormulaInfo info = this.chartUI.SeriesFormulaRegistry.GetFormulaInfo(series, commandType);
+			if(info == null)
 			{
-				if(formulaSeries.Name == formulaSeriesName)
-				{
-					UIFormulaLink link = new UIFormulaLink();
-					link.series = formulaSeries;
-					link.uiformula = formulaSeries.CustomAttributes;
-					return link;
-				}
+				return null;
 			}
-			return null;
+			UIFormulaLink link = new UIFormulaLink();
+			link.series = info.FormulaSeries;
+			link.uiformula = info.Parameters;
+			return link;
 		}
 	}
 

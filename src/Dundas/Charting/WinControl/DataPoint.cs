@@ -60,7 +60,7 @@ namespace Dundas.Charting.WinControl
 			set
 			{
 				this.xValue = value;
-				this.Invalidate();
+				this.DataChanged();
 			}
 		}
 
@@ -71,7 +71,7 @@ namespace Dundas.Charting.WinControl
 			set
 			{
 				this.yValue = (value == null) ? new double[1] : value;
-				this.Invalidate();
+				this.DataChanged();
 			}
 		}
 
@@ -96,6 +96,18 @@ namespace Dundas.Charting.WinControl
 		internal void ResetYValues()
 		{
 			this.YValues = new double[(this.series != null) ? this.series.YValuesPerPoint : 1];
+		}
+
+		/// <summary>
+		/// Marks the series' data as changed and repaints the chart.
+		/// </summary>
+		private void DataChanged()
+		{
+			if(this.series != null)
+			{
+				this.series.dataChanged = true;
+			}
+			this.Invalidate();
 		}
 
 		/// <summary>
@@ -125,7 +137,7 @@ namespace Dundas.Charting.WinControl
 					this.yValue[index] = ConvertValue(yValue[index]);
 				}
 			}
-			this.Invalidate();
+			this.DataChanged();
 		}
 
 		/// <summary>

@@ -109,6 +109,7 @@ namespace Dundas.Charting.WinControl
 		{
 			if(this.series != null)
 			{
+				this.series.dataChanged = true;
 				this.series.Invalidate();
 			}
 		}

@@ -39,6 +39,10 @@ namespace Dundas.Charting.WinControl
 		private int shadowOffset = 0;
 		private DataPointAttributes emptyPointStyle = new DataPointAttributes();
 
+		// Set when the series' points changed; the formulas applied to the series are applied
+		// again before the next paint
+		internal bool dataChanged = false;
+
 		// Color that the palette gives a series that sets none
 		internal Color paletteColor = Color.Empty;
 
@@ -396,6 +400,14 @@ namespace Dundas.Charting.WinControl
 				pointWidth = double.Parse(this["PointWidth"], System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return axis.GetPixelInterval(interval * pointWidth);
+		}
+
+		/// <summary>
+		/// Caption of the series: its legend text, or its name.
+		/// </summary>
+		internal string GetCaption()
+		{
+			return (this.LegendText.Length > 0) ? this.LegendText : this.Name;
 		}
 
 		/// <summary>

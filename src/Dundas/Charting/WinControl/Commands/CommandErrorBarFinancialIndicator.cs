@@ -44,7 +44,7 @@ namespace Dundas.Charting.WinControl.Commands
 			foreach( ObjectInfo dataObject in c ) 
 			{																		
 				SeriesFormulaRegistry reg		= cmd.ChartUI.SeriesFormulaRegistry;
-				Chart chart						= cmd.ChartUI.ChartControl;
+				Chart chart						= cmd.ChartUI.ChartObject;
 				Series series					= dataObject.Series;
 				
 				// The error bar is built by hand rather than from the formula XML, but the same

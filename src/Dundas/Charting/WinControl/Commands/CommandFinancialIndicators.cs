@@ -175,7 +175,7 @@ namespace Dundas.Charting.WinControl.Commands
 			string name = commandType.ToString();			
 			// The resource key is the enum name plus a suffix, for example "BollingerBands.Text",
 			// so each indicator needs Text, Description and Short entries.
-			return ChartUI.GetStringResource( name + ".Text" );
+			return ChartUI.GetStringRes( name + ".Text" );
 		}
 
 		
@@ -187,7 +187,7 @@ namespace Dundas.Charting.WinControl.Commands
 		internal static string GetFormulaDescriptionText(ChartCommandType commandType)
 		{
 			string name = commandType.ToString();			
-			return ChartUI.GetStringResource( name + ".Description" );
+			return ChartUI.GetStringRes( name + ".Description" );
 		}
 
 		
@@ -199,7 +199,7 @@ namespace Dundas.Charting.WinControl.Commands
 		internal static string GetFormulaShortText(ChartCommandType commandType)
 		{
 			string name = commandType.ToString();			
-			return ChartUI.GetStringResource( name + ".Short" );
+			return ChartUI.GetStringRes( name + ".Short" );
 		}
 
 
@@ -692,7 +692,7 @@ namespace Dundas.Charting.WinControl.Commands
 					foreach( ObjectInfo dataObject in c ) 
 					{																		
 						SeriesFormulaRegistry reg		= cmd.ChartUI.SeriesFormulaRegistry;
-						Chart chart						= cmd.ChartUI.ChartControl;
+						Chart chart						= cmd.ChartUI.ChartObject;
 						Series inputSeries				= dataObject.Series;
 						string formulaParam				= string.Empty;
 
