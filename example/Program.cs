@@ -6,8 +6,8 @@ using Dundas.Charting.WinControl;
 namespace ChartExample
 {
 	/// <summary>
-	/// The library's start: a form with a chart of two stacked column series, a legend and a
-	/// title, its toolbar and its context menu.
+	/// The library's start: a form with a chart of two stacked column series, a legend, a
+	/// title and a callout annotation, its toolbar and its context menu.
 	/// </summary>
 	internal static class Program
 	{
@@ -40,6 +40,12 @@ namespace ChartExample
 					series.Points[point].AxisLabel = quarters[point];
 				}
 			}
+
+			CalloutAnnotation callout = new CalloutAnnotation();
+			callout.Text = "Best quarter";
+			callout.BackColor = Color.LightYellow;
+			callout.AnchorDataPoint = chart.Series[0].Points[3];
+			chart.Annotations.Add(callout);
 
 			chart.UI.Toolbar.Enabled = true;
 			chart.UI.ContextMenu.Enabled = true;

@@ -485,6 +485,21 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
+		/// Data value at a relative coordinate: the inverse of GetPosition.
+		/// </summary>
+		internal double PositionToValue(double position)
+		{
+			RectangleF plot = (this.chartArea != null) ? this.chartArea.PlotAreaPosition : new RectangleF(0, 0, 100, 100);
+			double part = this.IsVertical ? (plot.Bottom - position) / plot.Height : (position - plot.X) / plot.Width;
+			if(this.reverse)
+			{
+				part = 1 - part;
+			}
+			double value = this.actualMinimum + part * (this.actualMaximum - this.actualMinimum);
+			return this.logarithmic ? Math.Pow(this.logarithmBase, value) : value;
+		}
+
+		/// <summary>
 		/// Relative length of an interval of the scale along the axis.
 		/// </summary>
 		internal double GetPixelInterval(double interval)

@@ -186,6 +186,29 @@ namespace Dundas.Charting.WinControl
 			((ChartArea)this).CalculateScales();
 		}
 
+		/// <summary>
+		/// Names of the series drawn in the area, in the order of the chart's series.
+		/// </summary>
+		internal ArrayList Series
+		{
+			get
+			{
+				ArrayList names = new ArrayList();
+				Chart chart = this.GetChart();
+				if(chart != null)
+				{
+					foreach(Series series in chart.Series)
+					{
+						if(this.IsAreaSeries(series))
+						{
+							names.Add(series.Name);
+						}
+					}
+				}
+				return names;
+			}
+		}
+
 		#endregion
 	}
 

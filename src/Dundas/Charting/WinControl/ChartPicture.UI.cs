@@ -205,7 +205,8 @@ namespace Dundas.Charting.WinControl
 
 		/// <summary>
 		/// Handles a mouse press on the chart or on the toolbar (in chart coordinates): hit
-		/// testing, the context menu, commands waiting for a click and the toolbar's move grip.
+		/// testing, the context menu, commands waiting for a click, the toolbar's move grip and
+		/// the placement of annotations.
 		/// </summary>
 		internal void ForwardMouseDown(MouseEventArgs e)
 		{
@@ -236,10 +237,17 @@ namespace Dundas.Charting.WinControl
 			{
 				this.ui.Toolbar.OnMouseDown((Chart)this, e, ref resetShiftState);
 			}
+			// After the chart UI, whose click may have begun an annotation's placement: a
+			// press outside the toolbar goes to the annotation being placed
+			if(this.ui.hitTestResult.Object != (object)this.ui.Toolbar)
+			{
+				this.annotations.OnMouseDown(e);
+			}
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
+			this.annotations.OnMouseMove(e);
 			base.OnMouseMove(e);
 			if(this is Chart)
 			{
@@ -249,6 +257,7 @@ namespace Dundas.Charting.WinControl
 
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
+			this.annotations.OnMouseUp(e);
 			base.OnMouseUp(e);
 			if(this is Chart)
 			{

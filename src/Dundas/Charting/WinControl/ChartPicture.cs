@@ -64,6 +64,7 @@ namespace Dundas.Charting.WinControl
 			this.titles = new TitleCollection(this.common);
 			this.borderSkin = new BorderSkinAttributes();
 			this.borderSkin.common = this.common;
+			this.annotations.common = this.common;
 			this.BackColor = Color.White;
 			this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
 			this.CreateUI();
@@ -136,7 +137,8 @@ namespace Dundas.Charting.WinControl
 
 		/// <summary>
 		/// Paints the chart picture: the background, then the titles, legends and chart areas
-		/// in the places that the layout gives them, then the border skin's frame.
+		/// in the places that the layout gives them, the annotations, then the border skin's
+		/// frame.
 		/// </summary>
 		internal void Paint(Graphics graph, bool paintTopLevelElementOnly, RenderingType renderingType, XmlTextWriter svgTextWriter, Stream flashStream, string documentTitle, bool resizable, bool preserveAspectRatio)
 		{
@@ -192,6 +194,7 @@ namespace Dundas.Charting.WinControl
 					this.OnPostPaint(area, new ChartPaintEventArgs(chartGraph, this.common, area.Position));
 				}
 			}
+			this.annotations.Paint(chartGraph);
 
 			// Border skin framing the chart, drawn last so that its rounded opening trims the
 			// corners of the elements laid out inside it

@@ -227,6 +227,8 @@ namespace Dundas.Charting.WinControl
 			get
 			{
 				CommandCollection result = new CommandCollection(null);
+				// The list only lists the commands: they stay in the chart's commands
+				result.IsEndingEdit = true;
 				if(this.Executor != null)
 				{
 					foreach(ChartCommandType subCommandType in this.Executor.GetSubCommandTypes())
@@ -569,7 +571,8 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Runs the command on an element (the chart, a hit test result or a chart element;
 		/// null for the whole chart) with parameters "name=value, ...". The chart raises
-		/// CommandFiring before and CommandFired after the run, then repaints.
+		/// CommandFiring before and CommandFired after the run, then repaints. A command that
+		/// needs the mouse, run on the chart or on null, runs at the next click on the chart.
 		/// </summary>
 		public void Execute(object selectedObject, string parameters)
 		{
@@ -581,6 +584,13 @@ namespace Dundas.Charting.WinControl
 			if(parameters == null)
 			{
 				parameters = string.Empty;
+			}
+			// A command that needs the mouse and has no element yet waits for a click on the
+			// chart, which runs it on the element clicked
+			if(this.Executor is ICommandNeedMouse && (selectedObject == null || selectedObject is ChartPicture))
+			{
+				chartUI.SetTagCommand(this, parameters);
+				return;
 			}
 			CommandFiringArgs firingArgs = new CommandFiringArgs(this, selectedObject, parameters);
 			chartUI.OnCommandFiring(firingArgs);

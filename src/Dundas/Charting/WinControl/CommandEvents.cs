@@ -191,4 +191,12 @@ namespace Dundas.Charting.WinControl.Commands
 		/// </summary>
 		System.Drawing.Image GetImage();
 	}
+
+	/// <summary>
+	/// An executor whose command acts where the user clicks on the chart: run without an
+	/// element, the command waits for the click.
+	/// </summary>
+	internal interface ICommandNeedMouse
+	{
+	}
 }

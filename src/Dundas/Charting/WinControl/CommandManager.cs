@@ -39,6 +39,12 @@ namespace Dundas.Charting.WinControl
 			{
 				this.chartCommands.Add(new CommandToggle3D(type));
 			}
+			foreach(ChartCommandType type in new ChartCommandType[] { ChartCommandType.AddAnnotationGroup, ChartCommandType.AddLineAnnotation, ChartCommandType.AddVerticalLineAnnotation, ChartCommandType.AddHorizontalLineAnnotation, ChartCommandType.AddTextAnnotation, ChartCommandType.AddRectangleAnnotation, ChartCommandType.AddEllipseAnnotation, ChartCommandType.AddArrowAnnotation, ChartCommandType.AddBorder3DAnnotation, ChartCommandType.AddCalloutAnnotation, ChartCommandType.AddPolylineAnnotation, ChartCommandType.AddPolygonAnnotation })
+			{
+				this.chartCommands.Add(new CommandAnnotation(type));
+			}
+			this.chartCommands.Add(new CommandAnnotationFrontBack(ChartCommandType.BringToFront));
+			this.chartCommands.Add(new CommandAnnotationFrontBack(ChartCommandType.SendToBack));
 		}
 
 		/// <summary>

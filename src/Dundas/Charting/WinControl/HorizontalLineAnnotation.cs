@@ -9,5 +9,16 @@ namespace Dundas.Charting.WinControl
 	/// </summary>
 	public class HorizontalLineAnnotation : LineAnnotation
 	{
+		#region Position
+
+		/// <summary>
+		/// A horizontal line has no height.
+		/// </summary>
+		internal override SizeF ConstrainSize(SizeF size)
+		{
+			return new SizeF(size.Width, 0);
+		}
+
+		#endregion
 	}
 }

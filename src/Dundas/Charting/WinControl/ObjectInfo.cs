@@ -6,8 +6,8 @@ namespace Dundas.Charting.WinControl
 
 	/// <summary>
 	/// A chart element that a command acts on, with the elements that it belongs to: a series
-	/// with its chart area, an axis or axis label with its axis and chart area, a legend or
-	/// a title.
+	/// (or a data point of it) with its chart area, an axis or axis label with its axis and
+	/// chart area, a legend, a title or an annotation.
 	/// </summary>
 	internal class ObjectInfo
 	{
@@ -19,6 +19,8 @@ namespace Dundas.Charting.WinControl
 		private Legend legend = null;
 		private Title title = null;
 		private Axis axis = null;
+		private DataPoint dataPoint = null;
+		private Annotation annotation = null;
 
 		#endregion
 
@@ -56,6 +58,22 @@ namespace Dundas.Charting.WinControl
 			get { return this.legend; }
 		}
 
+		/// <summary>
+		/// Data point of the element.
+		/// </summary>
+		internal DataPoint DataPoint
+		{
+			get { return this.dataPoint; }
+		}
+
+		/// <summary>
+		/// Annotation of the element.
+		/// </summary>
+		internal Annotation Annotation
+		{
+			get { return this.annotation; }
+		}
+
 		#endregion
 
 		#region Methods
@@ -78,14 +96,20 @@ namespace Dundas.Charting.WinControl
 				((types & ContextElementType.Series) != 0 && this.series != null) ||
 				((types & (ContextElementType.Axis | ContextElementType.AxisLabel)) != 0 && this.axis != null && (types & this.elementType) != 0) ||
 				((types & ContextElementType.Legend) != 0 && this.legend != null) ||
-				((types & ContextElementType.Title) != 0 && this.title != null);
+				((types & ContextElementType.Title) != 0 && this.title != null) ||
+				((types & ContextElementType.Annotation) != 0 && this.annotation != null);
 		}
 
 		/// <summary>
-		/// The element info of a chart element or of a hit test result.
+		/// The element info of a chart element or of a hit test result; an element info is its
+		/// own.
 		/// </summary>
 		internal static ObjectInfo Get(object element, Chart chart)
 		{
+			if(element is ObjectInfo)
+			{
+				return (ObjectInfo)element;
+			}
 			ObjectInfo info = new ObjectInfo();
 			HitTestResult hit = element as HitTestResult;
 			if(hit != null)
@@ -94,6 +118,7 @@ namespace Dundas.Charting.WinControl
 				{
 					case ChartElementType.DataPoint:
 					case ChartElementType.DataPointLabel:
+						info.dataPoint = hit.Object as DataPoint;
 						element = hit.Series;
 						break;
 					case ChartElementType.Axis:
@@ -119,6 +144,12 @@ namespace Dundas.Charting.WinControl
 						element = hit.Object;
 						break;
 				}
+			}
+
+			if(element is DataPoint)
+			{
+				info.dataPoint = (DataPoint)element;
+				element = info.dataPoint.series;
 			}
 
 			if(element is ChartArea)
@@ -147,6 +178,11 @@ namespace Dundas.Charting.WinControl
 			{
 				info.title = (Title)element;
 				info.elementType = ContextElementType.Title;
+			}
+			else if(element is Annotation)
+			{
+				info.annotation = (Annotation)element;
+				info.elementType = ContextElementType.Annotation;
 			}
 			return info;
 		}

@@ -9,5 +9,16 @@ namespace Dundas.Charting.WinControl
 	/// </summary>
 	public class VerticalLineAnnotation : LineAnnotation
 	{
+		#region Position
+
+		/// <summary>
+		/// A vertical line has no width.
+		/// </summary>
+		internal override SizeF ConstrainSize(SizeF size)
+		{
+			return new SizeF(0, size.Height);
+		}
+
+		#endregion
 	}
 }

@@ -135,14 +135,14 @@ namespace Dundas.Charting.WinControl.Commands
 			string stringVal = string.Empty;
 			if(this.text == string.Empty)
 			{
-				stringVal = ChartUI.GetStringResource("AddAnnotationDefault.Text");
+				stringVal = ChartUI.GetStringRes("AddAnnotationDefault.Text");
 				// The format may leave a double space when the name is inserted, so it is
 				// collapsed to a single one.
 				this.text = string.Format(stringVal,this.annotattionName).Replace("  "," ");
 			}
 			if(this.description == string.Empty)
 			{
-				stringVal = ChartUI.GetStringResource("AddAnnotationDefault.Description");
+				stringVal = ChartUI.GetStringRes("AddAnnotationDefault.Description");
 				this.description = string.Format(stringVal,this.annotattionName).Replace("  "," ");
 			}
 		}
@@ -177,7 +177,7 @@ namespace Dundas.Charting.WinControl.Commands
 					}
 					catch
 					{
-						throw new System.ApplicationException(ChartUI.FormatString("CommandIncorectParamName",paramName,cmd.Name));
+						throw new System.ApplicationException(ChartUI.GetStringRes("CommandIncorectParamName",paramName,cmd.Name));
 					}
 
 					//try set value
@@ -187,7 +187,7 @@ namespace Dundas.Charting.WinControl.Commands
 					}
 					catch
 					{
-						throw new System.ApplicationException(ChartUI.FormatString("CommandIncorectParamStr",paramName,cmd.Name));
+						throw new System.ApplicationException(ChartUI.GetStringRes("CommandIncorectParamStr",paramName,cmd.Name));
 					}
 				}
 			}
@@ -257,9 +257,9 @@ namespace Dundas.Charting.WinControl.Commands
 					}
 				} 
 				
-				ObjectInfo context2 = ObjectInfo.Get(context, cmd.ChartUI.ChartControl);
+				ObjectInfo context2 = ObjectInfo.Get(context, cmd.ChartUI.ChartObject);
 
-				this.chartControl = cmd.ChartUI.ChartControl;
+				this.chartControl = cmd.ChartUI.ChartObject;
 
 				Annotation a = this.CreateAnnotation();
 				if(a != null)
@@ -278,7 +278,7 @@ namespace Dundas.Charting.WinControl.Commands
 					else if( a is CalloutAnnotation )
 					{
 						// Get relative mouse position from the center of the chart area
-                        Point		mousePosition = cmd.ChartUI.ChartControl.PointToClient(Control.MousePosition);
+                        Point		mousePosition = cmd.ChartUI.ChartObject.PointToClient(Control.MousePosition);
 						PointF	relativePos = cmd.ChartUI.Chart.common.graph.GetRelativePoint(mousePosition);
 
 						// Set default anchor point of the callout at the mouse position
@@ -288,7 +288,7 @@ namespace Dundas.Charting.WinControl.Commands
 					else if ( a is TextAnnotation )
 					{
 						// Get relative mouse position from the center of the chart area
-                        Point		mousePosition = cmd.ChartUI.ChartControl.PointToClient(Control.MousePosition);
+                        Point		mousePosition = cmd.ChartUI.ChartObject.PointToClient(Control.MousePosition);
 						PointF	relativePos = cmd.ChartUI.Chart.common.graph.GetRelativePoint(mousePosition);
 
 						// Set default position of the annotation at the mouse position
@@ -304,7 +304,7 @@ namespace Dundas.Charting.WinControl.Commands
 					// immediate text editing.
 					if( a is TextAnnotation && !(a is EllipseAnnotation) && !(a is RectangleAnnotation) )
 					{
-						((TextAnnotation)a).Text = ChartUI.FormatString( "AnnotationTypeTextHere" );
+						((TextAnnotation)a).Text = ChartUI.GetStringRes( "AnnotationTypeTextHere" );
 						// The chart is updated before text editing begins so the new text
 						// annotation is already drawn.
 						chartControl.Update();

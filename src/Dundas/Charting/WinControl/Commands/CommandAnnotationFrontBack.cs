@@ -83,9 +83,9 @@ namespace Dundas.Charting.WinControl.Commands
 		internal override CommandResult Execute(Command cmd, object selectedObject, string parameters)
 		{
 			if(cmd.ChartUI == null)
-				return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+				return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
 
-			Chart chartControl = cmd.ChartUI.ChartControl;
+			Chart chartControl = cmd.ChartUI.ChartObject;
 			
 			ArrayList	ctxList = base.CreateMergeContext(cmd, selectedObject, parameters, 
 				GetSupportedElements());

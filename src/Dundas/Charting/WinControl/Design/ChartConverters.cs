@@ -84,11 +84,11 @@ namespace Dundas.Charting.WinControl.Design
                 if(value is Axis)
                 {
                     Axis axis = ((Axis)value);
-                    // An axis with no parentAxes falls through to the base converter.
-                    if(axis.parentAxes != null)
+                    // An axis with no chart area falls through to the base converter.
+                    if(axis.ParentChartArea != null)
                     {
                         // The result is the parent's name and the axis name joined by ": ".
-                        return axis.parentAxes.Name + ": " + axis.Name;
+                        return axis.ParentChartArea.Name + ": " + axis.Name;
                     }
                 }
             }
