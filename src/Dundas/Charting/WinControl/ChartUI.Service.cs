@@ -125,8 +125,10 @@ namespace Dundas.Charting.WinControl
 			{
 				return;
 			}
-			foreach(Series series in new System.Collections.ArrayList(chart.Series))
+			// By index: copying the collection would redraw the chart and so paint it again
+			for(int index = 0; index < chart.Series.Count; index++)
 			{
+				Series series = chart.Series[index];
 				if(series.dataChanged)
 				{
 					series.dataChanged = false;
