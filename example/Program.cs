@@ -7,7 +7,8 @@ namespace ChartExample
 {
 	/// <summary>
 	/// The library's start: a form with a chart of two stacked column series, a legend and a
-	/// title, its toolbar and its context menu.
+	/// title, its toolbar (with the paste, save, load and 3D view commands) and its context
+	/// menu.
 	/// </summary>
 	internal static class Program
 	{
@@ -42,6 +43,11 @@ namespace ChartExample
 			}
 
 			chart.UI.Toolbar.Enabled = true;
+			// Besides the default buttons: paste, save and load, and the 3D view's steps
+			foreach(ChartCommandType type in new ChartCommandType[] { ChartCommandType.Paste, ChartCommandType.SaveGroup, ChartCommandType.LoadGroup, ChartCommandType.Rotate3DGroup, ChartCommandType.Modify3DPerspectiveGroup, ChartCommandType.Modify3DPointDepthGroup, ChartCommandType.Modify3DPointGapGroup })
+			{
+				chart.UI.Toolbar.Items.Add(new CommandUIItem(type.ToString(), ""));
+			}
 			chart.UI.ContextMenu.Enabled = true;
 
 			form.Controls.Add(chart);

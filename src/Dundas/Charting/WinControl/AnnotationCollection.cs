@@ -23,5 +23,10 @@ namespace Dundas.Charting.WinControl
 		{
 			this.List.Add(annotation);
 		}
+
+		public void Remove(Annotation annotation)
+		{
+			this.List.Remove(annotation);
+		}
 	}
 }

@@ -114,14 +114,20 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// Saves the chart picture to a stream in an image format; EMF is written as a
-		/// metafile, the others as a bitmap.
+		/// Saves the chart picture to a stream in an image format; EMF and EMF+ are written as
+		/// metafiles, SVG as an SVG document, the others as a bitmap.
 		/// </summary>
 		public void SaveAsImage(Stream imageStream, ChartImageFormat format)
 		{
-			if(format == ChartImageFormat.Emf)
+			if(format == ChartImageFormat.Emf || format == ChartImageFormat.EmfPlus)
 			{
-				this.SaveIntoMetafile(imageStream, EmfType.EmfOnly);
+				this.SaveIntoMetafile(imageStream, (format == ChartImageFormat.Emf) ? EmfType.EmfOnly : EmfType.EmfPlusOnly);
+				return;
+			}
+			if(format == ChartImageFormat.Svg)
+			{
+				System.Xml.XmlTextWriter svgWriter = new System.Xml.XmlTextWriter(imageStream, new System.Text.UTF8Encoding(false));
+				this.GetSvgImage(svgWriter, string.Empty, false, false);
 				return;
 			}
 			ImageFormat imageFormat = (format == ChartImageFormat.Jpeg) ? ImageFormat.Jpeg : (format == ChartImageFormat.Bmp) ? ImageFormat.Bmp : (format == ChartImageFormat.Gif) ? ImageFormat.Gif : (format == ChartImageFormat.Tiff) ? ImageFormat.Tiff : ImageFormat.Png;

@@ -59,6 +59,29 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
+		/// Names of the chart's series that name this chart area, visible or not.
+		/// </summary>
+		internal ArrayList Series
+		{
+			get
+			{
+				ArrayList result = new ArrayList();
+				Chart chart = this.GetChart();
+				if(chart != null)
+				{
+					foreach(Series series in chart.Series)
+					{
+						if(this.IsAreaSeries(series))
+						{
+							result.Add(series.Name);
+						}
+					}
+				}
+				return result;
+			}
+		}
+
+		/// <summary>
 		/// Names of the visible series of the area on the given X axis and sub-axis.
 		/// </summary>
 		internal ArrayList GetXAxisSeries(AxisType type, string subAxisName)
@@ -205,7 +228,7 @@ namespace Dundas.Charting.WinControl
 		// Stack groups of the area's stacked series
 		internal ArrayList stackGroupNames = null;
 
-		// Depth of one row of the scene (relative)
+		// Depth of one row of the scene (relative): the points' depth and the gap between rows
 		internal float rowDepth = 0;
 
 		// Set when the area's chart types draw the X axis vertically (bars)
@@ -313,8 +336,10 @@ namespace Dundas.Charting.WinControl
 					point3D.Z = width;
 					point3D.X = axisY.GetPosition(top);
 					point3D.Depth = axisY.GetPosition(bottom);
-					point3D.Size = row * this.rowDepth + this.rowDepth * 0.1F;
-					point3D.Thickness = this.rowDepth * 0.8F;
+					// A row holds the point's depth and the gap, half of it on each side
+					float thickness = this.rowDepth * 100F / (100F + this.area3DStyle.PointGapDepth);
+					point3D.Size = row * this.rowDepth + (this.rowDepth - thickness) / 2;
+					point3D.Thickness = thickness;
 					points.Add(point3D);
 				}
 			}
@@ -741,7 +766,7 @@ namespace Dundas.Charting.WinControl
 			if(this._3DSceneEnabled)
 			{
 				// The front of the scene leaves room in the plotting area for its depth
-				this.rowDepth = Math.Min(this.plotAreaPosition.Width, this.plotAreaPosition.Height) * this.area3DStyle.PointDepth / 100F * 0.15F;
+				this.rowDepth = Math.Min(this.plotAreaPosition.Width, this.plotAreaPosition.Height) * this.area3DStyle.PointDepth / 100F * 0.12F * (100F + this.area3DStyle.PointGapDepth) / 100F;
 				SizeF shift = Matrix3D.GetDepthShift(this.GetSceneDepth(), this.area3DStyle.XAngle, this.area3DStyle.YAngle);
 				RectangleF front = this.plotAreaPosition;
 				this.plotAreaPosition = new RectangleF(front.X + Math.Max(0, -shift.Width), front.Y + Math.Max(0, shift.Height), Math.Max(1, front.Width - Math.Abs(shift.Width)), Math.Max(1, front.Height - Math.Abs(shift.Height)));
@@ -789,6 +814,7 @@ namespace Dundas.Charting.WinControl
 		private int yAngle = 30;
 		private int perspective = 0;
 		private int pointDepth = 100;
+		private int pointGapDepth = 100;
 		private LightStyle light = LightStyle.Simplistic;
 		private bool clustered = false;
 		private bool rightAngleAxes = false;
@@ -836,15 +862,15 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("3D"), DefaultValue(30), Description("Angle of the scene around the vertical axis, -90 to 90 degrees.")]
+		[Category("3D"), DefaultValue(30), Description("Angle of the scene around the vertical axis, -180 to 180 degrees.")]
 		public int YAngle
 		{
 			get { return this.yAngle; }
 			set
 			{
-				if(value < -90 || value > 90)
+				if(value < -180 || value > 180)
 				{
-					throw new ArgumentOutOfRangeException("value", "The angle must be in the -90 - 90 range.");
+					throw new ArgumentOutOfRangeException("value", "The angle must be in the -180 - 180 range.");
 				}
 				this.yAngle = value;
 				this.Invalidate();
@@ -872,11 +898,26 @@ namespace Dundas.Charting.WinControl
 			get { return this.pointDepth; }
 			set
 			{
-				if(value < 1 || value > 1000)
+				if(value < 0 || value > 1000)
 				{
-					throw new ArgumentOutOfRangeException("value", "The point depth must be in the 1 - 1000 range.");
+					throw new ArgumentOutOfRangeException("value", "The point depth must be in the 0 - 1000 range.");
 				}
 				this.pointDepth = value;
+				this.Invalidate();
+			}
+		}
+
+		[Category("3D"), DefaultValue(100), Description("Depth of the gap between point rows in percents of the point depth, 0 to 1000.")]
+		public int PointGapDepth
+		{
+			get { return this.pointGapDepth; }
+			set
+			{
+				if(value < 0 || value > 1000)
+				{
+					throw new ArgumentOutOfRangeException("value", "The point gap depth must be in the 0 - 1000 range.");
+				}
+				this.pointGapDepth = value;
 				this.Invalidate();
 			}
 		}

@@ -14,9 +14,6 @@ namespace Dundas.Charting.WinControl
 		[Category("3D"), DefaultValue(7), Description("Width of the walls in pixels.")]
 		public int WallWidth { get; set; } = 7;
 
-		[Category("3D"), DefaultValue(100), Description("Depth of the gap between point rows in percents of the point depth.")]
-		public int PointGapDepth { get; set; } = 100;
-
 		#endregion
 	}
 }

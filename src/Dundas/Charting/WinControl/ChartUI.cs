@@ -1103,5 +1103,28 @@ namespace Dundas.Charting.WinControl
 		}
 		#endregion IDisposable interface members
 
+		#region Series formulas
+
+		// Formulas that the commands applied to the chart's series, made when first asked for
+		private SeriesFormulaRegistry seriesFormulaRegistry = null;
+
+		/// <summary>
+		/// Formulas that the commands applied to the chart's series: for each series, the
+		/// series that its formulas made.
+		/// </summary>
+		internal SeriesFormulaRegistry SeriesFormulaRegistry
+		{
+			get
+			{
+				if(this.seriesFormulaRegistry == null)
+				{
+					this.seriesFormulaRegistry = new SeriesFormulaRegistry(this);
+				}
+				return this.seriesFormulaRegistry;
+			}
+		}
+
+		#endregion Series formulas
+
 	}
 }

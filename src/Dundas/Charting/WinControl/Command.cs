@@ -227,6 +227,7 @@ namespace Dundas.Charting.WinControl
 			get
 			{
 				CommandCollection result = new CommandCollection(null);
+				result.IsSetDefaultMode = true;
 				if(this.Executor != null)
 				{
 					foreach(ChartCommandType subCommandType in this.Executor.GetSubCommandTypes())

@@ -39,6 +39,40 @@ namespace Dundas.Charting.WinControl
 			{
 				this.chartCommands.Add(new CommandToggle3D(type));
 			}
+			this.chartCommands.Add(new CommandCopy());
+			this.chartCommands.Add(new CommandPaste());
+			this.chartCommands.Add(new CommandDelete());
+			this.chartCommands.Add(new CommandPrint());
+			this.chartCommands.Add(new CommandPrintPreview());
+			foreach(ChartCommandType type in new ChartCommandType[] { ChartCommandType.SaveGroup, ChartCommandType.SaveImage, ChartCommandType.SaveAppearance, ChartCommandType.SaveAll })
+			{
+				this.chartCommands.Add(new CommandSave(type));
+			}
+			foreach(ChartCommandType type in new ChartCommandType[] { ChartCommandType.LoadGroup, ChartCommandType.LoadAppearance, ChartCommandType.LoadAll, ChartCommandType.ResetAppearance })
+			{
+				this.chartCommands.Add(new CommandLoad(type));
+			}
+			// The chart type and palette groups and one command for each chart type and palette
+			// of the command types
+			foreach(ChartCommandType type in Enum.GetValues(typeof(ChartCommandType)))
+			{
+				if(type.ToString().StartsWith("SelectChart"))
+				{
+					this.chartCommands.Add(new CommandSelectChart(type));
+				}
+				else if(type.ToString().StartsWith("SelectPalette"))
+				{
+					this.chartCommands.Add(new CommandSelectPalette(type));
+				}
+			}
+			foreach(ChartCommandType type in new ChartCommandType[] {
+				ChartCommandType.Rotate3DGroup, ChartCommandType.RotateLeft, ChartCommandType.RotateRight, ChartCommandType.RotateUp, ChartCommandType.RotateDown,
+				ChartCommandType.Modify3DPerspectiveGroup, ChartCommandType.Modify3DPerspectiveInc, ChartCommandType.Modify3DPerspectiveDec,
+				ChartCommandType.Modify3DPointDepthGroup, ChartCommandType.Modify3DPointDepthInc, ChartCommandType.Modify3DPointDepthDec,
+				ChartCommandType.Modify3DPointGapGroup, ChartCommandType.Modify3DPointGapInc, ChartCommandType.Modify3DPointGapDec })
+			{
+				this.chartCommands.Add(new CommandModify3D(type));
+			}
 		}
 
 		/// <summary>

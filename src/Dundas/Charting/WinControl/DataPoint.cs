@@ -49,6 +49,21 @@ namespace Dundas.Charting.WinControl
 			this.yValue = yValues;
 		}
 
+		/// <summary>
+		/// A point with an X value and the Y values written as text, separated by commas
+		/// ("12.5,10,14").
+		/// </summary>
+		public DataPoint(double xValue, string yValues) : this()
+		{
+			string[] values = yValues.Split(',');
+			this.xValue = xValue;
+			this.yValue = new double[values.Length];
+			for(int index = 0; index < values.Length; index++)
+			{
+				this.yValue[index] = ConvertValue(values[index].Trim());
+			}
+		}
+
 		#endregion
 
 		#region Properties

@@ -292,7 +292,10 @@ namespace Dundas.Charting.WinControl
 	{
 		None,
 		Default,
-		Pastel
+		Pastel,
+		Bright,
+		Grayscale,
+		EarthTones
 	}
 
 	/// <summary>
@@ -388,7 +391,9 @@ namespace Dundas.Charting.WinControl
 		Bmp,
 		Gif,
 		Tiff,
-		Emf
+		Emf,
+		EmfPlus,
+		Svg
 	}
 
 	/// <summary>

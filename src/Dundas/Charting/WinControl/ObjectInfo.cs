@@ -19,6 +19,7 @@ namespace Dundas.Charting.WinControl
 		private Legend legend = null;
 		private Title title = null;
 		private Axis axis = null;
+		private Annotation annotation = null;
 
 		#endregion
 
@@ -56,6 +57,22 @@ namespace Dundas.Charting.WinControl
 			get { return this.legend; }
 		}
 
+		/// <summary>
+		/// Title of the element.
+		/// </summary>
+		internal Title Title
+		{
+			get { return this.title; }
+		}
+
+		/// <summary>
+		/// Annotation of the element.
+		/// </summary>
+		internal Annotation Annotation
+		{
+			get { return this.annotation; }
+		}
+
 		#endregion
 
 		#region Methods
@@ -78,14 +95,20 @@ namespace Dundas.Charting.WinControl
 				((types & ContextElementType.Series) != 0 && this.series != null) ||
 				((types & (ContextElementType.Axis | ContextElementType.AxisLabel)) != 0 && this.axis != null && (types & this.elementType) != 0) ||
 				((types & ContextElementType.Legend) != 0 && this.legend != null) ||
-				((types & ContextElementType.Title) != 0 && this.title != null);
+				((types & ContextElementType.Title) != 0 && this.title != null) ||
+				((types & ContextElementType.Annotation) != 0 && this.annotation != null);
 		}
 
 		/// <summary>
-		/// The element info of a chart element or of a hit test result.
+		/// The element info of a chart element or of a hit test result; an element info is
+		/// its own.
 		/// </summary>
 		internal static ObjectInfo Get(object element, Chart chart)
 		{
+			if(element is ObjectInfo)
+			{
+				return (ObjectInfo)element;
+			}
 			ObjectInfo info = new ObjectInfo();
 			HitTestResult hit = element as HitTestResult;
 			if(hit != null)
@@ -147,6 +170,11 @@ namespace Dundas.Charting.WinControl
 			{
 				info.title = (Title)element;
 				info.elementType = ContextElementType.Title;
+			}
+			else if(element is Annotation)
+			{
+				info.annotation = (Annotation)element;
+				info.elementType = ContextElementType.Annotation;
 			}
 			return info;
 		}

@@ -420,6 +420,15 @@ namespace Dundas.Charting.WinControl
 			return this.name;
 		}
 
+		/// <summary>
+		/// Clears the values that the chart gives the series while it paints (its palette
+		/// color), so that the next paint gives them again.
+		/// </summary>
+		internal void ResetAutoValues()
+		{
+			this.paletteColor = Color.Empty;
+		}
+
 		#endregion
 	}
 }

@@ -154,6 +154,15 @@ namespace Dundas.Charting.WinControl.ChartTypes
 		}
 
 		/// <summary>
+		/// Painter of a built-in chart type; a type that the library holds no painter for
+		/// gives an ArgumentException.
+		/// </summary>
+		public IChartType GetChartType(SeriesChartType chartType)
+		{
+			return this.GetChartType(GetChartTypeName(chartType));
+		}
+
+		/// <summary>
 		/// Name under which a built-in chart type is registered: its painter's name, or the
 		/// type's own name when the library holds no painter for it.
 		/// </summary>

@@ -57,14 +57,14 @@ namespace Dundas.Charting.WinControl.Commands
 				foreach(DataPoint dp in series.Points)
 				{
 					// Add X value with appropriate formatting
-                    strVal = Utilities.ValueConverter.FormatValue(dp.series.chart, dp,dp.XValue, string.Empty, dp.series.XValueType, ChartElementType.DataPoint);
+                    strVal = App.ChartStyling.LabelFormatter.FormatLabel(dp.series.chart, dp,dp.XValue, string.Empty, dp.series.XValueType, ChartElementType.DataPoint);
 					// Each row is "x,y1,y2,...", with X and Y values formatted by the series' own
 					// value types.
 					sb.AppendFormat( "{0},", strVal );
 					//copy Y values
 					for( int i = 0; i < dp.YValues.Length; ++i )
 					{
-						strVal = Utilities.ValueConverter.FormatValue(dp.series.chart, dp,dp.YValues[i], string.Empty, dp.series.YValueType, ChartElementType.DataPoint);
+						strVal = App.ChartStyling.LabelFormatter.FormatLabel(dp.series.chart, dp,dp.YValues[i], string.Empty, dp.series.YValueType, ChartElementType.DataPoint);
 						sb.AppendFormat( "{0}",strVal);
 						// No comma follows the last Y value, so a point with Y values 1 and 2 at X
 						// 5 gives "5,1,2".
@@ -101,9 +101,9 @@ namespace Dundas.Charting.WinControl.Commands
 		{
             if (cmd.ChartUI == null)
             {
-                return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+                return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
             }
-            Chart chart = cmd.ChartUI.ChartControl;
+            Chart chart = cmd.ChartUI.ChartObject;
 
 			DataObject clip = new DataObject();
 			
@@ -142,7 +142,7 @@ namespace Dundas.Charting.WinControl.Commands
 				}
 				else
 				{
-					return new CommandResult(false, ChartUI.FormatString( "CommandInvalidObjects", type.ToString() ) );
+					return new CommandResult(false, ChartUI.GetStringRes( "CommandInvalidObjects", type.ToString() ) );
 				}
 			}
 			else

@@ -42,7 +42,7 @@ namespace Dundas.Charting.WinControl.Commands
 				// The merge uses ContextElementType.None so that unsupported elements are kept and
 				// can disable the command.
 				ArrayList	ctxList = base.CreateMergeContext(cmd, context, parameters, ContextElementType.None);
-				Chart chartControl = cmd.ChartUI.ChartControl;
+				Chart chartControl = cmd.ChartUI.ChartObject;
 				b = ctxList.Count > 0;
 				foreach(ObjectInfo ctx in ctxList)
 				{
@@ -67,9 +67,9 @@ namespace Dundas.Charting.WinControl.Commands
 		internal override CommandResult Execute(Command cmd, object selectedObject, string parameters)
 		{
 			if(cmd.ChartUI == null)
-				return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+				return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
 
-			Chart chartControl = cmd.ChartUI.ChartControl;
+			Chart chartControl = cmd.ChartUI.ChartObject;
 			
 			ArrayList ctxList = base.CreateMergeContext(cmd, selectedObject, parameters, ContextElementType.None);
 

@@ -78,7 +78,7 @@ namespace Dundas.Charting.WinControl.Commands
 		{
 			if( !type.ToString().StartsWith("Load") && !type.ToString().StartsWith("Reset") )
 			{						
-				throw new ArgumentException( ChartUI.FormatString( "CommandTypeMessedUp", type.ToString(),typeof( CommandLoad).ToString() ));
+				throw new ArgumentException( ChartUI.GetStringRes( "CommandTypeMessedUp", type.ToString(),typeof( CommandLoad).ToString() ));
 			}
 		}
 		#endregion
@@ -95,9 +95,9 @@ namespace Dundas.Charting.WinControl.Commands
         {
             if (cmd.ChartUI == null)
             {
-                return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+                return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
             }
-            Chart chart = cmd.ChartUI.ChartControl;
+            Chart chart = cmd.ChartUI.ChartObject;
 			
 			ChartCommandType type = this.Type;
 
@@ -201,8 +201,8 @@ namespace Dundas.Charting.WinControl.Commands
 			if(openFileDialog == null) 
 			{
 				openFileDialog		= new OpenFileDialog();
-				openFileDialog.DefaultExt = ChartUI.FormatString( "CommandOpenFileFilterExt" );
-				openFileDialog.Filter = ChartUI.FormatString( "CommandOpenFileFilter" );
+				openFileDialog.DefaultExt = ChartUI.GetStringRes( "CommandOpenFileFilterExt" );
+				openFileDialog.Filter = ChartUI.GetStringRes( "CommandOpenFileFilter" );
 				openFileDialog.RestoreDirectory = true;
 			}
 

@@ -138,13 +138,13 @@ namespace Dundas.Charting.WinControl.Commands
             // a chart whose first area is 2D disables the command even if other areas are 3D.
             if(context == null && parameters == string.Empty)
             {
-                Chart chart = cmd.ChartUI.ChartControl;
+                Chart chart = cmd.ChartUI.ChartObject;
                 return chart.ChartAreas.Count > 0 &&  chart.ChartAreas[0].Area3DStyle.Enable3D;
             }
 
             ArrayList arr = this.CreateMergeContext(cmd, context, parameters, ContextElementType.ChartArea);
             
-            Chart chartControl = cmd.ChartUI.ChartControl;
+            Chart chartControl = cmd.ChartUI.ChartObject;
             // An empty merge context means nothing relevant is selected, so every chart area is
             // considered instead.
             if(arr.Count == 0)
@@ -179,9 +179,9 @@ namespace Dundas.Charting.WinControl.Commands
             // message.
             if(cmd.ChartUI == null) 
             {
-                return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+                return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
             }
-            Chart chartControl = cmd.ChartUI.ChartControl;
+            Chart chartControl = cmd.ChartUI.ChartObject;
 
             ArrayList resultAreas = new ArrayList();
             ArrayList arr = this.CreateMergeContext(cmd, selectedObject, parameters, ContextElementType.ChartArea);

@@ -28,9 +28,9 @@ namespace Dundas.Charting.WinControl.Commands
         {
             if (cmd.ChartUI == null)
             {
-                return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+                return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
             }
-            Chart chart = cmd.ChartUI.ChartControl;
+            Chart chart = cmd.ChartUI.ChartObject;
 			
 			// Only CSV data held as a MemoryStream is read; any other clipboard content leaves the
 			// chart unchanged and still reports success.
@@ -69,7 +69,7 @@ namespace Dundas.Charting.WinControl.Commands
 							{
 								// A non-empty record without a comma aborts the whole paste, and
 								// the partly built series is discarded.
-								throw new ApplicationException( ChartUI.FormatString( "CommandPasteErrorFormat") );
+								throw new ApplicationException( ChartUI.GetStringRes( "CommandPasteErrorFormat") );
 							}
 						}
 					}
@@ -102,7 +102,7 @@ namespace Dundas.Charting.WinControl.Commands
 						}
 						else
 						{
-							throw new ApplicationException( ChartUI.FormatString("CommandPasteErrorSeriesName") );
+							throw new ApplicationException( ChartUI.GetStringRes("CommandPasteErrorSeriesName") );
 						}
 					}
 				}

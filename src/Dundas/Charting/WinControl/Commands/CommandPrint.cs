@@ -31,9 +31,9 @@ namespace Dundas.Charting.WinControl.Commands
         {
             if (cmd.ChartUI == null)
             {
-                return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+                return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
             }
-            Chart chart = cmd.ChartUI.ChartControl;
+            Chart chart = cmd.ChartUI.ChartObject;
 			StringDictionary param = ParseParams( parameters );
 
 			try

@@ -28,9 +28,9 @@ namespace Dundas.Charting.WinControl.Commands
         {
             if (cmd.ChartUI == null)
             {
-                return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+                return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
             }
-            Chart chart = cmd.ChartUI.ChartControl;
+            Chart chart = cmd.ChartUI.ChartObject;
 			try
 			{
 				// Like printing, preview failures go to a message box and the command still

@@ -117,6 +117,8 @@ namespace Dundas.Charting.WinControl.Commands
 				if( type == ChartCommandType.SaveAll )
 				{
 					chart.Serializer.Content = SerializationContent.All;  
+					// Like LoadAll, without the template mode that an appearance save or load left
+					chart.Serializer.TemplateMode = false;
 				}
 				else
 				{
@@ -155,9 +157,9 @@ namespace Dundas.Charting.WinControl.Commands
         {
             if (cmd.ChartUI == null)
             {
-                return new CommandResult(false, ChartUI.FormatString("CommandChartNotInitialized"));
+                return new CommandResult(false, ChartUI.GetStringRes("CommandChartNotInitialized"));
             }
-            Chart chart = cmd.ChartUI.ChartControl;
+            Chart chart = cmd.ChartUI.ChartObject;
 			string fileName				= string.Empty;
 
             StringDictionary param = ParseParams(parameters);
@@ -219,13 +221,13 @@ namespace Dundas.Charting.WinControl.Commands
 				
 				if(type == ChartCommandType.SaveImage)
 				{						
-					saveFileDialog.DefaultExt	= ChartUI.FormatString( "CommandSaveImageFileFilterExt" );
-					saveFileDialog.Filter		= ChartUI.FormatString( "CommandSaveImageFileFilter" );
+					saveFileDialog.DefaultExt	= ChartUI.GetStringRes( "CommandSaveImageFileFilterExt" );
+					saveFileDialog.Filter		= ChartUI.GetStringRes( "CommandSaveImageFileFilter" );
 				}
 				else
 				{
-					saveFileDialog.DefaultExt	= ChartUI.FormatString( "CommandSaveFileFilterExt");
-					saveFileDialog.Filter		= ChartUI.FormatString( "CommandSaveFileFilter");
+					saveFileDialog.DefaultExt	= ChartUI.GetStringRes( "CommandSaveFileFilterExt");
+					saveFileDialog.Filter		= ChartUI.GetStringRes( "CommandSaveFileFilter");
 				}
 
 				saveFileDialog.RestoreDirectory = true;

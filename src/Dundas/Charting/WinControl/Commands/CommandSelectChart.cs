@@ -21,8 +21,7 @@ namespace Dundas.Charting.WinControl.Commands
         }
 
         /// <summary>
-        /// Set from the command type by EvalChartTypeName; until then it stays Line, which the
-        /// enable check and the image name also read.
+        /// Set from the command type by EvalChartTypeName when the executor is made.
         /// </summary>
         SeriesChartType chartType = SeriesChartType.Line;
         string chartTypeName = string.Empty;
@@ -34,6 +33,7 @@ namespace Dundas.Charting.WinControl.Commands
         /// <param name="type">Command type.</param>
         internal CommandSelectChart(ChartCommandType type): base(type)
         {
+            this.EvalChartTypeName();
         }
         #endregion // Constructor
 
@@ -140,9 +140,17 @@ namespace Dundas.Charting.WinControl.Commands
                     this.InspectFormulaSeries(cmd, series);
                     if(series.Count > 0)
                     {
-                        if(!this.IsSwitchedAxes(series, cmd) && this.IsFunnelChartAlone(series, cmd) && this.IsRadarChartEnable(series, cmd))
+                        // A chart type that the library holds no painter for tells no axes
+                        // (the registry refuses it): it is not enabled, and running it is refused
+                        try
                         {
-                            return true;
+                            if(!this.IsSwitchedAxes(series, cmd) && this.IsFunnelChartAlone(series, cmd) && this.IsRadarChartEnable(series, cmd))
+                            {
+                                return true;
+                            }
+                        }
+                        catch(ArgumentException)
+                        {
                         }
                         return false;
                     }
@@ -163,7 +171,7 @@ namespace Dundas.Charting.WinControl.Commands
                 return true;
             }
             ArrayList areas = new ArrayList();
-            Chart chartControl = cmd.ChartUI.ChartControl;
+            Chart chartControl = cmd.ChartUI.ChartObject;
             CommonElements common = cmd.ChartUI.Chart.common;
             
             foreach(Series series in seriesArray)
@@ -196,7 +204,7 @@ namespace Dundas.Charting.WinControl.Commands
         /// </summary>
         private bool IsSwitchedAxes(ArrayList seriesArray, Command cmd)
         {
-            Chart chartControl = cmd.ChartUI.ChartControl;
+            Chart chartControl = cmd.ChartUI.ChartObject;
             CommonElements common = cmd.ChartUI.Chart.common;
             Hashtable hashAreas = new Hashtable();
             foreach(Series series in seriesArray)
@@ -244,7 +252,7 @@ namespace Dundas.Charting.WinControl.Commands
 
         private bool IsRadarChartEnable(ArrayList seriesArray, Command cmd)
         {
-            Chart chartControl = cmd.ChartUI.ChartControl;
+            Chart chartControl = cmd.ChartUI.ChartObject;
             // Radar and polar need every series in the area to be selected, so no other series
             // remains in it.
             if(cmd.CommandType != ChartCommandType.SelectChartRadar && cmd.CommandType != ChartCommandType.SelectChartPolar)
@@ -311,7 +319,7 @@ namespace Dundas.Charting.WinControl.Commands
             CommandResult result;
             try
             {
-                Chart chartControl = cmd.ChartUI.ChartControl;
+                Chart chartControl = cmd.ChartUI.ChartObject;
                 CommonElements common = cmd.ChartUI.Chart.common;
                 SeriesFormulaRegistry formInfo = cmd.ChartUI.SeriesFormulaRegistry;
                 ArrayList resultArr = new ArrayList();
@@ -376,7 +384,7 @@ namespace Dundas.Charting.WinControl.Commands
                     else
                     {
                         // Axis, funnel or radar constraints failed; no series is changed.
-                        return new CommandResult(false, ChartUI.FormatString("CommandSeriesIncompatible"));
+                        return new CommandResult(false, ChartUI.GetStringRes("CommandSeriesIncompatible"));
                     }
                 }
             }
@@ -444,12 +452,12 @@ namespace Dundas.Charting.WinControl.Commands
                 string fastType = this.chartTypeName.Replace("Fast ", "Fast");
                 if(this.text == string.Empty)
                 {
-                    format = ChartUI.GetStringResource("SelectChartDefault.Text");
+                    format = ChartUI.GetStringRes("SelectChartDefault.Text");
                     this.text = string.Format(format, fastType);
                 }
                 if(this.description == string.Empty)
                 {
-                    format = ChartUI.GetStringResource("SelectChartDefault.Description");
+                    format = ChartUI.GetStringRes("SelectChartDefault.Description");
                     this.description = string.Format(format, fastType);
                 }
             }

@@ -18,6 +18,7 @@ namespace Dundas.Charting.WinControl.Commands
         /// <param name="type">Command type.</param>
         internal CommandSelectPalette(ChartCommandType type): base(type)
         {
+            this.EvalColorPaletteName();
         }
         #endregion // Constructor
 
@@ -75,12 +76,12 @@ namespace Dundas.Charting.WinControl.Commands
 				// string gets the palette name filled in.
 				if(this.text == string.Empty || text.IndexOf("{0}") != -1)
 				{
-					format = ChartUI.GetStringResource("SelectPaletteDefault.Text");
+					format = ChartUI.GetStringRes("SelectPaletteDefault.Text");
 					this.text = string.Format(format, this.colorPaletteName);
 				}
 				if(this.description == string.Empty || description.IndexOf("{0}") != -1)
 				{
-					format = ChartUI.GetStringResource("SelectPaletteDefault.Description");
+					format = ChartUI.GetStringRes("SelectPaletteDefault.Description");
 					this.description = string.Format(format, this.colorPaletteName);
 				}
 			}
@@ -143,7 +144,7 @@ namespace Dundas.Charting.WinControl.Commands
         /// <returns>True if command executed successfully.</returns>
         internal override CommandResult Execute(Command cmd, object selectedObject, string parameters)
         {
-			Chart chartControl = cmd.ChartUI.ChartControl;
+			Chart chartControl = cmd.ChartUI.ChartObject;
 			// Current (the Default command) restores the default appearance; any other value
 			// applies a predefined style.
 			if(this.colorPalette == ChartAppearanceStyle.Current)

@@ -45,6 +45,9 @@ namespace Dundas.Charting.WinControl.Data
 	{
 		private static readonly Color[] defaultColors = { Color.SteelBlue, Color.DarkOrange, Color.SeaGreen, Color.Firebrick, Color.MediumPurple, Color.Goldenrod, Color.Teal, Color.SlateGray };
 		private static readonly Color[] pastelColors = { Color.LightSkyBlue, Color.PeachPuff, Color.PaleGreen, Color.LightPink, Color.Thistle, Color.LemonChiffon, Color.PaleTurquoise, Color.Gainsboro };
+		private static readonly Color[] brightColors = { Color.Blue, Color.Red, Color.LimeGreen, Color.Gold, Color.Magenta, Color.DeepSkyBlue, Color.OrangeRed, Color.DarkViolet };
+		private static readonly Color[] grayscaleColors = { Color.FromArgb(64, 64, 64), Color.FromArgb(160, 160, 160), Color.FromArgb(96, 96, 96), Color.FromArgb(192, 192, 192), Color.FromArgb(128, 128, 128), Color.FromArgb(32, 32, 32), Color.FromArgb(224, 224, 224), Color.FromArgb(112, 112, 112) };
+		private static readonly Color[] earthTonesColors = { Color.Sienna, Color.OliveDrab, Color.Peru, Color.DarkKhaki, Color.SaddleBrown, Color.DarkSeaGreen, Color.Tan, Color.RosyBrown };
 
 		/// <summary>
 		/// Colors of a palette; None has none.
@@ -57,6 +60,12 @@ namespace Dundas.Charting.WinControl.Data
 					return defaultColors;
 				case ChartColorPalette.Pastel:
 					return pastelColors;
+				case ChartColorPalette.Bright:
+					return brightColors;
+				case ChartColorPalette.Grayscale:
+					return grayscaleColors;
+				case ChartColorPalette.EarthTones:
+					return earthTonesColors;
 			}
 			return new Color[0];
 		}

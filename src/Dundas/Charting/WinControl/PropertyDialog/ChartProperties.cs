@@ -247,7 +247,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			if (appearanceStyleChanged && comboBoxAppearanceStyle.SelectedIndex > 0)
 			{
 				ChartAppearanceStyle style = (ChartAppearanceStyle)Enum.Parse(typeof(ChartAppearanceStyle), comboBoxAppearanceStyle.GetOriginalItem((string)comboBoxAppearanceStyle.SelectedItem));
-				AppearanceStyles.Apply(chart, style);
+				ChartAppearanceStyleHelper.ApplyStyle(chart, style);
 			}
 
 			if (titleChanged)
@@ -708,7 +708,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				// The None style has no image, so an empty black frame is drawn in its place.
 				if (style != ChartAppearanceStyle.None)
 				{
-					Image styleImage = AppearanceStyles.GetImage(chart, style);
+					Image styleImage = ChartAppearanceStyleHelper.GetStyleImage(chart, style);
 					e.Graphics.DrawImage(styleImage, imageRect);
 				}
 				else
@@ -755,7 +755,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			if (comboBoxAppearanceStyle.SelectedIndex > 0)
 			{
 				ChartAppearanceStyle style = (ChartAppearanceStyle)Enum.Parse(typeof(ChartAppearanceStyle), comboBoxAppearanceStyle.GetOriginalItem((string)comboBoxAppearanceStyle.SelectedItem));
-				AppearanceStyles.Apply(chartSample, style);
+				ChartAppearanceStyleHelper.ApplyStyle(chartSample, style);
 			}
 		}
 
