@@ -67,6 +67,14 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
+		/// Title of the element.
+		/// </summary>
+		internal Title Title
+		{
+			get { return this.title; }
+		}
+
+		/// <summary>
 		/// Annotation of the element.
 		/// </summary>
 		internal Annotation Annotation
