@@ -86,17 +86,17 @@ namespace WinChart.Tests
 			{
 				texts.Add(item.Text);
 			}
-			Assert.Equal(new[] { "-", "Major Grid Lines", "Minor Grid Lines", "Interlaced", "Reversed", "-" }, texts.ToArray());
-			Assert.True(menu.MenuItems[1].Checked);
+			Assert.Equal(new[] { "Properties...", "-", "Major Grid Lines", "Minor Grid Lines", "Interlaced", "Reversed", "-" }, texts.ToArray());
+			Assert.True(menu.MenuItems[2].Checked);
 
 			chart.UI.ActiveHotRegion = chart.HitTest(axisPoint.X, axisPoint.Y);
-			menu.MenuItems[3].PerformClick();
+			menu.MenuItems[4].PerformClick();
 			Assert.True(chart.ChartAreas[0].AxisY.Interlaced);
 			Assert.False(chart.ChartAreas[0].AxisX.Interlaced);
 
 			// On the plotting area no axis command applies
 			RectangleF plot = chart.ChartAreas[0].PlotAreaPosition;
-			Assert.Single(chart.UI.ContextMenu.GetMenu(new Point((int)((plot.X + plot.Width / 2) * 3.99F), (int)((plot.Y + 5) * 2.99F))).MenuItems);
+			Assert.Equal(2, chart.UI.ContextMenu.GetMenu(new Point((int)((plot.X + plot.Width / 2) * 3.99F), (int)((plot.Y + 5) * 2.99F))).MenuItems.Count);
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
@@ -269,6 +270,27 @@ namespace Dundas.Charting.WinControl
 			{
 				this.chartArea.Invalidate();
 			}
+		}
+
+		/// <summary>
+		/// Type of the axis' values: the X values of the first series on an X axis, the Y
+		/// values of the first series on a Y axis; Auto when no series is on the axis.
+		/// </summary>
+		internal ChartValueTypes GetAxisValuesType()
+		{
+			if(this.chartArea == null || this.Chart == null)
+			{
+				return ChartValueTypes.Auto;
+			}
+			bool xAxis = this._axisName == AxisName.X || this._axisName == AxisName.X2;
+			AxisType type = (this._axisName == AxisName.X || this._axisName == AxisName.Y) ? AxisType.Primary : AxisType.Secondary;
+			ArrayList seriesNames = xAxis ? this.chartArea.GetXAxisSeries(type, this.SubAxisName) : this.chartArea.GetYAxisSeries(type, this.SubAxisName);
+			if(seriesNames.Count == 0)
+			{
+				return ChartValueTypes.Auto;
+			}
+			Series series = this.Chart.Series[(string)seriesNames[0]];
+			return xAxis ? series.XValueType : series.YValueType;
 		}
 
 		#endregion

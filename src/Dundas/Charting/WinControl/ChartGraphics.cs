@@ -439,6 +439,22 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
+		/// Brush of a gradient from the color to the end color across the rectangle.
+		/// </summary>
+		internal Brush GetGradientBrush(RectangleF rectangle, Color firstColor, Color secondColor, GradientType type)
+		{
+			return CreateBrush(rectangle, firstColor, ChartHatchStyle.None, type, secondColor);
+		}
+
+		/// <summary>
+		/// Brush of a hatching in the fore color over the back color.
+		/// </summary>
+		internal Brush GetHatchBrush(ChartHatchStyle hatchStyle, Color backColor, Color foreColor)
+		{
+			return CreateBrush(RectangleF.Empty, backColor, hatchStyle, GradientType.None, foreColor);
+		}
+
+		/// <summary>
 		/// Draws a background image (a named image, resource, address or file): tiled, scaled to
 		/// the rectangle, or unscaled at its alignment; its transparent color is left out.
 		/// </summary>

@@ -613,6 +613,32 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
+		/// Takes the settings of another command: its name, text, description, image,
+		/// shortcut, state, parameters and how it shows; not its type or identifier.
+		/// </summary>
+		internal void CopyFrom(Command command)
+		{
+			this.name = command.name;
+			this.text = command.text;
+			this.description = command.description;
+			this.image = command.image;
+			this.imageTranspColor = command.imageTranspColor;
+			this.cachedImage = null;
+			this.shortcut = command.shortcut;
+			this.enabled = command.enabled;
+			this.visible = command.visible;
+			this.parameters = command.parameters;
+			this.toggleGroupID = command.toggleGroupID;
+			this.toggleStyle = command.toggleStyle;
+			this.toggled = command.toggled;
+			this.useLastSubCommand = command.useLastSubCommand;
+			this.supportedElements = command.supportedElements;
+			this.supportedElementsSet = command.supportedElementsSet;
+			this.popupStyle = command.popupStyle;
+			this.popupStyleSet = command.popupStyleSet;
+		}
+
+		/// <summary>
 		/// Shows the state of the command in its linked controls.
 		/// </summary>
 		internal void UpdateState()

@@ -31,6 +31,7 @@ namespace Dundas.Charting.WinControl
 			this.chartCommands.Add(new CommandSpacer());
 			this.chartCommands.Add(new CommandToggleLegend());
 			this.chartCommands.Add(new CommandToggleDataLabels());
+			this.chartCommands.Add(new CommandProperties());
 			foreach(ChartCommandType type in new ChartCommandType[] { ChartCommandType.ToggleMajorGridLines, ChartCommandType.ToggleMinorGridLines, ChartCommandType.ToggleInterlacedAxes, ChartCommandType.ToggleReverseAxes })
 			{
 				this.chartCommands.Add(new CommandAxes(type));

@@ -357,7 +357,7 @@ namespace Dundas.Charting.WinControl
             }
             if (this.chartUI != null)
             {
-                return this.chartUI.GetObject();
+                return this.chartUI.ChartObject;
             }
             return null;
         }
@@ -483,7 +483,7 @@ namespace Dundas.Charting.WinControl
                 // A RadioButton with blank text is skipped, along with all of its children.
                 // Controls of other types, such as panels, are not exported and their children are
                 // not visited.
-                if(childControl is Label || 
+                if(childControl is System.Windows.Forms.Label || 
                    (childControl is RadioButton && childControl.Text.Trim() != string.Empty) ||
                    childControl is Button ||
                    childControl is CheckBox ||

@@ -56,6 +56,14 @@ namespace Dundas.Charting.WinControl
 			get { return this.legend; }
 		}
 
+		/// <summary>
+		/// Title of the element.
+		/// </summary>
+		internal Title Title
+		{
+			get { return this.title; }
+		}
+
 		#endregion
 
 		#region Methods

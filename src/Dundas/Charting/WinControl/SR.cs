@@ -82,6 +82,18 @@ namespace Dundas.Charting.WinControl
 
 		#endregion
 
+		#region Property dialog texts
+
+		// Number formats of the point labels
+		internal static string DescriptionPropertyDialogPointLabelsCurrency { get { return "Currency"; } }
+		internal static string DescriptionPropertyDialogPointLabelsScientific { get { return "Scientific"; } }
+		internal static string DescriptionPropertyDialogPointLabelsFixed { get { return "Fixed point"; } }
+		internal static string DescriptionPropertyDialogPointLabelsGeneral { get { return "General"; } }
+		internal static string DescriptionPropertyDialogPointLabelsNumber { get { return "Number"; } }
+		internal static string DescriptionPropertyDialogPointLabelsPercent { get { return "Percent"; } }
+
+		#endregion
+
 		#region Command exception texts
 
 		internal static string ExceptionChartCommandNotFound { get { return "The chart has no command of the name: "; } }

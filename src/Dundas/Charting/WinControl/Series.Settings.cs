@@ -21,6 +21,9 @@ namespace Dundas.Charting.WinControl
 		[Category("Appearance"), DefaultValue(ChartColorPalette.None), Description("Palette that colors the points of the series.")]
 		public ChartColorPalette Palette { get; set; } = ChartColorPalette.None;
 
+		[Category("Appearance"), Description("Colors of the series' custom palette.")]
+		public Color[] PaletteCustomColors { get; set; } = new Color[0];
+
 		[Category("Misc"), Description("Financial markers of the series."), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public FinancialMarkersCollection FinancialMarkers
 		{

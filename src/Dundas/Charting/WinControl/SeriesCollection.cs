@@ -60,9 +60,10 @@ namespace Dundas.Charting.WinControl
 			int found = -1;
 			for(int i = 0; i < this.list.Count; i++)
 			{
-				// Lookup here ignores case under the current culture, so "series1" and "Series1"
-				// count as the same name and cannot both be added.
-				if(string.Compare(this[i].Name, name, true, CultureInfo.CurrentCulture) == 0)
+				// Lookup here ignores case, so "series1" and "Series1" count as the same name and
+				// cannot both be added. The comparison is ordinal: a culture's comparison may pass
+				// over characters that it has no weights for, and count different names the same.
+				if(string.Compare(this[i].Name, name, StringComparison.OrdinalIgnoreCase) == 0)
 				{
 					found = i;
 					break;

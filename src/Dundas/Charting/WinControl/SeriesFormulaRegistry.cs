@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Collections;
-using Dundas.Charting.WinControl.Formulas;
 namespace Dundas.Charting.WinControl
 {
 	/// <summary>

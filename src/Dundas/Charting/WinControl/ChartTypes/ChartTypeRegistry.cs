@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Specialized;
 using System.Drawing;
 using System.Resources;
 using App.ChartStyling;
@@ -55,6 +56,11 @@ namespace Dundas.Charting.WinControl.ChartTypes
 		/// Paints the series of the chart type in the chart area.
 		/// </summary>
 		void Paint(ChartGraphics graph, CommonElements common, ChartArea area, Series seriesToDraw);
+
+		/// <summary>
+		/// Image of the chart type, from the registry's chart type images.
+		/// </summary>
+		Image GetImage(ChartTypeRegistry registry);
 	}
 
 	/// <summary>
@@ -165,6 +171,19 @@ namespace Dundas.Charting.WinControl.ChartTypes
 				return chartType.ToString();
 			}
 			return ((IChartType)Activator.CreateInstance(type, true)).Name;
+		}
+
+		/// <summary>
+		/// Names of the registered chart types.
+		/// </summary>
+		public StringCollection GetRegisteredChartTypes()
+		{
+			StringCollection names = new StringCollection();
+			foreach(string name in this.registeredChartTypes.Keys)
+			{
+				names.Add(name);
+			}
+			return names;
 		}
 
 		#endregion

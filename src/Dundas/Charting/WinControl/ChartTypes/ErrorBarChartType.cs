@@ -37,6 +37,11 @@ namespace Dundas.Charting.WinControl.ChartTypes
 			return LegendImageStyle.Line;
 		}
 
+		public Image GetImage(ChartTypeRegistry registry)
+		{
+			return (Image)registry.ResourceManager.GetObject(this.Name + "ChartType");
+		}
+
 		/// <summary>
 		/// Paints the error bars of the area's error bar series.
 		/// </summary>

@@ -33,6 +33,11 @@ namespace Dundas.Charting.WinControl.ChartTypes
 			return LegendImageStyle.Line;
 		}
 
+		public Image GetImage(ChartTypeRegistry registry)
+		{
+			return (Image)registry.ResourceManager.GetObject(this.Name + "ChartType");
+		}
+
 		/// <summary>
 		/// Paints the area's series of this chart type.
 		/// </summary>

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Design;
+using Dundas.Charting.WinControl.Utilities;
 
 namespace Dundas.Charting.WinControl.PropertyDialog
 {
@@ -99,31 +100,31 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				// Elements that expose BackColor get it; otherwise Color is used, which is how
 				// elements without a BackColor get their fill. Only the first property found is
 				// set.
-				if(Utils.GetProperty(element, (short)(ElementProperties.BackColor)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackColor)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.BackColor), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.BackColor), stringValue, null);
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.Color)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.Color)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.Color), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.Color), stringValue, null);
 				}
 
 				stringValue = converter.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, this.backColor2);
-				if(Utils.GetProperty(element, (short)(ElementProperties.BackGradientEndColor)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackGradientEndColor)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.BackGradientEndColor), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.BackGradientEndColor), stringValue, null);
 				}
 
-				if(Utils.GetProperty(element, (short)(ElementProperties.BackGradientType)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackGradientType)) != null)
 				{
 					// GetOriginalItem maps the displayed text back to the enum name, since
 					// LocaleComboBox may show translated names.
-					Utils.SetProperty(element, (short)(ElementProperties.BackGradientType), comboBoxBackGradient.GetOriginalItem((string)comboBoxBackGradient.SelectedItem));
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.BackGradientType), comboBoxBackGradient.GetOriginalItem((string)comboBoxBackGradient.SelectedItem), null);
 				}
 
-				if(Utils.GetProperty(element, (short)(ElementProperties.BackHatchStyle)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackHatchStyle)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.BackHatchStyle), comboBoxBackHatching.GetOriginalItem((string)comboBoxBackHatching.SelectedItem));
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.BackHatchStyle), comboBoxBackHatching.GetOriginalItem((string)comboBoxBackHatching.SelectedItem), null);
 				}
 			}
 
@@ -134,7 +135,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				// color goes to Color. This list also has ThreeLineBreak, which the background
 				// check in SetContext does not, so keep the two lists in step on purpose when
 				// changing either one.
-				if(Utils.GetProperty(element, (short)(ElementProperties.Color)) != null && 
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.Color)) != null && 
 					element is Series && 
 					(	((Series)element).Type == SeriesChartType.Line || 
 					((Series)element).Type == SeriesChartType.FastLine ||
@@ -146,49 +147,49 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 					((Series)element).Type == SeriesChartType.ThreeLineBreak )
 					)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.Color), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.Color), stringValue, null);
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.BorderLineColor)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BorderLineColor)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.BorderLineColor), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.BorderLineColor), stringValue, null);
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LineColor)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LineColor)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.LineColor), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.LineColor), stringValue, null);
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LegendBorderColor)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LegendBorderColor)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.LegendBorderColor), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.LegendBorderColor), stringValue, null);
 				}
 
 		
 				// NumericUpDown.Value is decimal, so the cast to int drops any fraction before the
 				// value is written.
 				stringValue = ((int)numericUpDownborderWidth.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
-				if(Utils.GetProperty(element, (short)(ElementProperties.BorderLineWidth)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BorderLineWidth)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.BorderLineWidth), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.BorderLineWidth), stringValue, null);
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LineWidth)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LineWidth)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.LineWidth), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.LineWidth), stringValue, null);
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LegendBorderWidth)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LegendBorderWidth)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.LegendBorderWidth), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.LegendBorderWidth), stringValue, null);
 				}
 				
-				if(Utils.GetProperty(element, (short)(ElementProperties.BorderLineStyle)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BorderLineStyle)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.BorderLineStyle), comboBoxBorderStyle.GetOriginalItem((string)comboBoxBorderStyle.SelectedItem));
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.BorderLineStyle), comboBoxBorderStyle.GetOriginalItem((string)comboBoxBorderStyle.SelectedItem), null);
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LineStyle)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LineStyle)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.LineStyle), comboBoxBorderStyle.GetOriginalItem((string)comboBoxBorderStyle.SelectedItem));
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.LineStyle), comboBoxBorderStyle.GetOriginalItem((string)comboBoxBorderStyle.SelectedItem), null);
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LegendBorderStyle)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LegendBorderStyle)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.LegendBorderStyle), comboBoxBorderStyle.GetOriginalItem((string)comboBoxBorderStyle.SelectedItem));
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.LegendBorderStyle), comboBoxBorderStyle.GetOriginalItem((string)comboBoxBorderStyle.SelectedItem), null);
 				}
 			}
 			
@@ -205,17 +206,17 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				// FontColor is tried before TextColor, then Color. SetContext reads in the order
 				// FontColor, Color, TextColor, so an element that exposes both Color and TextColor
 				// is read from one and written to the other.
-				if(Utils.GetProperty(obj, (short)(ElementProperties.FontColor)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.FontColor)) != null)
 				{
-					Utils.SetProperty(obj, (short)(ElementProperties.FontColor), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(obj, (short)(ElementProperties.FontColor), stringValue, null);
 				}
-				else if(Utils.GetProperty(obj, (short)(ElementProperties.TextColor)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.TextColor)) != null)
 				{
-					Utils.SetProperty(obj, (short)(ElementProperties.TextColor), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(obj, (short)(ElementProperties.TextColor), stringValue, null);
 				}
-				else if(Utils.GetProperty(obj, (short)(ElementProperties.Color)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.Color)) != null)
 				{
-					Utils.SetProperty(obj, (short)(ElementProperties.Color), stringValue);
+					SmartClientSerializerHelper.SetPropertyValue(obj, (short)(ElementProperties.Color), stringValue, null);
 				}
 			
 			}
@@ -229,13 +230,13 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 					obj = ((Axis)element).LabelStyle;
 				}
 				string stringValue2 = converter2.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, this.font);
-				if(Utils.GetProperty(obj, (short)(ElementProperties.Font)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.Font)) != null)
 				{
-					Utils.SetProperty(obj, (short)(ElementProperties.Font), stringValue2);
+					SmartClientSerializerHelper.SetPropertyValue(obj, (short)(ElementProperties.Font), stringValue2, null);
 				}
-				else if(Utils.GetProperty(obj, (short)(ElementProperties.TextFont)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.TextFont)) != null)
 				{
-					Utils.SetProperty(obj, (short)(ElementProperties.TextFont), stringValue2);
+					SmartClientSerializerHelper.SetPropertyValue(obj, (short)(ElementProperties.TextFont), stringValue2, null);
 				}
 			}
 
@@ -246,13 +247,13 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			if(this.fontChanged)
 			{
 				string stringValue3 = (this.checkBoxFontAutoSize.Checked) ? "True" : "False";
-				if(Utils.GetProperty(element, (short)(ElementProperties.FontWidth)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.FontWidth)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.FontWidth), stringValue3);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.FontWidth), stringValue3, null);
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.FontHeight)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.FontHeight)) != null)
 				{
-					Utils.SetProperty(element, (short)(ElementProperties.FontHeight), stringValue3);
+					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.FontHeight), stringValue3, null);
 				}
 			}
 		}
@@ -410,32 +411,32 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			// Background section
 			if(backEnable)
 			{
-				if(Utils.GetProperty(element, (short)(ElementProperties.BackColor)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackColor)) != null)
 				{
-					this.backColor = (Color)Utils.GetProperty(element, (short)(ElementProperties.BackColor));
+					this.backColor = (Color)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackColor));
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.Color)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.Color)) != null)
 				{
-					this.backColor = (Color)Utils.GetProperty(element, (short)(ElementProperties.Color));
+					this.backColor = (Color)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.Color));
 				}
 			
-				if(Utils.GetProperty(element, (short)(ElementProperties.BackGradientEndColor)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackGradientEndColor)) != null)
 				{
-					this.backColor2 = (Color)Utils.GetProperty(element, (short)(ElementProperties.BackGradientEndColor));
+					this.backColor2 = (Color)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackGradientEndColor));
 				}
 				this.panelBackColor.BackColor = this.backColor;
 				this.panelBackColor2.BackColor = this.backColor2;
 
-				if(Utils.GetProperty(element, (short)(ElementProperties.BackGradientType)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackGradientType)) != null)
 				{
-					GradientType gradient = (GradientType)Utils.GetProperty(element, (short)(ElementProperties.BackGradientType));
+					GradientType gradient = (GradientType)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackGradientType));
 					this.comboBoxBackGradient.SetSelectedItem(System.Enum.GetName(typeof(GradientType), gradient));
 					this.chartSample.BackGradientType = gradient;
 				}
 
-				if(Utils.GetProperty(element, (short)(ElementProperties.BackHatchStyle)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackHatchStyle)) != null)
 				{
-					ChartHatchStyle hatch = (ChartHatchStyle)Utils.GetProperty(element, (short)(ElementProperties.BackHatchStyle));
+					ChartHatchStyle hatch = (ChartHatchStyle)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BackHatchStyle));
 					this.comboBoxBackHatching.SetSelectedItem(System.Enum.GetName(typeof(ChartHatchStyle), hatch));
 					this.chartSample.BackHatchStyle = hatch;
 				}
@@ -451,54 +452,54 @@ namespace Dundas.Charting.WinControl.PropertyDialog
                 // When the background is disabled, as for a line series, Color is the line color
                 // and is taken before any border property. This matches the Color branch in
                 // ApplyChanges(object).
-                if(!backEnable && Utils.GetProperty(element, (short)ElementProperties.Color) != null)
+                if(!backEnable && SmartClientSerializerHelper.GetPropertyValue(element, (short)ElementProperties.Color) != null)
 				{
-					this.lineColor = (Color)Utils.GetProperty(element, (short)(ElementProperties.Color));
+					this.lineColor = (Color)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.Color));
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.BorderLineColor)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BorderLineColor)) != null)
 				{
-					this.lineColor = (Color)Utils.GetProperty(element, (short)(ElementProperties.BorderLineColor));
+					this.lineColor = (Color)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BorderLineColor));
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LineColor)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LineColor)) != null)
 				{
-					this.lineColor = (Color)Utils.GetProperty(element, (short)(ElementProperties.LineColor));
+					this.lineColor = (Color)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LineColor));
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LegendBorderColor)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LegendBorderColor)) != null)
 				{
-					this.lineColor = (Color)Utils.GetProperty(element, (short)(ElementProperties.LegendBorderColor));
+					this.lineColor = (Color)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LegendBorderColor));
 				}
 				this.panelBorderColor.BackColor = this.lineColor;
 
 				
-				if(Utils.GetProperty(element, (short)(ElementProperties.BorderLineWidth)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BorderLineWidth)) != null)
 				{
 					// The boxed value is cast to int. Assigning it to NumericUpDown.Value throws
 					// if it is outside the control's Minimum and Maximum.
-					this.numericUpDownborderWidth.Value = (int)Utils.GetProperty(element, (short)(ElementProperties.BorderLineWidth));
+					this.numericUpDownborderWidth.Value = (int)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BorderLineWidth));
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LineWidth)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LineWidth)) != null)
 				{
-					this.numericUpDownborderWidth.Value = (int)Utils.GetProperty(element, (short)(ElementProperties.LineWidth));
+					this.numericUpDownborderWidth.Value = (int)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LineWidth));
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LegendBorderWidth)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LegendBorderWidth)) != null)
 				{
-					this.numericUpDownborderWidth.Value = (int)Utils.GetProperty(element, (short)(ElementProperties.LegendBorderWidth));
+					this.numericUpDownborderWidth.Value = (int)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LegendBorderWidth));
 				}
 				
 				// If the element exposes no line style, NotSet is selected so the combo never
 				// keeps a stale value from an earlier context.
 				ChartDashStyle dashStyle = ChartDashStyle.NotSet;
-				if(Utils.GetProperty(element, (short)(ElementProperties.BorderLineStyle)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BorderLineStyle)) != null)
 				{
-					dashStyle = (ChartDashStyle)Utils.GetProperty(element, (short)(ElementProperties.BorderLineStyle));
+					dashStyle = (ChartDashStyle)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.BorderLineStyle));
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LineStyle)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LineStyle)) != null)
 				{
-					dashStyle = (ChartDashStyle)Utils.GetProperty(element, (short)(ElementProperties.LineStyle));
+					dashStyle = (ChartDashStyle)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LineStyle));
 				}
-				else if(Utils.GetProperty(element, (short)(ElementProperties.LegendBorderStyle)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LegendBorderStyle)) != null)
 				{
-					dashStyle = (ChartDashStyle)Utils.GetProperty(element, (short)(ElementProperties.LegendBorderStyle));
+					dashStyle = (ChartDashStyle)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.LegendBorderStyle));
 				}
 				this.comboBoxBorderStyle.SetSelectedItem(System.Enum.GetName(typeof(ChartDashStyle), dashStyle));
 				
@@ -527,39 +528,39 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 					obj = ((Axis)element).LabelStyle;
 				}
 				
-				if(Utils.GetProperty(obj, (short)(ElementProperties.FontColor)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.FontColor)) != null)
 				{
-					this.fontColor = (Color)Utils.GetProperty(obj, (short)(ElementProperties.FontColor));
+					this.fontColor = (Color)SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.FontColor));
 				}
-				else if(Utils.GetProperty(obj, (short)(ElementProperties.Color)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.Color)) != null)
 				{
-					this.fontColor = (Color)Utils.GetProperty(obj, (short)(ElementProperties.Color));
+					this.fontColor = (Color)SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.Color));
 				}
-				else if(Utils.GetProperty(obj, (short)(ElementProperties.TextColor)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.TextColor)) != null)
 				{
-					this.fontColor = (Color)Utils.GetProperty(obj, (short)(ElementProperties.TextColor));
+					this.fontColor = (Color)SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.TextColor));
 				}
 				this.panelFontColor.BackColor = fontColor;
 			
 			
-				if(Utils.GetProperty(obj, (short)(ElementProperties.Font)) != null)
+				if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.Font)) != null)
 				{
-					this.font = (Font)Utils.GetProperty(obj, (short)(ElementProperties.Font));
+					this.font = (Font)SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.Font));
 				}
-				else if(Utils.GetProperty(obj, (short)(ElementProperties.TextFont)) != null)
+				else if(SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.TextFont)) != null)
 				{
-					this.font = (Font)Utils.GetProperty(obj, (short)(ElementProperties.TextFont));
+					this.font = (Font)SmartClientSerializerHelper.GetPropertyValue(obj, (short)(ElementProperties.TextFont));
 				}
 			
 				if(fontAutoSizeEnable)
 				{
-					if(Utils.GetProperty(element, (short)(ElementProperties.FontWidth)) != null)
+					if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.FontWidth)) != null)
 					{
-						this.checkBoxFontAutoSize.Checked = (bool)Utils.GetProperty(element, (short)(ElementProperties.FontWidth));
+						this.checkBoxFontAutoSize.Checked = (bool)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.FontWidth));
 					}
-					else if(Utils.GetProperty(element, (short)(ElementProperties.FontHeight)) != null)
+					else if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.FontHeight)) != null)
 					{
-						this.checkBoxFontAutoSize.Checked = (bool)Utils.GetProperty(element, (short)(ElementProperties.FontHeight));
+						this.checkBoxFontAutoSize.Checked = (bool)SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.FontHeight));
 					}
 				}
 			
@@ -927,7 +928,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 					// filled, so the swatch shows just a slice of the gradient. The brush comes
 					// from the edited chart's graphics helper, which means SetContext must have
 					// set this.chart before the list is drawn.
-					brush = this.chart.chartPicture.common.graph.GetGradientBrush(e.Bounds, this.backColor, this.backColor2, gradientType);
+					brush = this.chart.common.graph.GetGradientBrush(e.Bounds, this.backColor, this.backColor2, gradientType);
 				}
 				else
 				{
@@ -993,7 +994,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				Brush brush = null;
 				if(hatchStyle != ChartHatchStyle.None)
 				{
-					brush = this.chart.chartPicture.common.graph.GetHatchBrush(hatchStyle, this.backColor, this.backColor2);
+					brush = this.chart.common.graph.GetHatchBrush(hatchStyle, this.backColor, this.backColor2);
 				}
 				else
 				{

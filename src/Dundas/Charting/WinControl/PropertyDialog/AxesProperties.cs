@@ -1,6 +1,7 @@
 namespace Dundas.Charting.WinControl.PropertyDialog
 {
 	using System;
+	using App.ChartStyling;
 	using System.Collections;
 	using System.ComponentModel;
 	using System.Drawing;
@@ -137,12 +138,12 @@ namespace Dundas.Charting.WinControl.PropertyDialog
                         if (obj2 is Axis) {
                             axis = (Axis) obj2;
                         } else {
-                            axis = ((Grid) obj2).ParentAxis;
+                            axis = ((Grid) obj2).axis;
                         }
-                        if (this.XAxisMode && ((axis.axisType == AxisName.X) || (axis.axisType == AxisName.X2))) {
+                        if (this.XAxisMode && ((axis._axisName == AxisName.X) || (axis._axisName == AxisName.X2))) {
                             list.Add(axis);
                         }
-                        if (!this.XAxisMode && ((axis.axisType == AxisName.Y) || (axis.axisType == AxisName.Y2))) {
+                        if (!this.XAxisMode && ((axis._axisName == AxisName.Y) || (axis._axisName == AxisName.Y2))) {
                             list.Add(axis);
                         }
                     }
@@ -271,12 +272,12 @@ namespace Dundas.Charting.WinControl.PropertyDialog
                     if (obj2 is Axis) {
                         axis = (Axis) obj2;
                     } else {
-                        axis = ((Grid) obj2).ParentAxis;
+                        axis = ((Grid) obj2).axis;
                     }
-                    if (xAxis && ((axis.axisType == AxisName.X) || (axis.axisType == AxisName.X2))) {
+                    if (xAxis && ((axis._axisName == AxisName.X) || (axis._axisName == AxisName.X2))) {
                         return true;
                     }
-                    if (!xAxis && ((axis.axisType == AxisName.Y) || (axis.axisType == AxisName.Y2))) {
+                    if (!xAxis && ((axis._axisName == AxisName.Y) || (axis._axisName == AxisName.Y2))) {
                         return true;
                     }
                 }
@@ -986,11 +987,9 @@ namespace Dundas.Charting.WinControl.PropertyDialog
             this.chartSample.Name = StringDecoder.Decode("ᓌᓑᓊᓛᓝᒼᓊᓖᓙᓕᓎ");
             this.chartSample.Palette = Dundas.Charting.WinControl.ChartColorPalette.Pastel;
             series1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            series1.CustomAttributes = StringDecoder.Decode("ᒾᓜᓎᒭᓞᓖᓖᓢᒭᓊᓝᓊᒦᓝᓛᓞᓎ");
             series1.Name = StringDecoder.Decode("ᒼᓎᓛᓒᓎᓜᒚ");
             series1.PaletteCustomColors = new System.Drawing.Color[0];
             series2.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
-            series2.CustomAttributes = StringDecoder.Decode("ᒾᓜᓎᒭᓞᓖᓖᓢᒭᓊᓝᓊᒦᓝᓛᓞᓎ");
             series2.Name = StringDecoder.Decode("ᒼᓎᓛᓒᓎᓜᒛ");
             series2.PaletteCustomColors = new System.Drawing.Color[0];
             this.chartSample.Series.Add(series1);

@@ -8,6 +8,8 @@ using Dundas.Charting.WinControl.Commands;
 
 namespace Dundas.Charting.WinControl.PropertyDialog
 {
+	using Label = System.Windows.Forms.Label;
+
 	/// <summary>
 	/// Property page that edits the chart type, appearance style and title of a chart.
 	/// </summary>
@@ -247,7 +249,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			if (appearanceStyleChanged && comboBoxAppearanceStyle.SelectedIndex > 0)
 			{
 				ChartAppearanceStyle style = (ChartAppearanceStyle)Enum.Parse(typeof(ChartAppearanceStyle), comboBoxAppearanceStyle.GetOriginalItem((string)comboBoxAppearanceStyle.SelectedItem));
-				AppearanceStyles.Apply(chart, style);
+				ChartAppearanceStyleHelper.ApplyStyle(chart, style);
 			}
 
 			if (titleChanged)
@@ -558,7 +560,6 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			this.chartSample.Name = EncodedStrings.Decode("ᓌᓑᓊᓛᓝᒼᓊᓖᓙᓕᓎ");
 			this.chartSample.Palette = ChartColorPalette.Pastel;
 			series1.BorderColor = Color.FromArgb(64, 64, 64);
-			series1.CustomAttributes = EncodedStrings.Decode("ᒾᓜᓎᒭᓞᓖᓖᓢᒭᓊᓝᓊᒦᓝᓛᓞᓎ");
 			series1.Name = EncodedStrings.Decode("ᒼᓎᓛᓒᓎᓜᒚ");
 			series1.PaletteCustomColors = new Color[0];
 			this.chartSample.Series.Add(series1);
@@ -708,7 +709,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				// The None style has no image, so an empty black frame is drawn in its place.
 				if (style != ChartAppearanceStyle.None)
 				{
-					Image styleImage = AppearanceStyles.GetImage(chart, style);
+					Image styleImage = ChartAppearanceStyleHelper.GetStyleImage(chart, style);
 					e.Graphics.DrawImage(styleImage, imageRect);
 				}
 				else
@@ -755,7 +756,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			if (comboBoxAppearanceStyle.SelectedIndex > 0)
 			{
 				ChartAppearanceStyle style = (ChartAppearanceStyle)Enum.Parse(typeof(ChartAppearanceStyle), comboBoxAppearanceStyle.GetOriginalItem((string)comboBoxAppearanceStyle.SelectedItem));
-				AppearanceStyles.Apply(chartSample, style);
+				ChartAppearanceStyleHelper.ApplyStyle(chartSample, style);
 			}
 		}
 

@@ -38,7 +38,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 
         #region Controls
 
-        private Dundas.Charting.WinControl.LocaleComboBox comboBoxLabelStylePosition;
+        private Dundas.Charting.WinControl.PropertyDialog.LocaleComboBox comboBoxLabelStylePosition;
 		private System.Windows.Forms.GroupBox groupBoxSample;
 		private Chart chartSample;
 		private System.Windows.Forms.GroupBox groupBoxGeneric;
@@ -51,7 +51,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 		private System.Windows.Forms.RadioButton radioButtonTopRight;
 		private System.Windows.Forms.RadioButton radioButtonTop;
 		private System.Windows.Forms.RadioButton radioButtonTopLeft;
-		private Dundas.Charting.WinControl.LocaleComboBox comboBoxFormat;
+		private Dundas.Charting.WinControl.PropertyDialog.LocaleComboBox comboBoxFormat;
 		private System.Windows.Forms.NumericUpDown numericUpDownPrecision;
 		private System.Windows.Forms.RadioButton radioButtonBottomRight;
 		private System.Windows.Forms.RadioButton radioButtonBottom;
@@ -70,9 +70,9 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 		private string labelStyleAttributeName = string.Empty;
 
         bool seriesSupportsSmartLabels = true;
-		private Dundas.Charting.WinControl.LocaleComboBox comboBoxBarLabelStyle;
-		private Dundas.Charting.WinControl.LocaleComboBox comboBoxPieLabelStyle;
-		private Dundas.Charting.WinControl.LocaleComboBox comboBoxFunnelPyramidLabelStyle;
+		private Dundas.Charting.WinControl.PropertyDialog.LocaleComboBox comboBoxBarLabelStyle;
+		private Dundas.Charting.WinControl.PropertyDialog.LocaleComboBox comboBoxPieLabelStyle;
+		private Dundas.Charting.WinControl.PropertyDialog.LocaleComboBox comboBoxFunnelPyramidLabelStyle;
 		private System.Windows.Forms.ComboBox comboBoxPosition;
 
         private System.ComponentModel.Container components = null;
@@ -878,15 +878,15 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			this.radioButtonTop = new System.Windows.Forms.RadioButton();
 			this.radioButtonTopLeft = new System.Windows.Forms.RadioButton();
 			this.radioButtonAuto = new System.Windows.Forms.RadioButton();
-			this.comboBoxFormat = new Dundas.Charting.WinControl.LocaleComboBox();
+			this.comboBoxFormat = new Dundas.Charting.WinControl.PropertyDialog.LocaleComboBox();
 			this.groupBoxFormat = new System.Windows.Forms.GroupBox();
 			this.numericUpDownPrecision = new System.Windows.Forms.NumericUpDown();
 			this.fontDialog = new System.Windows.Forms.FontDialog();
 			this.groupBoxPosition2 = new System.Windows.Forms.GroupBox();
 			this.comboBoxPosition = new System.Windows.Forms.ComboBox();
-			this.comboBoxBarLabelStyle = new Dundas.Charting.WinControl.LocaleComboBox();
-			this.comboBoxPieLabelStyle = new Dundas.Charting.WinControl.LocaleComboBox();
-			this.comboBoxFunnelPyramidLabelStyle = new Dundas.Charting.WinControl.LocaleComboBox();
+			this.comboBoxBarLabelStyle = new Dundas.Charting.WinControl.PropertyDialog.LocaleComboBox();
+			this.comboBoxPieLabelStyle = new Dundas.Charting.WinControl.PropertyDialog.LocaleComboBox();
+			this.comboBoxFunnelPyramidLabelStyle = new Dundas.Charting.WinControl.PropertyDialog.LocaleComboBox();
 			this.groupBoxSample.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.chartSample)).BeginInit();
 			this.groupBoxGeneric.SuspendLayout();

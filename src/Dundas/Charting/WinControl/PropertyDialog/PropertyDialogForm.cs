@@ -172,19 +172,19 @@ namespace Dundas.Charting.WinControl.PropertyDialog
             {
                 result = ChartUI.SR.Sentence_ThisAxis;
                 // Only X, X2, Y and Y2 get a suffix; any other axis type shows the bare sentence.
-                if( ((Axis)context).Type == AxisName.X )
+                if( ((Axis)context)._axisName == AxisName.X )
                 {
                     result += " (X)";   //NONLOC
                 }
-                else if( ((Axis)context).Type == AxisName.X2 )
+                else if( ((Axis)context)._axisName == AxisName.X2 )
                 {
                     result += " (X2)";  //NONLOC
                 }
-                else if( ((Axis)context).Type == AxisName.Y )
+                else if( ((Axis)context)._axisName == AxisName.Y )
                 {
                     result += " (Y)";   //NONLOC
                 }
-                else if( ((Axis)context).Type == AxisName.Y2 )
+                else if( ((Axis)context)._axisName == AxisName.Y2 )
                 {
                     result += " (Y2)";  //NONLOC
                 }

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Dundas.Charting.Formulas;
+using App.ChartStyling;
 using System.Globalization;
 using System.Drawing.Imaging;
 using System.Resources;
@@ -152,7 +152,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
                         return false;
                     }
 
-                    Series serviceAccessor = chart.UI.FormulaManager.GetSourceSeries(series);
+                    Series serviceAccessor = chart.UI.SeriesFormulaRegistry.GetParentSeries(series);
 
                     if (serviceAccessor != null)
                     {
@@ -160,7 +160,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
                         for (int i = 0; i < SeriesFormulasProperties.SupportedCommands.Length; i++)
                         {
                             // Get series that handles current command
-                            FormulaHandler handler = chart.UI.FormulaManager.GetFormulaHandler(serviceAccessor, SeriesFormulasProperties.SupportedCommands[i]);
+                            SeriesFormulaRegistry.FormulaInfo handler = chart.UI.SeriesFormulaRegistry.GetFormulaInfo(serviceAccessor, SeriesFormulasProperties.SupportedCommands[i]);
 
                             // A series that is itself the output of one of the supported formulas
                             // cannot be edited as a source.
@@ -206,7 +206,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				// existing error bar series.
 				if(obj is Series)
 				{
-					Series tempSeries = this.chart.UI.FormulaManager.GetSourceSeries((Series)obj);
+					Series tempSeries = this.chart.UI.SeriesFormulaRegistry.GetParentSeries((Series)obj);
 					if(tempSeries != null)
 					{
 						seriesFormula = (Series)obj;
@@ -226,7 +226,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			this.loadingData = true;
 			
 			// Set the displayed values
-			FormulaHandler handler = chart.UI.FormulaManager.GetFormulaHandler(series, ChartCommandType.ErrorBar);
+			SeriesFormulaRegistry.FormulaInfo handler = chart.UI.SeriesFormulaRegistry.GetFormulaInfo(series, ChartCommandType.ErrorBar);
 			if(handler != null)
 			{
 				seriesFormula = handler.FormulaSeries;
@@ -403,7 +403,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 							command.Execute(series, cmdParams);
 
 							// Assign new ErrorBar series
-							FormulaHandler handler = chart.UI.FormulaManager.GetFormulaHandler(series, command.CommandType);
+							SeriesFormulaRegistry.FormulaInfo handler = chart.UI.SeriesFormulaRegistry.GetFormulaInfo(series, command.CommandType);
 							if(handler != null)
 							{
 								this.seriesFormula = handler.FormulaSeries;
