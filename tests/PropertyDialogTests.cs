@@ -109,8 +109,13 @@ namespace WinChart.Tests
 			Assert.Equal(LegendDocking.Bottom, chart.Legends[0].Docking);
 			Assert.Equal(StringAlignment.Center, chart.Legends[0].Alignment);
 
-			RunWithDialog(properties, chart.Legends[0], delegate(PropertyDialogForm dialog)
+			// A hit test result stands for the element that it holds
+			HitTestResult hit = new HitTestResult();
+			hit.ChartElementType = ChartElementType.LegendArea;
+			hit.Object = chart.Legends[0];
+			RunWithDialog(properties, hit, delegate(PropertyDialogForm dialog)
 			{
+				Assert.True(Find<RadioButton>(dialog, "radioButtonBottom").Checked);
 				Find<RadioButton>(dialog, "radioButtonLeft").Checked = true;
 				Find<Button>(dialog, "buttonCancel").PerformClick();
 			});
