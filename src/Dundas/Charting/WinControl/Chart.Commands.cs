@@ -6,8 +6,8 @@ using Dundas.Charting.WinControl.Utilities;
 namespace Dundas.Charting.WinControl
 {
 	/// <summary>
-	/// Members of the chart that its commands use: printing, the default legend and the
-	/// default cursor.
+	/// Members of the chart that its commands use: printing and the default cursor (the
+	/// default legend is in Chart.Dialog.cs).
 	/// </summary>
 	public partial class Chart
 	{
@@ -33,15 +33,6 @@ namespace Dundas.Charting.WinControl
 				}
 				return this.printing;
 			}
-		}
-
-		/// <summary>
-		/// The chart's default legend: its first legend, or null when it has none.
-		/// </summary>
-		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), SerializationVisibility(SerializationVisibility.Hidden)]
-		public Legend Legend
-		{
-			get { return (this.Legends.Count > 0) ? this.Legends[0] : null; }
 		}
 
 		/// <summary>

@@ -8,6 +8,8 @@ using Dundas.Charting.WinControl.Commands;
 
 namespace Dundas.Charting.WinControl.PropertyDialog
 {
+	using Label = System.Windows.Forms.Label;
+
 	/// <summary>
 	/// Property page that edits the chart type, appearance style and title of a chart.
 	/// </summary>
@@ -558,7 +560,6 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			this.chartSample.Name = EncodedStrings.Decode("ᓌᓑᓊᓛᓝᒼᓊᓖᓙᓕᓎ");
 			this.chartSample.Palette = ChartColorPalette.Pastel;
 			series1.BorderColor = Color.FromArgb(64, 64, 64);
-			series1.CustomAttributes = EncodedStrings.Decode("ᒾᓜᓎᒭᓞᓖᓖᓢᒭᓊᓝᓊᒦᓝᓛᓞᓎ");
 			series1.Name = EncodedStrings.Decode("ᒼᓎᓛᓒᓎᓜᒚ");
 			series1.PaletteCustomColors = new Color[0];
 			this.chartSample.Series.Add(series1);
