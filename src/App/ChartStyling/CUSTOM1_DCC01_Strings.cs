@@ -39,9 +39,9 @@ namespace App.ChartStyling
 				IServiceContainer serviceContainer = null;
 				if(context.Instance is Series)
 				{
-					if(((Series)context.Instance).chart != null)
+					if(((Series)context.Instance).serviceContainer != null)
 					{
-						serviceContainer = ((Series)context.Instance).chart;
+						serviceContainer = ((Series)context.Instance).serviceContainer;
 					}
 				}
 				// An action list overrides a container found earlier, because this check does not
@@ -51,7 +51,7 @@ namespace App.ChartStyling
 					Chart chart = (((ChartActionList)context.Instance).Component) as Chart;
 					if(chart != null)
 					{
-						serviceContainer = chart.ChartSite;
+						serviceContainer = chart.serviceContainer;
 					}
 				}
 				// With a multi-selection, only the first element is inspected; the chart of that
@@ -63,9 +63,9 @@ namespace App.ChartStyling
 					{
 						if(intArray.GetValue(0) is Series)
 						{
-							if(((Series)intArray.GetValue(0)).chart != null)
+							if(((Series)intArray.GetValue(0)).serviceContainer != null)
 							{
-								serviceContainer = ((Series)intArray.GetValue(0)).chart;
+								serviceContainer = ((Series)intArray.GetValue(0)).serviceContainer;
 							}
 						}
 					}
@@ -110,9 +110,9 @@ namespace App.ChartStyling
 				IServiceContainer serviceContainer = null;
 				if(context.Instance is Series)
 				{
-					if(((Series)context.Instance).chart != null)
+					if(((Series)context.Instance).serviceContainer != null)
 					{
-						serviceContainer = ((Series)context.Instance).chart;
+						serviceContainer = ((Series)context.Instance).serviceContainer;
 					}
 				}
 				if(context.Instance is ChartActionList)
@@ -120,7 +120,7 @@ namespace App.ChartStyling
 					Chart chart = (((ChartActionList)context.Instance).Component) as Chart;
 					if(chart != null)
 					{
-						serviceContainer = chart.ChartSite;
+						serviceContainer = chart.serviceContainer;
 					}
 				}
 				if(serviceContainer == null && context.Instance is System.Array)
@@ -130,9 +130,9 @@ namespace App.ChartStyling
 					{
 						if(intArray.GetValue(0) is Series)
 						{
-							if(((Series)intArray.GetValue(0)).chart != null)
+							if(((Series)intArray.GetValue(0)).serviceContainer != null)
 							{
-								serviceContainer = ((Series)intArray.GetValue(0)).chart;
+								serviceContainer = ((Series)intArray.GetValue(0)).serviceContainer;
 							}
 						}
 					}
@@ -204,9 +204,9 @@ namespace App.ChartStyling
 				IServiceContainer serviceContainer = null;
 				if(context.Instance is Series)
 				{
-					if(((Series)context.Instance).chart != null)
+					if(((Series)context.Instance).serviceContainer != null)
 					{
-						serviceContainer = ((Series)context.Instance).chart;
+						serviceContainer = ((Series)context.Instance).serviceContainer;
 					}
 				}
 				if(serviceContainer == null && context.Instance is System.Array)
@@ -216,9 +216,9 @@ namespace App.ChartStyling
 					{
 						if(intArray.GetValue(0) is Series)
 						{
-							if(((Series)intArray.GetValue(0)).chart != null)
+							if(((Series)intArray.GetValue(0)).serviceContainer != null)
 							{
-								serviceContainer = ((Series)intArray.GetValue(0)).chart;
+								serviceContainer = ((Series)intArray.GetValue(0)).serviceContainer;
 							}
 						}
 					}
@@ -227,14 +227,14 @@ namespace App.ChartStyling
 				// before a chart or an action list.
 				if(serviceContainer == null && context.Instance is Chart)
 				{
-					serviceContainer = ((Chart)context.Instance).ChartSite;
+					serviceContainer = ((Chart)context.Instance).serviceContainer;
 				}
 				// Check if this is an action list.
 				if(serviceContainer == null && context.Instance is ChartActionList)
 				{
 					// This is a direct cast, unlike the "as" cast in the other converters, so a
 					// component that is not a Chart throws here.
-					serviceContainer = ((Chart)((ChartActionList)context.Instance).Component).ChartSite;
+					serviceContainer = ((Chart)((ChartActionList)context.Instance).Component).serviceContainer;
 				}
 				if(serviceContainer != null)
 				{
@@ -243,9 +243,9 @@ namespace App.ChartStyling
 					{
 						object dataSource = null;
 						// Try to get data source from the service provider
-						if(WinChartDesigner.currentDesigner != null)
+						if(WinChartDesigner.DefaultDesigner != null)
 						{
-							dataSource = WinChartDesigner.currentDesigner.GetServiceProviderPropertyValue(cstCharts.ImageHandler.Chart);
+							dataSource = WinChartDesigner.DefaultDesigner.GetDesignTimeDataSource((Chart)cstCharts);
 						}
 						bool columnSelectionMode = false;
 						if(context.PropertyDescriptor != null && context.PropertyDescriptor.Name == StringDecoder.Decode("ᒿᓊᓕᓞᓎᒶᓎᓖᓋᓎᓛᓜᓂ"))
@@ -272,9 +272,9 @@ namespace App.ChartStyling
 		/// <summary>
 		/// Overridable factory that lets derived editors supply their own drop-down control.
 		/// </summary>
-		internal virtual ChartDropDownControl GetDropDownControl(Chart chart, ITypeDescriptorContext context, object value, bool flag)
+		internal virtual MemberCheckedListBox GetDropDownControl(Chart chart, ITypeDescriptorContext context, object value, bool flag)
 		{
-			return new ChartDropDownControl(chart, context.Instance, value, flag);
+			return new MemberCheckedListBox(chart, context.Instance, value, flag);
 		}
 
 		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
@@ -287,9 +287,9 @@ namespace App.ChartStyling
 					IServiceContainer serviceContainer = null;
 					if(context.Instance is Series)
 					{
-						if(((Series)context.Instance).chart != null)
+						if(((Series)context.Instance).serviceContainer != null)
 						{
-							serviceContainer = ((Series)context.Instance).chart;
+							serviceContainer = ((Series)context.Instance).serviceContainer;
 						}
 					}
 					if(serviceContainer == null && context.Instance is System.Array)
@@ -299,16 +299,16 @@ namespace App.ChartStyling
 						{
 							if(intArray.GetValue(0) is Series)
 							{
-								if(((Series)intArray.GetValue(0)).chart != null)
+								if(((Series)intArray.GetValue(0)).serviceContainer != null)
 								{
-									serviceContainer = ((Series)intArray.GetValue(0)).chart;
+									serviceContainer = ((Series)intArray.GetValue(0)).serviceContainer;
 								}
 							}
 						}
 					}
 					if(serviceContainer == null && context.Instance is Chart)
 					{
-						serviceContainer = ((Chart)context.Instance).ChartSite;
+						serviceContainer = ((Chart)context.Instance).serviceContainer;
 					}
 					if(serviceContainer != null)
 					{
@@ -317,11 +317,11 @@ namespace App.ChartStyling
 						{
 							// The chart passed in is taken from the image handler, not from the
 							// context. The edited instance is passed separately.
-							ChartDropDownControl control = GetDropDownControl(cstCharts.ImageHandler.Chart, context, value, true);
+							MemberCheckedListBox control = GetDropDownControl((Chart)cstCharts, context, value, true);
 							service.DropDownControl(control);
 							// The drop-down blocks until it closes; the value read afterwards is
 							// returned in place of the original.
-							value = control.GetSelectedValue();
+							value = control.JoinCheckedItems();
 						}
 					}
 				}

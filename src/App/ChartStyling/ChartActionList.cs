@@ -9,6 +9,7 @@ using System.ComponentModel.Design;
 
 using Dundas.Charting.WinControl;
 using Dundas.Charting.WinControl.Design;
+using Cursor = System.Windows.Forms.Cursor;
 
 
 #endregion
@@ -120,7 +121,7 @@ namespace App.ChartStyling
 						// A single standard value containing the given text hides the property;
 						// otherwise it is shown whenever the converter offers any values.
 						TypeConverter.StandardValuesCollection standardValues = Converter.GetStandardValues(
-                              new ChartActionList.TypeDescriptorContextImpl(Target, this));
+                              new ChartActionList.TypeDescriptorContextImpl(this.ActionList, this));
 
 						if (standardValues.Count == 1)
 						{
@@ -207,6 +208,15 @@ namespace App.ChartStyling
 		internal object GetTargetObject()
 		{
 			return this.Target;
+		}
+
+		/// <summary>
+		/// The action list that shows the property: the instance that editors of the panel edit
+		/// through, and the provider of their services.
+		/// </summary>
+		internal ChartActionList GetInstance()
+		{
+			return this.ActionList;
 		}
 
 		public override bool CanResetValue(object component)

@@ -34,15 +34,15 @@ namespace App.ChartStyling {
             ArrayList names = new ArrayList();
             if (context != null && context.Instance != null) {
                 IServiceContainer service = null;
-                if ((context.Instance is Series) && ((Series)context.Instance).wu != null) {
-                    service = ((Series)context.Instance).wu;
+                if ((context.Instance is Series) && ((Series)context.Instance).serviceContainer != null) {
+                    service = ((Series)context.Instance).serviceContainer;
                 }
                 // When several objects are selected, Instance is an array. Only the first
                 // element's service container is used, and only if that element is a Series.
                 if (service == null && (context.Instance is Array)) {
                     Array array = (Array)context.Instance;
                     if ((array.Length > 0) && (array.GetValue(0) is Series)) {
-                        service = ((Series)array.GetValue(0)).wu;
+                        service = ((Series)array.GetValue(0)).serviceContainer;
                     }
                 }
                 if (service != null) {
@@ -77,8 +77,8 @@ namespace App.ChartStyling {
         }
         internal virtual ArrayList GetMemberNames() {
             object dataSource = null;
-            if (Dundas.Charting.WinControl.Design.WinChartDesigner.abd != null) {
-                dataSource = Dundas.Charting.WinControl.Design.WinChartDesigner.abd.azg(this.chart);
+            if (Dundas.Charting.WinControl.Design.WinChartDesigner.DefaultDesigner != null) {
+                dataSource = Dundas.Charting.WinControl.Design.WinChartDesigner.DefaultDesigner.GetDesignTimeDataSource(this.chart);
             }
             if (dataSource != null) {
                 return ChartImage.GetDataSourceMemberNames(dataSource, this.usedForYValue);
@@ -132,8 +132,8 @@ namespace App.ChartStyling {
         /// returns true even when no registry was found. In that case painting draws nothing.
         /// </summary>
         public override bool GetPaintValueSupported(ITypeDescriptorContext context) {
-            if ((context != null && context.Instance != null) && (context.Instance is Series) && ((Series)context.Instance).wu != null) {
-                this.registry = (Dundas.Charting.WinControl.ChartTypes.ChartTypeRegistry)((Series)context.Instance).wu.GetService(typeof(Dundas.Charting.WinControl.ChartTypes.ChartTypeRegistry));
+            if ((context != null && context.Instance != null) && (context.Instance is Series) && ((Series)context.Instance).serviceContainer != null) {
+                this.registry = (Dundas.Charting.WinControl.ChartTypes.ChartTypeRegistry)((Series)context.Instance).serviceContainer.GetService(typeof(Dundas.Charting.WinControl.ChartTypes.ChartTypeRegistry));
             }
             return true;
         }
@@ -144,7 +144,7 @@ namespace App.ChartStyling {
                     name = (string)e.Value;
                 }
                 else if (e.Value is SeriesChartType) {
-                    name = Series.a((SeriesChartType)e.Value);
+                    name = ChartTypeRegistry.GetChartTypeName((SeriesChartType)e.Value);
                 }
 
                 if (name != String.Empty) {
@@ -172,13 +172,13 @@ namespace App.ChartStyling {
             ArrayList types = new ArrayList();
             if (context != null && context.Instance != null) {
                 IServiceContainer serviceContainer = null;
-                if ((context.Instance is Series) && ((Series)context.Instance).wu != null) {
-                    serviceContainer = ((Series)context.Instance).wu;
+                if ((context.Instance is Series) && ((Series)context.Instance).serviceContainer != null) {
+                    serviceContainer = ((Series)context.Instance).serviceContainer;
                 }
                 if (serviceContainer == null && (context.Instance is Array)) {
                     Array array = (Array)context.Instance;
                     if ((array.Length > 0) && (array.GetValue(0) is Series)) {
-                        serviceContainer = ((Series)array.GetValue(0)).wu;
+                        serviceContainer = ((Series)array.GetValue(0)).serviceContainer;
                     }
                 }
                 if (serviceContainer != null) {
@@ -186,7 +186,7 @@ namespace App.ChartStyling {
                     if (service != null) {
                         // Only string keys become choices. Keys of any other type in the registry
                         // are skipped.
-                        foreach (object key in service.abx.Keys) {
+                        foreach (object key in service.registeredChartTypes.Keys) {
                             if (key is string) {
                                 types.Add(key);
                             }

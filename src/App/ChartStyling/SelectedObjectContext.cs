@@ -107,11 +107,11 @@ namespace App.ChartStyling
 					{
 						if (istResult is Dundas.Charting.WinControl.CustomLabel)
 						{
-							newContext.LabelAxis = ((Dundas.Charting.WinControl.CustomLabel) istResult).GetAxis();
+							newContext.LabelAxis = ((Dundas.Charting.WinControl.CustomLabel) istResult).parentAxis;
 						}
 						if (istResult is Dundas.Charting.WinControl.Label)
 						{
-							newContext.LabelAxis = ((Dundas.Charting.WinControl.Label) istResult).a();
+							newContext.LabelAxis = ((Dundas.Charting.WinControl.Label) istResult)._axis;
 						}
 						newContext.LabelObject = istResult;
 						newContext.ElementType = Dundas.Charting.WinControl.ContextElementType.AxisLabel;
@@ -198,7 +198,7 @@ namespace App.ChartStyling
 											// A legend item is linked to a series by name. An
 											// empty name means no series, and a failed lookup is
 											// swallowed, leaving Series and Area null.
-											string seriesName = ((Dundas.Charting.WinControl.LegendItem) istResult).a();
+											string seriesName = ((Dundas.Charting.WinControl.LegendItem) istResult).GetSeriesName();
 											if (seriesName != string.Empty)
 											{
 												try
@@ -273,10 +273,10 @@ namespace App.ChartStyling
 						case Dundas.Charting.WinControl.ChartElementType.Title:
 							break;
 						case Dundas.Charting.WinControl.ChartElementType.StripLines:
-							contextResult = ResolveElement(result.Axis.ju, chart, result);
+							contextResult = ResolveElement(result.Axis.ParentChartArea, chart, result);
 							break;
 						case Dundas.Charting.WinControl.ChartElementType.GridLines:
-							contextResult = ResolveElement(result.Axis.ju, chart, result);
+							contextResult = ResolveElement(result.Axis.ParentChartArea, chart, result);
 							break;
 						case Dundas.Charting.WinControl.ChartElementType.AxisTitle:
 							contextResult = ResolveElement(result.Axis, chart, result);
@@ -419,6 +419,24 @@ namespace App.ChartStyling
 					break;
 			}
 			return rValue;
+		}
+		/// <summary>
+		/// Empties the context once its element is gone from the chart: no element is picked.
+		/// </summary>
+		internal void Invalidate()
+		{
+			this.Area = null;
+			this.Legend = null;
+			this.LegendItem = null;
+			this.Axis = null;
+			this.LabelObject = null;
+			this.LabelAxis = null;
+			this.Series = null;
+			this.PointIndex = -1;
+			this.DataPoint = null;
+			this.HitResult = new Dundas.Charting.WinControl.HitTestResult();
+			this.Title = null;
+			this.ElementType = Dundas.Charting.WinControl.ContextElementType.Nothing;
 		}
 	}
 }

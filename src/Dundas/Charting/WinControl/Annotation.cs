@@ -126,6 +126,12 @@ namespace Dundas.Charting.WinControl
 		[Category("Misc"), Description("Smart placement of the annotation's callout."), TypeConverter(typeof(ExpandableObjectConverter))]
 		public AnnotationSmartLabelsStyle SmartLabels { get; set; } = new AnnotationSmartLabelsStyle();
 
+		/// <summary>
+		/// Data point that anchors the annotation, or null.
+		/// </summary>
+		[Browsable(false), DefaultValue(null), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+		public DataPoint AnchorDataPoint { get; set; }
+
 		#endregion
 	}
 }

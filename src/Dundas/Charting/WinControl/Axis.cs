@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
@@ -514,6 +515,34 @@ namespace Dundas.Charting.WinControl
 
 			RectangleF axisRect = vertical ? RectangleF.FromLTRB(line - 0.5F, plot.Y, line + 0.5F, plot.Bottom) : RectangleF.FromLTRB(plot.X, line - 0.5F, plot.Right, line + 0.5F);
 			this.common.HotRegionsList.AddHotRegion(axisRect, this, ChartElementType.Axis, this);
+		}
+
+		#endregion
+
+		#region Design-time
+
+		/// <summary>
+		/// Value type of the axis: the X or Y value type of the first series drawn on it, or
+		/// Auto while no series is.
+		/// </summary>
+		internal ChartValueTypes ValueType
+		{
+			get
+			{
+				if(this.chartArea == null || this.chart == null)
+				{
+					return ChartValueTypes.Auto;
+				}
+				bool xAxis = this._axisName == AxisName.X || this._axisName == AxisName.X2;
+				AxisType axisType = (this._axisName == AxisName.X || this._axisName == AxisName.Y) ? AxisType.Primary : AxisType.Secondary;
+				ArrayList seriesNames = xAxis ? this.chartArea.GetXAxisSeries(axisType, string.Empty) : this.chartArea.GetYAxisSeries(axisType, string.Empty);
+				if(seriesNames.Count == 0)
+				{
+					return ChartValueTypes.Auto;
+				}
+				Series series = this.chart.Series[(string)seriesNames[0]];
+				return xAxis ? series.XValueType : series.YValueType;
+			}
 		}
 
 		#endregion

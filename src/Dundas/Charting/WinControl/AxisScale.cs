@@ -73,7 +73,7 @@ namespace Dundas.Charting.WinControl
 			get { return this.chartArea; }
 		}
 
-		[Category("Scale"), Description("Minimum of the axis; NaN takes it from the data.")]
+		[Category("Scale"), Description("Minimum of the axis; NaN takes it from the data."), TypeConverter(typeof(App.ChartStyling.AxisScaleLimitConverter))]
 		public double Minimum
 		{
 			get { return this.minimum; }
@@ -84,7 +84,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Scale"), Description("Maximum of the axis; NaN takes it from the data.")]
+		[Category("Scale"), Description("Maximum of the axis; NaN takes it from the data."), TypeConverter(typeof(App.ChartStyling.AxisScaleLimitConverter))]
 		public double Maximum
 		{
 			get { return this.maximum; }
@@ -95,7 +95,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Interval"), DefaultValue(0.0), Description("Interval of the axis; 0 takes it from the data.")]
+		[Category("Interval"), DefaultValue(0.0), Description("Interval of the axis; 0 takes it from the data."), TypeConverter(typeof(App.ChartStyling.AxisIntervalConverter))]
 		public double Interval
 		{
 			get { return this.interval; }
@@ -117,7 +117,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Interval"), DefaultValue(0.0), Description("Offset of the first interval.")]
+		[Category("Interval"), DefaultValue(0.0), Description("Offset of the first interval."), TypeConverter(typeof(App.ChartStyling.AxisIntervalConverter))]
 		public double IntervalOffset
 		{
 			get { return this.intervalOffset; }
@@ -165,7 +165,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Scale"), Description("Axis value where the other axis crosses and columns start; NaN takes 0, or the nearest end of the scale.")]
+		[Category("Scale"), Description("Axis value where the other axis crosses and columns start; NaN takes 0, or the nearest end of the scale."), TypeConverter(typeof(App.ChartStyling.AxisScaleLimitConverter))]
 		public double Crossing
 		{
 			get

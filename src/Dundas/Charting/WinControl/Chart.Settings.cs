@@ -36,7 +36,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Appearance"), Description("Colors of the custom palette.")]
+		[Category("Appearance"), Description("Colors of the custom palette."), TypeConverter(typeof(App.ChartStyling.ColorArrayConverter))]
 		public Color[] PaletteCustomColors
 		{
 			get { return this.paletteCustomColors; }
@@ -64,10 +64,10 @@ namespace Dundas.Charting.WinControl
 		[Category("Title"), Description("Font of the chart picture's title.")]
 		public Font TitleFont { get; set; } = new Font("Microsoft Sans Serif", 8F);
 
-		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching.")]
+		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching."), Editor(typeof(Design.HatchStyleEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public ChartHatchStyle BackHatchStyle { get; set; } = ChartHatchStyle.None;
 
-		[Category("Appearance"), DefaultValue(""), Description("File name of the background image.")]
+		[Category("Appearance"), DefaultValue(""), Description("File name of the background image."), Editor(typeof(Design.ImageValueEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string BackImage { get; set; } = string.Empty;
 
 		[Category("Appearance"), DefaultValue(ChartImageWrapMode.Tile), Description("How the background image fills the chart.")]

@@ -15,7 +15,7 @@ namespace Dundas.Charting.WinControl
 	/// The chart control: put it on a form, add chart areas, series of points, legends and
 	/// titles, and it paints them.
 	/// </summary>
-	[ToolboxItem(true), Description("Chart control.")]
+	[ToolboxItem(true), Description("Chart control."), Designer(typeof(Dundas.Charting.WinControl.Design.WinChartDesigner))]
 	public partial class Chart : ChartImage
 	{
 		#region Fields
@@ -58,6 +58,7 @@ namespace Dundas.Charting.WinControl
 			this.serviceContainer.AddService(typeof(ChartTypeRegistry), new ChartTypeRegistry());
 			this.serviceContainer.AddService(typeof(CustomAttributeRegistry), new CustomAttributeRegistry());
 			this.serviceContainer.AddService(typeof(ImageProvider), new ImageProvider(this.serviceContainer));
+			this.serviceContainer.AddService(typeof(Utilities.KeywordsRegistry), new Utilities.KeywordsRegistry());
 			this.series = new SeriesCollection(this.serviceContainer);
 			this.dataManipulator = new DataManipulator(this);
 		}
@@ -233,6 +234,36 @@ namespace Dundas.Charting.WinControl
 		public void BindTable(IEnumerable dataSource, string xValueMember)
 		{
 			this.BindSeriesByMembers(dataSource, xValueMember);
+		}
+
+		#endregion
+
+		#region Design-time
+
+		// Finder of the chart's first title
+		private TitleManager titleManager = null;
+
+		/// <summary>
+		/// First legend of the chart, or null when it has none.
+		/// </summary>
+		internal Legend Legend
+		{
+			get { return (this.Legends.Count > 0) ? this.Legends[0] : null; }
+		}
+
+		/// <summary>
+		/// Finder of the chart's first title.
+		/// </summary>
+		internal TitleManager TitleManager
+		{
+			get
+			{
+				if(this.titleManager == null)
+				{
+					this.titleManager = new TitleManager(this);
+				}
+				return this.titleManager;
+			}
 		}
 
 		#endregion

@@ -31,10 +31,10 @@ namespace Dundas.Charting.WinControl
 		[Category("Axes"), DefaultValue(false), Description("Indicates that the labels of all axes have the same font size.")]
 		public bool EquallySizedAxesFont { get; set; }
 
-		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching.")]
+		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching."), Editor(typeof(Design.HatchStyleEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public ChartHatchStyle BackHatchStyle { get; set; } = ChartHatchStyle.None;
 
-		[Category("Appearance"), DefaultValue(""), Description("File name of the background image.")]
+		[Category("Appearance"), DefaultValue(""), Description("File name of the background image."), Editor(typeof(Design.ImageValueEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string BackImage { get; set; } = string.Empty;
 
 		[Category("Appearance"), DefaultValue(ChartImageWrapMode.Tile), Description("How the background image fills the element.")]

@@ -59,6 +59,26 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
+		/// Names of all the series of the chart that the area draws, shown or hidden.
+		/// </summary>
+		internal ArrayList a()
+		{
+			ArrayList result = new ArrayList();
+			Chart chart = this.GetChart();
+			if(chart != null)
+			{
+				foreach(Series series in chart.Series)
+				{
+					if(this.IsAreaSeries(series))
+					{
+						result.Add(series.Name);
+					}
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
 		/// Names of the visible series of the area on the given X axis and sub-axis.
 		/// </summary>
 		internal ArrayList GetXAxisSeries(AxisType type, string subAxisName)
@@ -464,7 +484,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Axes"), Description("The four axes: X, Y, X2 and Y2.")]
+		[Category("Axes"), Description("The four axes: X, Y, X2 and Y2."), TypeConverter(typeof(App.ChartStyling.AxisTypeConverter)), Editor(typeof(App.ChartStyling.AxisArrayEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public Axis[] Axes
 		{
 			get { return new Axis[] { this.axisX, this.axisY, this.axisX2, this.axisY2 }; }

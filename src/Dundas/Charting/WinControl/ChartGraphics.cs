@@ -34,6 +34,14 @@ namespace Dundas.Charting.WinControl
 
 		#region Constructor
 
+		/// <summary>
+		/// Chart graphics whose Graphics is set later, as each paint brings its own.
+		/// </summary>
+		internal ChartGraphics(CommonElements common)
+		{
+			this.common = common;
+		}
+
 		internal ChartGraphics(CommonElements common, Graphics graphics, int width, int height)
 		{
 			this.common = common;
@@ -52,6 +60,7 @@ namespace Dundas.Charting.WinControl
 		public Graphics Graphics
 		{
 			get { return this.graphics; }
+			set { this.graphics = value; }
 		}
 
 		/// <summary>
@@ -406,6 +415,14 @@ namespace Dundas.Charting.WinControl
 				}
 				WriteSvgPath(path, Color.Empty, borderColor, borderWidth, borderStyle);
 			}
+		}
+
+		/// <summary>
+		/// Brush of a hatching in the fore color over the back color.
+		/// </summary>
+		internal Brush GetHatchBrush(ChartHatchStyle hatchStyle, Color backColor, Color foreColor)
+		{
+			return new HatchBrush((HatchStyle)Enum.Parse(typeof(HatchStyle), hatchStyle.ToString()), foreColor, backColor);
 		}
 
 		/// <summary>

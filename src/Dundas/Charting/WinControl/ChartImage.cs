@@ -59,7 +59,8 @@ namespace Dundas.Charting.WinControl
 		DefaultValue(null),
 		Description("The data source used to populate series data. Series ValueMember properties must be also set."),
 		DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden),
-		Utilities.SerializationVisibility(Utilities.SerializationVisibility.Hidden)
+		Utilities.SerializationVisibility(Utilities.SerializationVisibility.Hidden),
+		TypeConverter(typeof(Design.ChartDataSourceConverter))
 		]
 		public object DataSource 
 		{ 

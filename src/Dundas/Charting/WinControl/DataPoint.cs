@@ -64,7 +64,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Data"), Description("Y values of the point.")]
+		[Category("Data"), Description("Y values of the point."), TypeConverter(typeof(App.ChartStyling.DoubleArrayConverter))]
 		public double[] YValues
 		{
 			get { return this.yValue; }

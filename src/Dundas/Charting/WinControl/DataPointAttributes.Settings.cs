@@ -14,7 +14,7 @@ namespace Dundas.Charting.WinControl
 	{
 		#region Attributes
 
-		[Category("Data"), DefaultValue(""), Description("Label of the point on the X axis.")]
+		[Category("Data"), DefaultValue(""), Description("Label of the point on the X axis."), Editor(typeof(Design.KeywordsStringEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string AxisLabel
 		{
 			get { return GetAttribute<string>("AxisLabel", string.Empty); }

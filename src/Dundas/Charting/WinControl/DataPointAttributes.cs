@@ -95,14 +95,14 @@ namespace Dundas.Charting.WinControl
 			set { SetAttribute("BackGradientType", value); }
 		}
 
-		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching.")]
+		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching."), Editor(typeof(Design.HatchStyleEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public ChartHatchStyle BackHatchStyle
 		{
 			get { return GetAttribute<ChartHatchStyle>("BackHatchStyle", ChartHatchStyle.None); }
 			set { SetAttribute("BackHatchStyle", value); }
 		}
 
-		[Category("Appearance"), DefaultValue(""), Description("File name of the background image.")]
+		[Category("Appearance"), DefaultValue(""), Description("File name of the background image."), Editor(typeof(Design.ImageValueEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string BackImage
 		{
 			get { return GetAttribute<string>("BackImage", string.Empty); }
@@ -186,7 +186,7 @@ namespace Dundas.Charting.WinControl
 			set { SetAttribute("FontColor", value); }
 		}
 
-		[Category("Label"), DefaultValue(""), Description("Label text; it may hold keywords such as #VALY.")]
+		[Category("Label"), DefaultValue(""), Description("Label text; it may hold keywords such as #VALY."), Editor(typeof(Design.KeywordsStringEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string Label
 		{
 			get { return GetAttribute<string>("Label", string.Empty); }
@@ -235,7 +235,7 @@ namespace Dundas.Charting.WinControl
 			set { SetAttribute("LabelBorderWidth", value); }
 		}
 
-		[Category("Marker"), DefaultValue(MarkerStyle.None), Description("Marker style.")]
+		[Category("Marker"), DefaultValue(MarkerStyle.None), Description("Marker style."), Editor(typeof(Design.MarkerStyleEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public MarkerStyle MarkerStyle
 		{
 			get { return GetAttribute<MarkerStyle>("MarkerStyle", MarkerStyle.None); }
@@ -249,7 +249,7 @@ namespace Dundas.Charting.WinControl
 			set { SetAttribute("MarkerSize", value); }
 		}
 
-		[Category("Marker"), DefaultValue(""), Description("File name of the marker image.")]
+		[Category("Marker"), DefaultValue(""), Description("File name of the marker image."), Editor(typeof(Design.ImageValueEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string MarkerImage
 		{
 			get { return GetAttribute<string>("MarkerImage", string.Empty); }

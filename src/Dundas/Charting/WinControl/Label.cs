@@ -367,6 +367,14 @@ namespace Dundas.Charting.WinControl
 		// Axis of the strip line
 		internal Axis axis = null;
 
+		/// <summary>
+		/// Axis that the strip line belongs to.
+		/// </summary>
+		internal Axis GetAxis()
+		{
+			return this.axis;
+		}
+
 		private double intervalOffset = 0;
 		private double stripWidth = 0;
 		private Color backColor = Color.Empty;
@@ -463,7 +471,7 @@ namespace Dundas.Charting.WinControl
 		[Category("Title"), DefaultValue(StringAlignment.Near), Description("Vertical alignment of the strip title.")]
 		public StringAlignment TitleLineAlignment { get; set; } = StringAlignment.Near;
 
-		[Category("Title"), DefaultValue(0), Description("Angle of the strip title.")]
+		[Category("Title"), DefaultValue(0), Description("Angle of the strip title."), TypeConverter(typeof(Design.StripLineTitleAngleConverter))]
 		public int TitleAngle { get; set; }
 
 		[Category("Misc"), DefaultValue(""), Description("Tooltip of the strip.")]

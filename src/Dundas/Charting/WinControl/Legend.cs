@@ -29,6 +29,7 @@ namespace Dundas.Charting.WinControl
 		{
 			this.customItems = new LegendItemsCollection();
 			this.customItems.OwnerLegend = this;
+			this.cellColumns.legend = this;
 		}
 
 		public Legend(string name) : this()
@@ -153,7 +154,9 @@ namespace Dundas.Charting.WinControl
 					bool inLegend = series.Legend == this.name || (series.Legend.Length == 0 && chart.Legends.Count > 0 && chart.Legends[0] == this);
 					if(series.Enabled && series.ShowInLegend && inLegend)
 					{
-						items.Add(new LegendItem((series.LegendText.Length > 0) ? series.LegendText : series.Name, series.Color, string.Empty));
+						LegendItem seriesItem = new LegendItem((series.LegendText.Length > 0) ? series.LegendText : series.Name, series.Color, string.Empty);
+						seriesItem.seriesName = series.Name;
+						items.Add(seriesItem);
 					}
 				}
 			}
@@ -226,9 +229,10 @@ namespace Dundas.Charting.WinControl
 
 		public LegendItem()
 		{
+			this.cells.item = this;
 		}
 
-		public LegendItem(string name, Color color, string image)
+		public LegendItem(string name, Color color, string image) : this()
 		{
 			this.name = name;
 			this.color = color;
@@ -267,6 +271,29 @@ namespace Dundas.Charting.WinControl
 		{
 			get { return this.legend; }
 			set { this.legend = value; }
+		}
+
+		#endregion
+
+		#region Design-time
+
+		// Name of the series that the item stands for; empty for a custom item
+		internal string seriesName = string.Empty;
+
+		/// <summary>
+		/// Name of the series that the item stands for, or an empty string.
+		/// </summary>
+		internal string GetSeriesName()
+		{
+			return this.seriesName;
+		}
+
+		/// <summary>
+		/// Chart of the item, or null while it is in none.
+		/// </summary>
+		internal Chart Chart
+		{
+			get { return (this.common != null) ? this.common.Chart : null; }
 		}
 
 		#endregion

@@ -10,6 +10,25 @@ namespace Dundas.Charting.WinControl
 	/// </summary>
 	public class LegendCell
 	{
+		#region Fields
+
+		// Legend item whose cells hold the cell
+		internal LegendItem item = null;
+
+		#endregion
+
+		#region Legend
+
+		/// <summary>
+		/// Legend of the item that holds the cell, or null while it is in none.
+		/// </summary>
+		internal Legend GetLegend()
+		{
+			return (this.item != null) ? this.item.Legend : null;
+		}
+
+		#endregion
+
 		#region Properties
 
 		[Category("Misc"), Description("Cell name.")]
@@ -74,6 +93,19 @@ namespace Dundas.Charting.WinControl
 	/// </summary>
 	public class LegendCellCollection : CollectionBase
 	{
+		// Legend item that owns the cells
+		internal LegendItem item = null;
+
+		protected override void OnInsertComplete(int index, object value)
+		{
+			((LegendCell)value).item = this.item;
+		}
+
+		protected override void OnSetComplete(int index, object oldValue, object newValue)
+		{
+			((LegendCell)newValue).item = this.item;
+		}
+
 		public LegendCell this[int index]
 		{
 			get { return (LegendCell)this.List[index]; }

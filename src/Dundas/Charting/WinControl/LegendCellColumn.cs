@@ -10,6 +10,25 @@ namespace Dundas.Charting.WinControl
 	/// </summary>
 	public class LegendCellColumn
 	{
+		#region Fields
+
+		// Legend whose columns hold the column
+		internal Legend legend = null;
+
+		#endregion
+
+		#region Legend
+
+		/// <summary>
+		/// Legend that holds the column, or null while it is in none.
+		/// </summary>
+		internal Legend GetLegend()
+		{
+			return this.legend;
+		}
+
+		#endregion
+
 		#region Properties
 
 		[Category("Misc"), Description("Column name.")]
@@ -83,6 +102,19 @@ namespace Dundas.Charting.WinControl
 	/// </summary>
 	public class LegendCellColumnCollection : CollectionBase
 	{
+		// Legend that owns the columns
+		internal Legend legend = null;
+
+		protected override void OnInsertComplete(int index, object value)
+		{
+			((LegendCellColumn)value).legend = this.legend;
+		}
+
+		protected override void OnSetComplete(int index, object oldValue, object newValue)
+		{
+			((LegendCellColumn)newValue).legend = this.legend;
+		}
+
 		public LegendCellColumn this[int index]
 		{
 			get { return (LegendCellColumn)this.List[index]; }

@@ -50,7 +50,7 @@ namespace Dundas.Charting.WinControl
 		[Category("Appearance"), DefaultValue(0), Description("Shadow offset in pixels.")]
 		public int ShadowOffset { get; set; }
 
-		[Category("Marker"), DefaultValue(MarkerStyle.None), Description("Marker style.")]
+		[Category("Marker"), DefaultValue(MarkerStyle.None), Description("Marker style."), Editor(typeof(Design.MarkerStyleEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public MarkerStyle MarkerStyle { get; set; } = MarkerStyle.None;
 
 		[Category("Marker"), DefaultValue(5), Description("Marker size in pixels.")]

@@ -99,7 +99,7 @@ namespace Dundas.Charting.WinControl
 			get { return this.points; }
 		}
 
-		[Category("Chart"), DefaultValue("Column"), Description("Name of the chart type that draws the series.")]
+		[Category("Chart"), DefaultValue("Column"), Description("Name of the chart type that draws the series."), TypeConverter(typeof(App.ChartStyling.ChartTypeNameConverter))]
 		public string ChartType
 		{
 			get { return this.chartType; }
@@ -139,7 +139,7 @@ namespace Dundas.Charting.WinControl
 		/// Name of the chart area that shows the series; a series that names none is shown in
 		/// the first chart area of its chart.
 		/// </summary>
-		[Category("Chart"), DefaultValue(""), Description("Name of the chart area that shows the series.")]
+		[Category("Chart"), DefaultValue(""), Description("Name of the chart area that shows the series."), TypeConverter(typeof(App.ChartStyling.ChartAreaNameConverter))]
 		public string ChartArea
 		{
 			get
@@ -158,7 +158,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Legend"), DefaultValue(""), Description("Name of the legend that shows the series.")]
+		[Category("Legend"), DefaultValue(""), Description("Name of the legend that shows the series."), TypeConverter(typeof(Design.SeriesLegendNameConverter))]
 		public string Legend
 		{
 			get { return this.legend; }
@@ -265,7 +265,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Axes"), DefaultValue(""), Description("Name of the X sub-axis of the series.")]
+		[Category("Axes"), DefaultValue(""), Description("Name of the X sub-axis of the series."), TypeConverter(typeof(Design.SeriesSubAxisNameConverter))]
 		public string XSubAxisName
 		{
 			get { return this.xSubAxisName; }
@@ -276,7 +276,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Axes"), DefaultValue(""), Description("Name of the Y sub-axis of the series.")]
+		[Category("Axes"), DefaultValue(""), Description("Name of the Y sub-axis of the series."), TypeConverter(typeof(Design.SeriesSubAxisNameConverter))]
 		public string YSubAxisName
 		{
 			get { return this.ySubAxisName; }
@@ -335,14 +335,14 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Data Source"), DefaultValue(""), Description("Data source member of the X values.")]
+		[Category("Data Source"), DefaultValue(""), Description("Data source member of the X values."), TypeConverter(typeof(Design.SeriesDataSourceMemberConverter))]
 		public string ValueMemberX
 		{
 			get { return this.valueMemberX; }
 			set { this.valueMemberX = value; }
 		}
 
-		[Category("Data Source"), DefaultValue(""), Description("Data source members of the Y values, comma separated.")]
+		[Category("Data Source"), DefaultValue(""), Description("Data source members of the Y values, comma separated."), TypeConverter(typeof(Design.SeriesDataSourceMemberConverter)), Editor(typeof(Design.SeriesDataSourceMemberYUITypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string ValueMembersY
 		{
 			get { return this.valueMembersY; }

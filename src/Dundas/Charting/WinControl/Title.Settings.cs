@@ -29,10 +29,10 @@ namespace Dundas.Charting.WinControl
 		[Category("Appearance"), Description("Background color.")]
 		public Color BackColor { get; set; } = Color.Empty;
 
-		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching.")]
+		[Category("Appearance"), DefaultValue(ChartHatchStyle.None), Description("Background hatching."), Editor(typeof(Design.HatchStyleEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public ChartHatchStyle BackHatchStyle { get; set; } = ChartHatchStyle.None;
 
-		[Category("Appearance"), DefaultValue(""), Description("File name of the background image.")]
+		[Category("Appearance"), DefaultValue(""), Description("File name of the background image."), Editor(typeof(Design.ImageValueEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public string BackImage { get; set; } = string.Empty;
 
 		[Category("Appearance"), DefaultValue(ChartImageWrapMode.Tile), Description("How the background image fills the element.")]

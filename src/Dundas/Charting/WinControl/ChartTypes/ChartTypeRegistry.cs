@@ -55,6 +55,11 @@ namespace Dundas.Charting.WinControl.ChartTypes
 		/// Paints the series of the chart type in the chart area.
 		/// </summary>
 		void Paint(ChartGraphics graph, CommonElements common, ChartArea area, Series seriesToDraw);
+
+		/// <summary>
+		/// Image of the chart type, from the registry's resources.
+		/// </summary>
+		Image GetImage(ChartTypeRegistry registry);
 	}
 
 	/// <summary>
@@ -69,7 +74,7 @@ namespace Dundas.Charting.WinControl.ChartTypes
 		private static readonly Hashtable painters = new Hashtable();
 
 		// Types and created painters by chart type name
-		private Hashtable registeredChartTypes = new Hashtable(StringComparer.OrdinalIgnoreCase);
+		internal Hashtable registeredChartTypes = new Hashtable(StringComparer.OrdinalIgnoreCase);
 		private Hashtable createdChartTypes = new Hashtable(StringComparer.OrdinalIgnoreCase);
 
 		private ResourceManager resourceManager = null;

@@ -16,6 +16,14 @@ namespace Dundas.Charting.WinControl.ChartTypes
 			get { return "Line"; }
 		}
 
+		/// <summary>
+		/// Image of the chart type in the chart type registry's resources.
+		/// </summary>
+		public Image GetImage(ChartTypeRegistry registry)
+		{
+			return (Image)registry.ResourceManager.GetObject(this.Name + "ChartType");
+		}
+
 		public bool RequireAxes { get { return true; } }
 
 		public bool CircularChartArea { get { return false; } }

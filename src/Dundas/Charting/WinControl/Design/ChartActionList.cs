@@ -13,6 +13,7 @@ namespace Dundas.Charting.WinControl.Design {
     using System.Windows.Forms.Design;
     using App.ChartStyling;
     using Dundas.Charting.WinControl;
+    using Cursor = System.Windows.Forms.Cursor;
 
     internal class ChartActionList : DesignerActionList, IServiceProvider, IWindowsFormsEditorService, ICustomTypeDescriptor {
         private WinChartDesigner chartDesigner;
@@ -67,7 +68,7 @@ namespace Dundas.Charting.WinControl.Design {
                     // missing or returns true.
                     if (item != null && item.IsBrowsable) {
                         DesignerActionPropertyItem actionProp =
-                            new DesignerActionPropertyItem(item.Name, item.a(), group.GroupName, item.Description);
+                            new DesignerActionPropertyItem(item.Name, item.DisplayText, group.GroupName, item.Description);
                         items.Add(actionProp);
                     }
                     else if (info.ActionListIsTarget) {
@@ -113,7 +114,7 @@ namespace Dundas.Charting.WinControl.Design {
         }
 
         internal SelectedObjectContext GetObjectInfo() {
-            return this.chartDesigner.a();
+            return this.chartDesigner.GetObjectInfo();
         }
 
         internal void EnableActionList() {
@@ -135,7 +136,7 @@ namespace Dundas.Charting.WinControl.Design {
         internal object GetSelectedObject() {
             if (this.IsObjectSelected()) {
                 SelectedObjectContext selectedObjectInfo = this.GetObjectInfo();
-                return selectedObjectInfo.b();
+                return selectedObjectInfo.GetSelectedObject();
             }
 
             // When no chart part is selected, the chart component itself serves as the selection.
@@ -151,8 +152,8 @@ namespace Dundas.Charting.WinControl.Design {
                 Chart chart = this.Component as Chart;
                 if (chart != null) {
                     SelectedObjectContext selectedObjectInfo = this.GetObjectInfo();
-                    object selectedObject = selectedObjectInfo.b();
-                    ContextElementType elementType = selectedObjectInfo.afx;
+                    object selectedObject = selectedObjectInfo.GetSelectedObject();
+                    ContextElementType elementType = selectedObjectInfo.ElementType;
                     switch (elementType) {
                         case ContextElementType.ChartArea:
                             return chart.ChartAreas;
@@ -163,10 +164,10 @@ namespace Dundas.Charting.WinControl.Design {
                         case ContextElementType.Axis:
                             // Axes, and labels selected on an axis, both resolve to the Axes array
                             // of the area owning that axis.
-                            return ((Axis)selectedObject).ju.Axes;
+                            return ((Axis)selectedObject).ParentChartArea.Axes;
 
                         case ContextElementType.AxisLabel:
-                            return ((Axis)selectedObject).ju.Axes;
+                            return ((Axis)selectedObject).ParentChartArea.Axes;
 
                         case ContextElementType.Legend:
                             return chart.Legends;
@@ -182,7 +183,7 @@ namespace Dundas.Charting.WinControl.Design {
 
         internal bool IsObjectSelected() {
             // GetObjectInfo is called twice. It is expected to return the same context both times.
-            return (this.GetObjectInfo() != null) && (this.GetObjectInfo().afx != ContextElementType.None);
+            return (this.GetObjectInfo() != null) && (this.GetObjectInfo().ElementType != ContextElementType.None);
         }
 
         public override bool AutoShow {
@@ -375,7 +376,7 @@ namespace Dundas.Charting.WinControl.Design {
             if (pd is ActionPropertyDescriptor) {
                 // Property values are read from and written to the object each descriptor wraps,
                 // not from this list.
-                return ((ActionPropertyDescriptor)pd).b();
+                return ((ActionPropertyDescriptor)pd).GetTargetObject();
             }
             return this;
         }
@@ -652,7 +653,7 @@ namespace Dundas.Charting.WinControl.Design {
         private bool SeriesDeleteSeriesCallBack(object context) {
             if (context is Series) {
                 this.Chart.Series.Remove(context as Series);
-                this.GetDesigner().a().Invalidate();                
+                this.GetDesigner().GetObjectInfo().Invalidate();                
                 return true;
             }
             return false;
@@ -713,7 +714,7 @@ namespace Dundas.Charting.WinControl.Design {
                     }
 
                     this.Chart.ChartAreas.Remove((context as ChartArea));
-                    this.GetDesigner().a().Invalidate();
+                    this.GetDesigner().GetObjectInfo().Invalidate();
                     return true;
                 }
                 return false;
@@ -834,11 +835,11 @@ namespace Dundas.Charting.WinControl.Design {
                         object selectedObj = list.GetSelectedObject();
                         info.selectedObject = selectedObj;
                         // Axis labels are handled as the axis they belong to.
-                        ContextElementType currentType = (objectInfo.afx != ContextElementType.AxisLabel) ? objectInfo.afx : ContextElementType.Axis;
+                        ContextElementType currentType = (objectInfo.ElementType != ContextElementType.AxisLabel) ? objectInfo.ElementType : ContextElementType.Axis;
                         switch (currentType) {
                             case ContextElementType.ChartArea: {
                                     info.descriptor = TypeDescriptor.GetProperties(chartObj)["ChartAreas"];
-                                    info.index = chartObj.ChartAreas.IndexOf(selectedObj);
+                                    info.index = chartObj.ChartAreas.IndexOf((ChartArea)selectedObj);
                                     info.editableObject = chartObj;
                                     break;
                                 }
@@ -852,7 +853,7 @@ namespace Dundas.Charting.WinControl.Design {
 
                             case ContextElementType.Axis: {
                                     Axis axis = selectedObj as Axis;
-                                    ChartArea chartArea = axis.ju;
+                                    ChartArea chartArea = axis.ParentChartArea;
                                     info.descriptor = TypeDescriptor.GetProperties(chartArea)["Axes"];
                                     info.editableObject = chartArea;
 

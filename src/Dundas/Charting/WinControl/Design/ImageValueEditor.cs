@@ -88,7 +88,7 @@ namespace Dundas.Charting.WinControl.Design
 
 						// BorderSkinAttributes instance
 						else if(e.Context.Instance is BorderSkinAttributes)
-							serviceContainer = (ImageProvider)((BorderSkinAttributes)e.Context.Instance).serviceContainer.GetService(typeof(ImageProvider));
+							serviceContainer = (ImageProvider)((BorderSkinAttributes)e.Context.Instance).common.container.GetService(typeof(ImageProvider));
 					}
 
 					// Draw the image

@@ -232,7 +232,7 @@ namespace Dundas.Charting.WinControl.Design
         /// <param name="e">Arguments for the event.</param>
 		private void InsertButton_Click(object sender, System.EventArgs e)
 		{
-			KeywordEditor editor = new KeywordEditor(applicableKeywords, string.Empty, maxYValueIndex);
+			App.ChartStyling.KeywordEditorForm2 editor = new App.ChartStyling.KeywordEditorForm2(applicableKeywords, string.Empty, maxYValueIndex);
 			DialogResult result = editor.ShowDialog();
 			if(result == DialogResult.OK)
 			{
@@ -244,12 +244,12 @@ namespace Dundas.Charting.WinControl.Design
 					// and we should move it to the end.
 					this.FormattingRichTextBox.SelectionStart = this.FormattingRichTextBox.SelectionStart + this.FormattingRichTextBox.SelectionLength;
 					this.FormattingRichTextBox.SelectionLength = 0;
-					this.FormattingRichTextBox.SelectedText = "#" + editor.expression;
+					this.FormattingRichTextBox.SelectedText = "#" + editor.keyword;
 				}
 				else
 				{	
 					this.FormattingRichTextBox.SelectionLength = this.formulaStringLength;
-					this.FormattingRichTextBox.SelectedText = editor.expression;
+					this.FormattingRichTextBox.SelectedText = editor.keyword;
 				}
 			}
 			this.FormattingRichTextBox.Focus();
@@ -266,7 +266,7 @@ namespace Dundas.Charting.WinControl.Design
 			// Edit is enabled only when a formula contains the caret, so the start and length here
 			// come from the last formatting pass.
 			string formulaString = this.FormattingRichTextBox.Text.Substring(formulaStringStart, formulaStringLength);
-			KeywordEditor editor = new KeywordEditor(applicableKeywords, formulaString, maxYValueIndex);
+			App.ChartStyling.KeywordEditorForm2 editor = new App.ChartStyling.KeywordEditorForm2(applicableKeywords, formulaString, maxYValueIndex);
 			DialogResult result = editor.ShowDialog();
 			if(result == DialogResult.OK)
 			{
@@ -274,8 +274,8 @@ namespace Dundas.Charting.WinControl.Design
 				int length = this.formulaStringLength;
 				// Splices the edited expression in place of the old one. The caret is then placed
 				// just after it.
-				this.FormattingRichTextBox.Text = this.FormattingRichTextBox.Text.Substring(0, start) + editor.expression + this.FormattingRichTextBox.Text.Substring(start+length);
-				this.FormattingRichTextBox.SelectionStart = start + editor.expression.Length;
+				this.FormattingRichTextBox.Text = this.FormattingRichTextBox.Text.Substring(0, start) + editor.keyword + this.FormattingRichTextBox.Text.Substring(start+length);
+				this.FormattingRichTextBox.SelectionStart = start + editor.keyword.Length;
 			}
 			this.FormattingRichTextBox.Focus();
 		}
@@ -656,13 +656,13 @@ namespace Dundas.Charting.WinControl.Design
 					}
 					else if(currentObject is LegendItem)
 					{
-						if(((LegendItem)currentObject).legendRef != null)
+						if(((LegendItem)currentObject).Legend != null)
 						{
-							chart = ((LegendItem)currentObject).legendRef.GetAttachedChart();
+							chart = ((LegendItem)currentObject).Legend.GetChart();
 							
-							if(((LegendItem)currentObject).legendRef.GetAttachedChart().Series.IndexOf(((LegendItem)currentObject).GetSeriesName()) >= 0)
+							if(((LegendItem)currentObject).Legend.GetChart().Series.IndexOf(((LegendItem)currentObject).GetSeriesName()) >= 0)
 							{
-								series = ((LegendItem)currentObject).legendRef.GetAttachedChart().Series[((LegendItem)currentObject).GetSeriesName()];
+								series = ((LegendItem)currentObject).Legend.GetChart().Series[((LegendItem)currentObject).GetSeriesName()];
 							}
 						}
 					}
@@ -670,12 +670,12 @@ namespace Dundas.Charting.WinControl.Design
 					{
 						if(((LegendCellColumn)currentObject).GetLegend() != null)
 						{
-							chart = ((LegendCellColumn)currentObject).GetLegend().GetAttachedChart();
+							chart = ((LegendCellColumn)currentObject).GetLegend().GetChart();
 						}
 					}
 					else if(currentObject is Annotation)
 					{
-						chart = ((Annotation)currentObject).Chart;
+						chart = ((Annotation)currentObject).GetChart();
 						if(((Annotation)currentObject).AnchorDataPoint != null)
 						{
 							series = ((Annotation)currentObject).AnchorDataPoint.series;
@@ -717,7 +717,7 @@ namespace Dundas.Charting.WinControl.Design
 					{
 						// The registry may be null if the chart offers no such service. The form
 						// then shows no keywords.
-						dataGridForm.KeywordsRegistry = (KeywordsRegistry)chart.GetService(typeof(KeywordsRegistry));
+						dataGridForm.KeywordsRegistry = (KeywordsRegistry)chart.serviceContainer.GetService(typeof(KeywordsRegistry));
 					}
 					this.edSvc.ShowDialog(dataGridForm);
 					// ResultString keeps the initial value unless OK was clicked, so Cancel

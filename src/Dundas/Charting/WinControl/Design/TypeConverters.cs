@@ -139,9 +139,9 @@ namespace Dundas.Charting.WinControl.Design
 						// color and size are copied into a temporary one; border width keeps that
 						// object's default.
 						attributes = new DataPointAttributes();
-						attributes.MarkerColor = ((LegendItem)instance)._markerColor;
-						attributes.MarkerBorderColor = ((LegendItem)instance)._markerBorderColor;
-						attributes.MarkerSize = ((LegendItem)instance)._markerSize;
+						attributes.MarkerColor = ((LegendItem)instance).MarkerColor;
+						attributes.MarkerBorderColor = ((LegendItem)instance).MarkerBorderColor;
+						attributes.MarkerSize = ((LegendItem)instance).MarkerSize;
 					}
 				}
 
@@ -225,9 +225,9 @@ namespace Dundas.Charting.WinControl.Design
 			if (context != null && context.Instance != null)
 			{
 				IServiceContainer serviceContainer = null;
-				if (context.Instance is Series && ((Series)context.Instance).ServiceContainer != null)
+				if (context.Instance is Series && ((Series)context.Instance).serviceContainer != null)
 				{
-					serviceContainer = ((Series)context.Instance).ServiceContainer;
+					serviceContainer = ((Series)context.Instance).serviceContainer;
 				}
 				// A smart-tag action list resolves the container through its chart, replacing any
 				// container found from a Series.
@@ -236,7 +236,7 @@ namespace Dundas.Charting.WinControl.Design
 					Chart chart = ((ChartActionList)context.Instance).Component as Chart;
 					if (chart != null)
 					{
-						serviceContainer = chart.ServiceContainer;
+						serviceContainer = chart.serviceContainer;
 					}
 				}
 
@@ -246,7 +246,7 @@ namespace Dundas.Charting.WinControl.Design
 					System.Array instanceArray = (System.Array)context.Instance;
 					if (instanceArray.Length > 0 && instanceArray.GetValue(0) is Series)
 					{
-						serviceContainer = ((Series)instanceArray.GetValue(0)).ServiceContainer;
+						serviceContainer = ((Series)instanceArray.GetValue(0)).serviceContainer;
 					}
 				}
 
@@ -352,7 +352,7 @@ namespace Dundas.Charting.WinControl.Design
 					{
 						// Only components the chart accepts as data sources are offered, listed by
 						// their site names.
-						if (ChartImage.IsServiceObject(component))
+						if (ChartImage.IsBindableSource(component))
 						{
 							values.Add(component.Site.Name);
 						}
@@ -362,7 +362,7 @@ namespace Dundas.Charting.WinControl.Design
 
 			// This fixed entry is always appended after the component names, even when no context
 			// or container is available.
-			values.Add(EncodedString.Decode("ᒑᓗᓘᓗᓎᒒ"));
+			values.Add(App.ChartStyling.StringDecoder.Decode("ᒑᓗᓘᓗᓎᒒ"));
 
 			return new StandardValuesCollection(values);
 		}
@@ -409,9 +409,9 @@ namespace Dundas.Charting.WinControl.Design
 			if (context != null && context.Instance != null)
 			{
 				IServiceContainer serviceContainer = null;
-				if (context.Instance is Series && ((Series)context.Instance).ServiceContainer != null)
+				if (context.Instance is Series && ((Series)context.Instance).serviceContainer != null)
 				{
-					serviceContainer = ((Series)context.Instance).ServiceContainer;
+					serviceContainer = ((Series)context.Instance).serviceContainer;
 				}
 
 				if (serviceContainer == null && context.Instance is System.Array)
@@ -419,20 +419,20 @@ namespace Dundas.Charting.WinControl.Design
 					System.Array instanceArray = (System.Array)context.Instance;
 					if (instanceArray.Length > 0 && instanceArray.GetValue(0) is Series)
 					{
-						serviceContainer = ((Series)instanceArray.GetValue(0)).ServiceContainer;
+						serviceContainer = ((Series)instanceArray.GetValue(0)).serviceContainer;
 					}
 				}
 
 				// A Chart instance is checked only after the Series and array cases have failed.
 				if (serviceContainer == null && context.Instance is Chart)
 				{
-					serviceContainer = ((Chart)context.Instance).ServiceContainer;
+					serviceContainer = ((Chart)context.Instance).serviceContainer;
 				}
 
 				if (serviceContainer == null && context.Instance is ChartActionList)
 				{
 					// A smart-tag action list is resolved through the chart it belongs to.
-					serviceContainer = ((Chart)((ChartActionList)context.Instance).Component).ServiceContainer;
+					serviceContainer = ((Chart)((ChartActionList)context.Instance).Component).serviceContainer;
 				}
 
 				if (serviceContainer != null)
@@ -446,7 +446,7 @@ namespace Dundas.Charting.WinControl.Design
 						// passed on to GetDataSourceMemberNames.
 						if (WinChartDesigner.DefaultDesigner != null)
 						{
-							dataSource = WinChartDesigner.DefaultDesigner.GetDesignTimeDataSource((Chart)chartImage.Chart);
+							dataSource = WinChartDesigner.DefaultDesigner.GetDesignTimeDataSource((Chart)chartImage);
 						}
 
 						bool usedForYValue = false;
@@ -464,7 +464,7 @@ namespace Dundas.Charting.WinControl.Design
 						}
 						// Added after the member names, and only when a ChartImage was found;
 						// otherwise the list is empty.
-						values.Add(EncodedString.Decode("ᒑᓗᓘᓗᓎᒒ"));
+						values.Add(App.ChartStyling.StringDecoder.Decode("ᒑᓗᓘᓗᓎᒒ"));
 					}
 				}
 			}
@@ -514,9 +514,9 @@ namespace Dundas.Charting.WinControl.Design
 			if (context != null && context.Instance != null)
 			{
 				IServiceContainer serviceContainer = null;
-				if (context.Instance is Series && ((Series)context.Instance).ServiceContainer != null)
+				if (context.Instance is Series && ((Series)context.Instance).serviceContainer != null)
 				{
-					serviceContainer = ((Series)context.Instance).ServiceContainer;
+					serviceContainer = ((Series)context.Instance).serviceContainer;
 				}
 
 				if (serviceContainer == null && context.Instance is System.Array)
@@ -524,7 +524,7 @@ namespace Dundas.Charting.WinControl.Design
 					System.Array instanceArray = (System.Array)context.Instance;
 					if (instanceArray.Length > 0 && instanceArray.GetValue(0) is Series)
 					{
-						serviceContainer = ((Series)instanceArray.GetValue(0)).ServiceContainer;
+						serviceContainer = ((Series)instanceArray.GetValue(0)).serviceContainer;
 					}
 				}
 
@@ -559,9 +559,9 @@ namespace Dundas.Charting.WinControl.Design
 		/// Virtual so a derived editor can supply a different drop-down control; EditValue always
 		/// passes true for the flag.
 		/// </summary>
-		internal virtual ChartDataGroupControl GetDropDownControl(Chart chart, ITypeDescriptorContext context, Object value, bool flag)
+		internal virtual App.ChartStyling.MemberCheckedListBox GetDropDownControl(Chart chart, ITypeDescriptorContext context, Object value, bool flag)
 		{
-			return new ChartDataGroupControl(chart, context.Instance, value, flag);
+			return new App.ChartStyling.MemberCheckedListBox(chart, context.Instance, value, flag);
 		}
 
 		public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
@@ -572,9 +572,9 @@ namespace Dundas.Charting.WinControl.Design
 				if (windowsSvc != null)
 				{
 					IServiceContainer serviceContainer = null;
-					if (context.Instance is Series && ((Series)context.Instance).ServiceContainer != null)
+					if (context.Instance is Series && ((Series)context.Instance).serviceContainer != null)
 					{
-						serviceContainer = ((Series)context.Instance).ServiceContainer;
+						serviceContainer = ((Series)context.Instance).serviceContainer;
 					}
 
 					if (serviceContainer == null && context.Instance is System.Array)
@@ -582,13 +582,13 @@ namespace Dundas.Charting.WinControl.Design
 						System.Array instanceArray = (System.Array)context.Instance;
 						if (instanceArray.Length > 0 && instanceArray.GetValue(0) is Series)
 						{
-							serviceContainer = ((Series)instanceArray.GetValue(0)).ServiceContainer;
+							serviceContainer = ((Series)instanceArray.GetValue(0)).serviceContainer;
 						}
 					}
 					
 					if (serviceContainer == null && context.Instance is Chart)
 					{
-						serviceContainer = ((Chart)context.Instance).ServiceContainer;
+						serviceContainer = ((Chart)context.Instance).serviceContainer;
 					}
 
 					if (serviceContainer != null)
@@ -597,13 +597,13 @@ namespace Dundas.Charting.WinControl.Design
 						if (chartImage != null)
 						{
 							// Create drop-down control instance
-							ChartDataGroupControl control = this.GetDropDownControl((Chart)chartImage.Chart, context, value, true);
+							App.ChartStyling.MemberCheckedListBox control = this.GetDropDownControl((Chart)chartImage, context, value, true);
 							// DropDownControl blocks until the drop-down closes, so the control's
 							// new value is read only after the user has finished.
 							windowsSvc.DropDownControl(control);
 							// The result comes from the control; without a usable service,
 							// container or chart image the original value is returned unchanged.
-							value = control.GetNewValue();
+							value = control.JoinCheckedItems();
 						}
 					}
 				}
