@@ -49,7 +49,7 @@ namespace Dundas.Charting.WinControl.Design {
 
             string objectName = this.selectedItemInfo.ObjectName;
             if (!this.selectedItemInfo.IsChart) {
-                items.Add(new DesignerActionMethodItem(this, "Style", "Edit " + objectName + " Style", "Data", "Lets you edit basic settings of the Chart object."));
+                items.Add(new DesignerActionMethodItem(this, "InvokeProperties", "Edit " + objectName + " Style", "Data", "Lets you edit basic settings of the Chart object."));
             }
 
             // Refresh drops the cached descriptors for this object. Without it, GetProperties

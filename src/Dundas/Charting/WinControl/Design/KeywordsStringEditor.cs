@@ -26,7 +26,7 @@ namespace Dundas.Charting.WinControl.Design
 		private System.ComponentModel.Container components = null;
 
 		// Holds a list of key words and functions applicable to current property
-		internal ArrayList applicableKeywords = null;
+		internal ArrayList applicableKeywords = new ArrayList();
 		// Keywords registry object reference. Can be null
 		public KeywordsRegistry KeywordsRegistry = null;
 
@@ -346,7 +346,7 @@ namespace Dundas.Charting.WinControl.Design
         /// <param name="e">Arguments for the event.</param>
 		private void FormattingRichTextBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Blue is colour table entry 2, used for the braces around a keyword. Typing '{' there
+			// Blue is colour table entry 2, used for the # of a keyword. Typing '{' there
 			// inserts a full #{} block.
 			if(e.KeyChar == '{' && (this.FormattingRichTextBox.SelectionColor == Color.Blue))
 			{
@@ -392,9 +392,6 @@ namespace Dundas.Charting.WinControl.Design
 		private void OkButton_Click(object sender, System.EventArgs e)
 		{
 			this.ResultString = this.FormattingRichTextBox.Text;
-            // Replace reserved characters in the result string.
-			this.ResultString = this.ResultString.Replace("}}", "#");
-			this.ResultString = this.ResultString.Replace("}", "#");
 		}
 
 		/// <summary>
@@ -410,7 +407,7 @@ namespace Dundas.Charting.WinControl.Design
 			rtf += @"{\colortbl ;\red0\green0\blue0;\red0\green0\blue255;\red255\green0\blue0;}"; // Color table
 			rtf += @"\viewkind4\uc1\pard\f0\fs20 "; // Starting text properties
 			rtf += ProcessStringTextAndBraces(inputString);
-			rtf += @"\par}"; // End text and document
+			rtf += @"}"; // End text and document
 			return rtf;
 		}
 		
@@ -429,12 +426,10 @@ namespace Dundas.Charting.WinControl.Design
 			// Remember the incoming selection start
 			int incomingStringSelectionStart = this.FormattingRichTextBox.SelectionStart;
 
-			// Modify string before processing
-			loopString = loopString.Replace("#", "\\{");
 			int extraLength = 0;
-			// Turns each # into a "\{" marker. The caret offset below is then corrected for the
-			// extra character each marker adds. For example, in "a#b" with the caret at 3, the
-			// text becomes "a\{b", one backslash lies before the caret, and the caret moves to 4.
+			// Each backslash is doubled below, so the caret offset is corrected for the extra
+			// character each one adds. For example, in "a\b" with the caret at 3, one backslash
+			// lies before the caret, and the caret moves to 4.
 			for(int i=0; i<loopString.Length && i<incomingStringSelectionStart; ++i)
 			{
 				if(loopString[i] == '\\')
@@ -488,7 +483,7 @@ namespace Dundas.Charting.WinControl.Design
 							bool cursorInsideBraces = (incomingStringSelectionStart > index && !(incomingStringSelectionStart > index+length));
 							string head = loopString.Substring(0, index);
 							string body = string.Empty;
-							body += @"\v0\f0 "; // Move cursor to the baseline before formatting
+							body += @"\f0 ";
 							if(cursorInsideBraces)
 							{
 								formulaString = formula.Name;
@@ -499,20 +494,12 @@ namespace Dundas.Charting.WinControl.Design
 								// accumulated so far.
 								this.formulaStringStart -= (incomingStringSelectionStart-this.FormattingRichTextBox.SelectionStart);
 								this.formulaStringLength = length;
-								// This hidden text is emitted only around the match that contains
-								// the caret.
-								body += @"\v Y1 ";
 							}
-							body += @"\v0\f0\cf2 \\{\cf3 ";
+							// The # in blue, the rest of the keyword in red
+							body += @"\cf2 #\cf3 ";
                             // Skip the # char
 							body += loopString.Substring(index+1, length-1);
-							body += @"\cf2 \\}";
-							// Match the if statement above
-							if(cursorInsideBraces)
-							{
-								body += @"\v0 ";
-							}
-							body += @"\v0\f0 \cf1"; // Reset to default formatting
+							body += @"\f0\cf1 "; // Reset to default formatting
 							// Merge strings together
 							head += body;
 							head += loopString.Substring(index+length); // tail
@@ -549,7 +536,7 @@ namespace Dundas.Charting.WinControl.Design
 			loopString = loopString.Replace(@"\\}", @"\\}");
 			loopString = loopString.Replace(@"\v0\f0 \cf1 \\{\cf3 ", @"\\}");
 			// Escape braces as reserved control characters:
-			loopString = loopString.Replace("\\{", @"\\\{");
+			loopString = loopString.Replace("{", @"\{");
 			loopString = loopString.Replace("}", @"\}");
 			return loopString.Replace(@"\cf2 \u ", @"\cf2 \u");
 		}
