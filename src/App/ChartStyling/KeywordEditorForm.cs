@@ -176,7 +176,7 @@ namespace App.ChartStyling
 
         private void insertButton_Click(object sender, EventArgs e)
         {
-            KeywordPickerForm pickerForm = new KeywordPickerForm(keywordList, string.Empty, maxYValueIndex);
+            KeywordEditorForm2 pickerForm = new KeywordEditorForm2(keywordList, string.Empty, maxYValueIndex);
             if (pickerForm.ShowDialog() == DialogResult.OK)
             {
                 // If the caret is inside a keyword, the new keyword goes after the current
@@ -185,14 +185,14 @@ namespace App.ChartStyling
                 {
                     keywordsTextBox.SelectionStart = keywordsTextBox.SelectionStart + keywordsTextBox.SelectionLength;
                     keywordsTextBox.SelectionLength = 0;
-                    keywordsTextBox.SelectedText = StringDecoder.a("") + pickerForm.aes;
+                    keywordsTextBox.SelectedText = StringDecoder.a("") + pickerForm.keyword;
                 }
                 else
                 {
                     // selectedKeywordLength is zero or less here, so any typed selection is
                     // collapsed and the keyword is inserted at the caret.
                     keywordsTextBox.SelectionLength = selectedKeywordLength;
-                    keywordsTextBox.SelectedText = pickerForm.aes;
+                    keywordsTextBox.SelectedText = pickerForm.keyword;
                 }
             }
             keywordsTextBox.Focus();
@@ -203,15 +203,15 @@ namespace App.ChartStyling
             // Relies on the selected keyword range set by the last render; the button is only
             // enabled when a keyword holds the caret.
             string keywordText = keywordsTextBox.Text.Substring(selectedKeywordStart, selectedKeywordLength);
-            KeywordPickerForm pickerForm = new KeywordPickerForm(keywordList, keywordText, maxYValueIndex);
+            KeywordEditorForm2 pickerForm = new KeywordEditorForm2(keywordList, keywordText, maxYValueIndex);
             if (pickerForm.ShowDialog() == DialogResult.OK)
             {
                 int start = selectedKeywordStart;
                 int length = selectedKeywordLength;
                 // Setting Text raises TextChanged, which re-renders the colours and recomputes the
                 // keyword range before the caret is placed.
-                keywordsTextBox.Text = keywordsTextBox.Text.Substring(0, start) + pickerForm.aes + keywordsTextBox.Text.Substring(start + length);
-                keywordsTextBox.SelectionStart = start + pickerForm.aes.Length;
+                keywordsTextBox.Text = keywordsTextBox.Text.Substring(0, start) + pickerForm.keyword + keywordsTextBox.Text.Substring(start + length);
+                keywordsTextBox.SelectionStart = start + pickerForm.keyword.Length;
             }
             keywordsTextBox.Focus();
         }
@@ -427,7 +427,7 @@ namespace App.ChartStyling
                     if (classTypeName.Length > 0)
                     {
                         foreach (
-                            Dundas.Charting.WinControl.Utilities.KeywordInfo keywordInfo in keywordRegistry.acg
+                            Dundas.Charting.WinControl.Utilities.KeywordInfo keywordInfo in keywordRegistry.KeywordsList
                         )
                         {
                             bool typeMatches = false;
