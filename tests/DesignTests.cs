@@ -152,27 +152,6 @@ namespace WinChart.Tests
 		}
 
 		[Fact]
-		public void DataSourceAndDataMembersAreListedFromTheDesignersContainer()
-		{
-			using(DesignSurface surface = new DesignSurface())
-			{
-				surface.BeginLoad(typeof(Form));
-				IDesignerHost host = (IDesignerHost)surface.GetService(typeof(IDesignerHost));
-				Chart chart = (Chart)host.CreateComponent(typeof(Chart));
-				DataTable table = new DataTable();
-				table.Columns.Add("Month", typeof(string));
-				table.Columns.Add("Sales", typeof(double));
-				host.Container.Add(table, "SalesTable");
-				Context dataSource = new Context(chart, "DataSource", host.Container);
-				ArrayList sources = new ArrayList(Converter(dataSource).GetStandardValues(dataSource));
-				Assert.True(sources.Contains("SalesTable"));
-				chart.DataSource = "SalesTable";
-				Series series = chart.Series.Add("S1");
-				Assert.Equal(new object[] { "Month", "Sales", StringDecoder.Decode("ᒑᓗᓘᓗᓎᒒ") }, StandardValues(series, "ValueMemberX").ToArray());
-			}
-		}
-
-		[Fact]
 		public void EditorsPaintHatchMarkerAndImagePreviews()
 		{
 			Chart chart = CreateChart();
@@ -262,6 +241,27 @@ namespace WinChart.Tests
 		#endregion
 
 		#region Rules
+
+		[Fact]
+		public void DataSourceAndDataMembersAreListedFromTheDesignersContainer()
+		{
+			using(DesignSurface surface = new DesignSurface())
+			{
+				surface.BeginLoad(typeof(Form));
+				IDesignerHost host = (IDesignerHost)surface.GetService(typeof(IDesignerHost));
+				Chart chart = (Chart)host.CreateComponent(typeof(Chart));
+				DataTable table = new DataTable();
+				table.Columns.Add("Month", typeof(string));
+				table.Columns.Add("Sales", typeof(double));
+				host.Container.Add(table, "SalesTable");
+				Context dataSource = new Context(chart, "DataSource", host.Container);
+				ArrayList sources = new ArrayList(Converter(dataSource).GetStandardValues(dataSource));
+				Assert.True(sources.Contains("SalesTable"));
+				chart.DataSource = "SalesTable";
+				Series series = chart.Series.Add("S1");
+				Assert.Equal(new object[] { "Month", "Sales", StringDecoder.Decode("ᒑᓗᓘᓗᓎᒒ") }, StandardValues(series, "ValueMemberX").ToArray());
+			}
+		}
 
 		[Fact]
 		public void AxisScaleTakesTheDateFormatOnTheAxisWhoseSeriesValuesAreDates()
