@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using Dundas.Charting.WinControl;
 using Xunit;
 
+// Windows Forms under Mono runs on one thread: the test classes run one after the other
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WinChart.Tests
 {
 	public class PaintTests

@@ -139,7 +139,7 @@ namespace App.ChartStyling
 					{
 						if (istResult is Dundas.Charting.WinControl.CustomLabel)
 						{
-							newContext.LabelAxis = ((Dundas.Charting.WinControl.CustomLabel) istResult).GetAxis();
+							newContext.LabelAxis = ((Dundas.Charting.WinControl.CustomLabel) istResult).parentAxis;
 						}
 						if (istResult is Dundas.Charting.WinControl.Label)
 						{
@@ -451,6 +451,24 @@ namespace App.ChartStyling
 					break;
 			}
 			return rValue;
+		}
+		/// <summary>
+		/// Empties the context once its element is gone from the chart: no element is picked.
+		/// </summary>
+		internal void Invalidate()
+		{
+			this.Area = null;
+			this.Legend = null;
+			this.LegendItem = null;
+			this.Axis = null;
+			this.LabelObject = null;
+			this.LabelAxis = null;
+			this.Series = null;
+			this.PointIndex = -1;
+			this.DataPoint = null;
+			this.HitResult = new Dundas.Charting.WinControl.HitTestResult();
+			this.Title = null;
+			this.ElementType = Dundas.Charting.WinControl.ContextElementType.Nothing;
 		}
 	}
 }

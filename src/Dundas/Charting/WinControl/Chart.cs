@@ -16,7 +16,7 @@ namespace Dundas.Charting.WinControl
 	/// The chart control: put it on a form, add chart areas, series of points, legends and
 	/// titles, and it paints them.
 	/// </summary>
-	[ToolboxItem(true), Description("Chart control.")]
+	[ToolboxItem(true), Description("Chart control."), Designer(typeof(Dundas.Charting.WinControl.Design.WinChartDesigner))]
 	public partial class Chart : ChartImage
 	{
 		#region Fields
@@ -60,6 +60,7 @@ namespace Dundas.Charting.WinControl
 			this.serviceContainer.AddService(typeof(ChartTypeRegistry), new ChartTypeRegistry());
 			this.serviceContainer.AddService(typeof(CustomAttributeRegistry), new CustomAttributeRegistry());
 			this.serviceContainer.AddService(typeof(ImageProvider), new ImageProvider(this.serviceContainer));
+			this.serviceContainer.AddService(typeof(Utilities.KeywordsRegistry), new Utilities.KeywordsRegistry());
 			this.series = new SeriesCollection(this.serviceContainer);
 			this.selectionManager = new SelectionManagerExtended(this.serviceContainer);
 			this.dataManipulator = new DataManipulator(this);
@@ -245,6 +246,28 @@ namespace Dundas.Charting.WinControl
 		public void BindTable(IEnumerable dataSource, string xValueMember)
 		{
 			this.BindSeriesByMembers(dataSource, xValueMember);
+		}
+
+		#endregion
+
+		#region Design-time
+
+		// Finder of the chart's first title
+		private TitleManager titleManager = null;
+
+		/// <summary>
+		/// Finder of the chart's first title.
+		/// </summary>
+		internal TitleManager TitleManager
+		{
+			get
+			{
+				if(this.titleManager == null)
+				{
+					this.titleManager = new TitleManager(this);
+				}
+				return this.titleManager;
+			}
 		}
 
 		#endregion

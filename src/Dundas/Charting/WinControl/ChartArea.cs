@@ -489,7 +489,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		[Category("Axes"), Description("The four axes: X, Y, X2 and Y2.")]
+		[Category("Axes"), Description("The four axes: X, Y, X2 and Y2."), TypeConverter(typeof(App.ChartStyling.AxisTypeConverter)), Editor(typeof(App.ChartStyling.AxisArrayEditor), typeof(System.Drawing.Design.UITypeEditor))]
 		public Axis[] Axes
 		{
 			get { return new Axis[] { this.axisX, this.axisY, this.axisX2, this.axisY2 }; }

@@ -34,6 +34,14 @@ namespace Dundas.Charting.WinControl
 
 		#region Constructor
 
+		/// <summary>
+		/// Chart graphics whose Graphics is set later, as each paint brings its own.
+		/// </summary>
+		internal ChartGraphics(CommonElements common)
+		{
+			this.common = common;
+		}
+
 		internal ChartGraphics(CommonElements common, Graphics graphics, int width, int height)
 		{
 			this.common = common;

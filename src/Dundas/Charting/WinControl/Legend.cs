@@ -29,6 +29,7 @@ namespace Dundas.Charting.WinControl
 		{
 			this.customItems = new LegendItemsCollection();
 			this.customItems.OwnerLegend = this;
+			this.cellColumns.legend = this;
 		}
 
 		public Legend(string name) : this()
@@ -231,9 +232,10 @@ namespace Dundas.Charting.WinControl
 
 		public LegendItem()
 		{
+			this.cells.item = this;
 		}
 
-		public LegendItem(string name, Color color, string image)
+		public LegendItem(string name, Color color, string image) : this()
 		{
 			this.name = name;
 			this.color = color;
@@ -280,6 +282,18 @@ namespace Dundas.Charting.WinControl
 		{
 			get { return this.legend; }
 			set { this.legend = value; }
+		}
+
+		#endregion
+
+		#region Design-time
+
+		/// <summary>
+		/// Chart of the item, or null while it is in none.
+		/// </summary>
+		internal Chart Chart
+		{
+			get { return (this.common != null) ? this.common.Chart : null; }
 		}
 
 		#endregion

@@ -75,7 +75,7 @@ namespace Dundas.Charting.WinControl.ChartTypes
 		private static readonly Hashtable painters = new Hashtable();
 
 		// Types and created painters by chart type name
-		private Hashtable registeredChartTypes = new Hashtable(StringComparer.OrdinalIgnoreCase);
+		internal Hashtable registeredChartTypes = new Hashtable(StringComparer.OrdinalIgnoreCase);
 		private Hashtable createdChartTypes = new Hashtable(StringComparer.OrdinalIgnoreCase);
 
 		private ResourceManager resourceManager = null;
