@@ -548,22 +548,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal ChartValueTypes ValueType
 		{
-			get
-			{
-				if(this.chartArea == null || this.chart == null)
-				{
-					return ChartValueTypes.Auto;
-				}
-				bool xAxis = this._axisName == AxisName.X || this._axisName == AxisName.X2;
-				AxisType axisType = (this._axisName == AxisName.X || this._axisName == AxisName.Y) ? AxisType.Primary : AxisType.Secondary;
-				ArrayList seriesNames = xAxis ? this.chartArea.GetXAxisSeries(axisType, string.Empty) : this.chartArea.GetYAxisSeries(axisType, string.Empty);
-				if(seriesNames.Count == 0)
-				{
-					return ChartValueTypes.Auto;
-				}
-				Series series = this.chart.Series[(string)seriesNames[0]];
-				return xAxis ? series.XValueType : series.YValueType;
-			}
+			get { return this.GetAxisValuesType(); }
 		}
 
 		#endregion
