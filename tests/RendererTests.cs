@@ -101,6 +101,14 @@ namespace WinChart.Tests
 			chart.ChartAreas[0].Area3DStyle.YAngle = -30;
 			order = PaintRegions(chart, ChartElementType.DataPoint).ConvertAll(r => (string)r.GetOwner() + ":" + r.Index).ToArray();
 			Assert.Equal(new[] { "S2:1", "S1:1", "S0:1", "S2:0", "S1:0", "S0:0" }, order);
+
+			// The X axis keeps the points' labels at their X values, as in 2D
+			chart.Series[0].Points[0].AxisLabel = "Mon";
+			chart.Series[0].Points[1].AxisLabel = "Tue";
+			chart.GetImage().Dispose();
+			CustomLabel monday = chart.ChartAreas[0].AxisX.CustomLabels[1];
+			Assert.Equal(new object[] { "Mon", 0.5, 1.5 }, new object[] { monday.Text, monday.From, monday.To });
+			Assert.Equal("Tue", chart.ChartAreas[0].AxisX.CustomLabels[2].Text);
 		}
 
 		[Fact]

@@ -154,7 +154,7 @@ namespace Dundas.Charting.WinControl
 				if(customeLabel.gen)
 				{
 					// A generated label counts as user-owned only on the first row, or on any row
-					// when the 3D scene is enabled; any such label stops the auto-regeneration
+					// when the area is circular; any such label stops the auto-regeneration
 					// below.
 					if(customeLabel.RowIndex == 0 || this.ChartArea._3DSceneEnabled)
 					{

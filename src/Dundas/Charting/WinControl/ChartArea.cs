@@ -251,11 +251,12 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// True when the area is drawn in 3D.
+		/// True when the X axis of the area runs round a circle: the chart type of the area
+		/// draws a circular area.
 		/// </summary>
 		internal bool _3DSceneEnabled
 		{
-			get { return this.area3DStyle.Enable3D; }
+			get { return this.area3DStyle.ChartType != null && this.GetChart() != null && this.GetChart().GetChartType(this.area3DStyle.ChartType).CircularChartArea; }
 		}
 
 		#endregion
@@ -267,7 +268,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal PointF Project(PointF point)
 		{
-			if(!this._3DSceneEnabled)
+			if(!this.area3DStyle.Enable3D)
 			{
 				return point;
 			}
@@ -281,7 +282,7 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal RectangleF Project(RectangleF rectangle)
 		{
-			if(!this._3DSceneEnabled)
+			if(!this.area3DStyle.Enable3D)
 			{
 				return rectangle;
 			}
@@ -763,7 +764,7 @@ namespace Dundas.Charting.WinControl
 				}
 			}
 			this.plotAreaPosition = RectangleF.FromLTRB(plot.X + left, plot.Y + top, Math.Max(plot.X + left + 1, plot.Right - right), Math.Max(plot.Y + top + 1, plot.Bottom - bottom));
-			if(this._3DSceneEnabled)
+			if(this.area3DStyle.Enable3D)
 			{
 				// The front of the scene leaves room in the plotting area for its depth
 				this.rowDepth = Math.Min(this.plotAreaPosition.Width, this.plotAreaPosition.Height) * this.area3DStyle.PointDepth / 100F * 0.12F * (100F + this.area3DStyle.PointGapDepth) / 100F;
