@@ -113,6 +113,7 @@ namespace WinChart.Tests
 
 			Chart data = new Chart();
 			data.ChartAreas.Add("Mine");
+			Title title = data.Titles.Add("Mine");
 			Series series = data.Series.Add("Mine");
 			series.Points.AddXY(1, 3);
 			series.Points.AddXY(2, 4);
@@ -124,6 +125,7 @@ namespace WinChart.Tests
 			Assert.True(data.ChartAreas["Mine"].Area3DStyle.Enable3D);
 			Assert.Equal(Color.Red.ToArgb(), series.Points[1].Color.ToArgb());
 			Assert.Same(series, data.Series["Mine"]);
+			Assert.Same(title, data.Titles["Mine"]);
 			Assert.Equal(new[] { 3.0, 4.0 }, new[] { series.Points[0].YValues[0], series.Points[1].YValues[0] });
 		}
 

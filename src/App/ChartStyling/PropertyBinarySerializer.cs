@@ -87,10 +87,10 @@ namespace App.ChartStyling
                             {
                                 object defaultProperty = ChartPropertyAccessor.GetDefaultValue(objectToReset, (short)s);
 
-                                // Values with no default, or already equal to it, are left alone;
+                                // Values with no default or already equal to it, and names, are left alone;
                                 // otherwise the default goes through ValueToString and is parsed
                                 // back, so it uses the same text form the serializer writes.
-                                if (defaultProperty != null && !ChartPropertyAccessor.Read(objectToReset, (short)s).Equals(defaultProperty))
+                                if (defaultProperty != null && s != SerializableProperties.Name && !ChartPropertyAccessor.Read(objectToReset, (short)s).Equals(defaultProperty))
                                 {
                                     string defaultPropertyValue = ValueToString(serializer, defaultProperty);
 
