@@ -162,6 +162,7 @@ namespace WinChart.Tests
 		public void CopyPutsThePictureAndTheSeriesAsCsvOnTheClipboardAndPasteAddsItBack()
 		{
 			Chart chart = CreateChart();
+			chart.Series[0].Type = SeriesChartType.CandleStick;
 			chart.Series[1].Points[0].YValues[0] = 8.25;
 			Assert.True(Run(chart, ChartCommandType.Copy, null, "Series=S2").IsSuccess);
 			IDataObject data = Clipboard.GetDataObject();
@@ -175,9 +176,10 @@ namespace WinChart.Tests
 			Assert.True(Run(chart, ChartCommandType.Paste, null, "").IsSuccess);
 			Series pasted = chart.Series[2];
 			Assert.Equal("Series1", pasted.Name);
-			Assert.Equal(SeriesChartType.StackedColumn, pasted.Type);
+			Assert.Equal(SeriesChartType.CandleStick, pasted.Type);
 			Assert.Equal(new[] { 8.25, 2, 3, 7 }, pasted.Points[0].YValues);
 			Assert.Equal(2, pasted.Points[1].XValue);
+			chart.GetImage().Dispose();
 		}
 
 		[Fact]

@@ -90,11 +90,12 @@ namespace Dundas.Charting.WinControl.Commands
 						}
 						if( foundValid )
 						{
-							// The new series copies chart type, X indexing and chart area from the
-							// first series so it is drawn alongside it.
+							// The new series copies chart type, Y values per point, X indexing and chart
+							// area from the first series so it is drawn alongside it.
 							if( chart.Series.Count > 0)
 							{
 								series.ChartType = chart.Series[0].ChartType;
+								series.YValuesPerPoint = chart.Series[0].YValuesPerPoint;
 								series.XValueIndexed = chart.Series[0].XValueIndexed;
 								series.ChartArea = chart.Series[0].ChartArea;
 							}
