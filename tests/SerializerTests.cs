@@ -31,6 +31,7 @@ namespace WinChart.Tests
 			series.Points.AddXY(2, 15);
 			series.Points[1].Color = Color.Red;
 			series["PointWidth"] = "0.6";
+			series.LegendText = "Rye bread";
 			chart.BackColor = Color.Beige;
 			return chart;
 		}
@@ -43,6 +44,7 @@ namespace WinChart.Tests
 			Assert.Equal(2, series.Points[1].XValue);
 			Assert.Equal(Color.Red.ToArgb(), series.Points[1].Color.ToArgb());
 			Assert.Equal("0.6", series["PointWidth"]);
+			Assert.Equal("Rye bread", chart.Legends["Key"].GetItems()[0].Name);
 			ChartArea area = chart.ChartAreas["Sales area"];
 			Assert.Equal("Quarter", area.AxisX.Title);
 			Assert.Equal(50, area.AxisY.Maximum);

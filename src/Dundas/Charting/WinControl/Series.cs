@@ -355,24 +355,6 @@ namespace Dundas.Charting.WinControl
 
 		#endregion
 
-		#region Legend text
-
-		// Text of the series in the legend; the series name when empty
-		private string legendText = string.Empty;
-
-		[Category("Legend"), DefaultValue(""), Description("Text of the series in the legend; the series name when empty.")]
-		public string LegendText
-		{
-			get { return this.legendText; }
-			set
-			{
-				this.legendText = (value == null) ? string.Empty : value;
-				this.Invalidate();
-			}
-		}
-
-		#endregion
-
 		#region Methods
 
 		/// <summary>
