@@ -31,6 +31,7 @@ namespace WinChart.Tests
 			series.Points.AddXY(2, 15);
 			series.Points[1].Color = Color.Red;
 			series["PointWidth"] = "0.6";
+			series.LegendText = "Rye bread";
 			chart.BackColor = Color.Beige;
 			return chart;
 		}
@@ -43,6 +44,7 @@ namespace WinChart.Tests
 			Assert.Equal(2, series.Points[1].XValue);
 			Assert.Equal(Color.Red.ToArgb(), series.Points[1].Color.ToArgb());
 			Assert.Equal("0.6", series["PointWidth"]);
+			Assert.Equal("Rye bread", chart.Legends["Key"].GetItems()[0].Name);
 			ChartArea area = chart.ChartAreas["Sales area"];
 			Assert.Equal("Quarter", area.AxisX.Title);
 			Assert.Equal(50, area.AxisY.Maximum);
@@ -113,6 +115,7 @@ namespace WinChart.Tests
 
 			Chart data = new Chart();
 			data.ChartAreas.Add("Mine");
+			Title title = data.Titles.Add("Mine");
 			Series series = data.Series.Add("Mine");
 			series.Points.AddXY(1, 3);
 			series.Points.AddXY(2, 4);
@@ -124,6 +127,7 @@ namespace WinChart.Tests
 			Assert.True(data.ChartAreas["Mine"].Area3DStyle.Enable3D);
 			Assert.Equal(Color.Red.ToArgb(), series.Points[1].Color.ToArgb());
 			Assert.Same(series, data.Series["Mine"]);
+			Assert.Same(title, data.Titles["Mine"]);
 			Assert.Equal(new[] { 3.0, 4.0 }, new[] { series.Points[0].YValues[0], series.Points[1].YValues[0] });
 		}
 
