@@ -163,6 +163,47 @@ namespace WinChart.Tests
 		}
 
 		[Fact]
+		public void BackgroundsOfAreasLegendsAndTitlesAndTheAxisLineStyleArePainted()
+		{
+			Chart chart = CreateChart(SeriesChartType.StackedColumn, new double[] { 10 });
+			ChartArea area = chart.ChartAreas[0];
+			area.BackColor = Color.White;
+			area.BackGradientType = GradientType.LeftRight;
+			area.BackGradientEndColor = Color.Blue;
+			area.AxisY.LineStyle = ChartDashStyle.Dash;
+			Legend legend = chart.Legends.Add("Default");
+			legend.BackColor = Color.White;
+			legend.BackHatchStyle = ChartHatchStyle.Cross;
+			legend.BackGradientEndColor = Color.Red;
+			Title title = chart.Titles.Add("Title");
+			title.Text = "T";
+			title.BackColor = Color.Orange;
+			using(Bitmap image = chart.GetImage())
+			{
+				Func<float, float, Color> pixel = (x, y) => image.GetPixel((int)Math.Round(x * 3.99), (int)Math.Round(y * 2.99));
+				RectangleF plot = area.PlotAreaPosition;
+				float middle = (float)area.AxisY.GetPosition(5);
+				Assert.True(pixel(plot.X + 1, middle).R > 200 && pixel(plot.Right - 1, middle).R < 60);
+				RectangleF box = legend.Position.ToRectangleF();
+				List<int> row = new List<int>();
+				for(float x = box.X + 1; x < box.Right - 1; x += 0.25F)
+				{
+					row.Add(pixel(x, box.Y + 1).ToArgb());
+				}
+				Assert.Contains(Color.Red.ToArgb(), row);
+				Assert.Contains(Color.White.ToArgb(), row);
+				Assert.Equal(Color.Orange.ToArgb(), pixel(title.Position.X + 1, title.Position.Y + title.Position.Height / 2).ToArgb());
+				List<int> axisLine = new List<int>();
+				for(int y = (int)(plot.Y * 2.99) + 2; y < (int)(plot.Bottom * 2.99) - 2; y++)
+				{
+					axisLine.Add(image.GetPixel((int)Math.Round(plot.X * 3.99), y).ToArgb());
+				}
+				Assert.Contains(Color.Black.ToArgb(), axisLine);
+				Assert.Contains(Color.White.ToArgb(), axisLine);
+			}
+		}
+
+		[Fact]
 		public void ImageExportWritesBitmapsSvgAndRunsTheMetafile()
 		{
 			Chart chart = CreateChart(SeriesChartType.StackedColumn, new double[] { 1, 2 });

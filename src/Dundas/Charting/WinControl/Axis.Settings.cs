@@ -5,7 +5,7 @@ using System.Drawing;
 namespace Dundas.Charting.WinControl
 {
 	/// <summary>
-	/// Settings of an axis that the chart saves and loads besides those that it draws.
+	/// Settings of an axis that the chart saves and loads, its line style among them.
 	/// </summary>
 	public partial class Axis
 	{

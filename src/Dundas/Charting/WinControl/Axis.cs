@@ -389,7 +389,7 @@ namespace Dundas.Charting.WinControl
 				}
 				else if(!strip.IsEmpty)
 				{
-					graph.FillRectangleRel(this.chartArea.Project(strip), stripLine.BackColor, Color.Empty, 0, ChartDashStyle.NotSet);
+					graph.FillRectangle(this.chartArea.Project(strip), stripLine.BackColor, stripLine.BackHatchStyle, stripLine.BackImage, stripLine.BackImageMode, stripLine.BackImageTranspColor, stripLine.BackImageAlign, stripLine.BackGradientType, stripLine.BackGradientEndColor, stripLine.BorderColor, stripLine.BorderWidth, stripLine.BorderStyle, Color.Empty, 0, System.Drawing.Drawing2D.PenAlignment.Inset, BarDrawingStyle.Default, true);
 				}
 			}
 			if(this.interlaced)
@@ -449,7 +449,7 @@ namespace Dundas.Charting.WinControl
 			// Axis line
 			PointF start = vertical ? new PointF(line, plot.Y) : new PointF(plot.X, line);
 			PointF end = vertical ? new PointF(line, plot.Bottom) : new PointF(plot.Right, line);
-			graph.DrawLineRel(this.lineColor, this.lineWidth, ChartDashStyle.Solid, start, end);
+			graph.DrawLineRel(this.lineColor, this.lineWidth, this.LineStyle, start, end);
 
 			// Tick marks
 			float offset = 0;

@@ -6,7 +6,7 @@ using Dundas.Charting.WinControl.Utilities;
 namespace Dundas.Charting.WinControl
 {
 	/// <summary>
-	/// Settings of the chart that it saves and loads besides those that it draws, and its
+	/// Settings of the chart that it saves and loads, its background and border among them, and its
 	/// serializer.
 	/// </summary>
 	public partial class Chart

@@ -5,7 +5,7 @@ using System.Drawing;
 namespace Dundas.Charting.WinControl
 {
 	/// <summary>
-	/// Settings of a chart area that the chart saves and loads besides those that it draws: its cursors and inner plot position among them.
+	/// Settings of a chart area that the chart saves and loads: its background, shadow, cursors and inner plot position among them.
 	/// </summary>
 	public partial class ChartArea
 	{

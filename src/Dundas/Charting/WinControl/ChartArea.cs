@@ -773,7 +773,7 @@ namespace Dundas.Charting.WinControl
 				this.matrix3D.Initialize(this.plotAreaPosition, this.GetSceneDepth(), this.area3DStyle.XAngle, this.area3DStyle.YAngle, this.area3DStyle.RightAngleAxes ? 0 : this.area3DStyle.Perspective);
 			}
 
-			graph.FillRectangleRel(this.Project(this.plotAreaPosition), this.backColor, Color.Empty, 0, ChartDashStyle.NotSet);
+			graph.FillRectangle(this.Project(this.plotAreaPosition), this.backColor, this.BackHatchStyle, this.BackImage, this.BackImageMode, this.BackImageTranspColor, this.BackImageAlign, this.BackGradientType, this.BackGradientEndColor, Color.Empty, 0, ChartDashStyle.NotSet, this.ShadowColor, this.ShadowOffset, System.Drawing.Drawing2D.PenAlignment.Inset, BarDrawingStyle.Default, true);
 			this.common.HotRegionsList.AddHotRegion(this.plotAreaPosition, this, ChartElementType.PlottingArea, this);
 			foreach(Axis axis in axes)
 			{

@@ -211,7 +211,8 @@ namespace Dundas.Charting.WinControl
 			this.OnPrePaint(this, new ChartPaintEventArgs(chartGraph, this.common, picturePosition));
 
 			// Background of the chart
-			chartGraph.FillRectangleRel(new RectangleF(0, 0, 100, 100), this.BackColor, Color.Empty, 0, ChartDashStyle.NotSet);
+			Chart chart = this.common.Chart;
+			chartGraph.FillRectangle(new RectangleF(0, 0, 100, 100), this.BackColor, chart.BackHatchStyle, chart.BackImage, chart.BackImageMode, chart.BackImageTranspColor, chart.BackImageAlign, chart.BackGradientType, chart.BackGradientEndColor, chart.BorderLineColor, chart.BorderLineWidth, chart.BorderLineStyle, Color.Empty, 0, System.Drawing.Drawing2D.PenAlignment.Inset, BarDrawingStyle.Default, true);
 
 			this.ResizeElements(chartGraph);
 			this.ui.Toolbar.Paint(chartGraph, true);

@@ -5,7 +5,7 @@ using System.Drawing;
 namespace Dundas.Charting.WinControl
 {
 	/// <summary>
-	/// Settings of a legend that the chart saves and loads besides those that it draws, and the columns of a table legend.
+	/// Settings of a legend that the chart saves and loads, its background, border and shadow among them, and the columns of a table legend.
 	/// </summary>
 	public partial class Legend
 	{

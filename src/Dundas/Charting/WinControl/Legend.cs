@@ -190,7 +190,7 @@ namespace Dundas.Charting.WinControl
 		internal void Paint(ChartGraphics graph)
 		{
 			RectangleF position = this.Position.ToRectangleF();
-			graph.FillRectangleRel(position, this.backColor, this.borderColor, 1, ChartDashStyle.Solid);
+			graph.FillRectangle(position, this.backColor, this.BackHatchStyle, this.BackImage, this.BackImageMode, this.BackImageTranspColor, this.BackImageAlign, this.BackGradientType, this.BackGradientEndColor, this.borderColor, this.BorderWidth, this.BorderStyle, this.ShadowColor, this.ShadowOffset, System.Drawing.Drawing2D.PenAlignment.Inset, BarDrawingStyle.Default, true);
 			this.common.HotRegionsList.AddHotRegion(position, this, ChartElementType.LegendArea, this);
 			SizeF marker = graph.MeasureStringRel("WW", this.font);
 			float y = position.Y + 1;

@@ -5,7 +5,7 @@ using System.Drawing;
 namespace Dundas.Charting.WinControl
 {
 	/// <summary>
-	/// Settings of a title that the chart saves and loads besides those that it draws.
+	/// Settings of a title that the chart saves and loads, its background, border and shadow among them.
 	/// </summary>
 	public partial class Title
 	{

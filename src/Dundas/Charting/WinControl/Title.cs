@@ -106,10 +106,11 @@ namespace Dundas.Charting.WinControl
 		#region Painting
 
 		/// <summary>
-		/// Paints the title text centred in its position.
+		/// Paints the title's background, border and shadow, then its text centred in its position.
 		/// </summary>
 		internal void Paint(ChartGraphics graph)
 		{
+			graph.FillRectangle(this.Position.ToRectangleF(), this.BackColor, this.BackHatchStyle, this.BackImage, this.BackImageMode, this.BackImageTranspColor, this.BackImageAlign, this.BackGradientType, this.BackGradientEndColor, this.BorderColor, this.BorderWidth, this.BorderStyle, this.ShadowColor, this.ShadowOffset, System.Drawing.Drawing2D.PenAlignment.Inset, BarDrawingStyle.Default, true);
 			using(StringFormat format = new StringFormat())
 			{
 				format.Alignment = StringAlignment.Center;
