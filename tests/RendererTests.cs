@@ -178,8 +178,17 @@ namespace WinChart.Tests
 			Title title = chart.Titles.Add("Title");
 			title.Text = "T";
 			title.BackColor = Color.Orange;
+			// A back image tiled over the title: its left half transparent, its right half blue
+			title.BackImage = Path.GetTempFileName();
+			using(Bitmap tile = new Bitmap(40, 30))
+			using(Graphics graphics = Graphics.FromImage(tile))
+			{
+				graphics.FillRectangle(Brushes.Blue, 20, 0, 20, 30);
+				tile.Save(title.BackImage, ImageFormat.Png);
+			}
 			using(Bitmap image = chart.GetImage())
 			{
+				Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(65, 5).ToArgb());
 				Func<float, float, Color> pixel = (x, y) => image.GetPixel((int)Math.Round(x * 3.99), (int)Math.Round(y * 2.99));
 				RectangleF plot = area.PlotAreaPosition;
 				float middle = (float)area.AxisY.GetPosition(5);
@@ -201,6 +210,7 @@ namespace WinChart.Tests
 				Assert.Contains(Color.Black.ToArgb(), axisLine);
 				Assert.Contains(Color.White.ToArgb(), axisLine);
 			}
+			File.Delete(title.BackImage);
 		}
 
 		[Fact]

@@ -484,6 +484,8 @@ namespace Dundas.Charting.WinControl
 				{
 					using(TextureBrush brush = new TextureBrush(image, new Rectangle(0, 0, image.Width, image.Height), attributes))
 					{
+						// A brush made with image attributes takes their wrap mode, Clamp under Mono
+						brush.WrapMode = WrapMode.Tile;
 						this.graphics.FillRectangle(brush, rect);
 					}
 					return;
