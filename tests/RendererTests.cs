@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using Dundas.Charting.WinControl;
 using Xunit;
@@ -160,6 +161,80 @@ namespace WinChart.Tests
 				Color inside = image.GetPixel((int)((plot.X + 1) * 3.99), (int)(axisY.GetPosition(5) * 2.99));
 				Assert.Equal(Color.Yellow.ToArgb(), inside.ToArgb());
 			}
+		}
+
+		// Pixel of a point given in percents
+		private static Color PixelAt(Bitmap image, float x, float y)
+		{
+			return image.GetPixel((int)(x * (image.Width - 1) / 100), (int)(y * (image.Height - 1) / 100));
+		}
+
+		[Fact]
+		public void TitleAndLegendArePlacedAlongTheirSideByTheirAlignment()
+		{
+			Chart chart = CreateChart(SeriesChartType.StackedColumn, new double[] { 1 });
+			Title title = chart.Titles.Add("Title");
+			title.Text = "Title";
+			title.Alignment = ContentAlignment.MiddleLeft;
+			Legend legend = chart.Legends.Add("Legend");
+			legend.Docking = LegendDocking.Left;
+			legend.Alignment = StringAlignment.Far;
+			using(Bitmap image = chart.GetImage())
+			{
+				// The title's text starts at the left of the top side, the legend sits at the bottom of the left side
+				RectangleF band = title.Position.ToRectangleF();
+				Assert.Contains(Enumerable.Range(0, 5), x => PixelAt(image, x, band.Y + band.Height / 2).R < 128);
+				Assert.Equal(100, legend.Position.Bottom(), 3);
+			}
+		}
+
+		[Fact]
+		public void LegendStyleLaysTheItemsOutInAColumnARowOrATableWhereTheyAreHit()
+		{
+			Chart chart = CreateChart(SeriesChartType.StackedColumn, Enumerable.Repeat(new double[] { 1 }, 12).ToArray());
+			Legend legend = chart.Legends.Add("Legend");
+			legend.Docking = LegendDocking.Top;
+			foreach(LegendStyle style in new[] { LegendStyle.Column, LegendStyle.Row, LegendStyle.Table })
+			{
+				legend.LegendStyle = style;
+				List<HotRegion> items = PaintRegions(chart, ChartElementType.LegendItem);
+				int rows = items.Select(r => r.Bounds.Y).Distinct().Count();
+				int columns = items.Select(r => r.Bounds.X).Distinct().Count();
+				RectangleF last = items[11].Bounds;
+				// Column: one under the other; Row: side by side; Table: as many across as the top side holds
+				if(style != LegendStyle.Table)
+				{
+					Assert.Equal(style == LegendStyle.Column ? new[] { 12, 1 } : new[] { 1, 12 }, new[] { rows, columns });
+				}
+				else
+				{
+					Assert.True(rows > 1 && rows == (12 + columns - 1) / columns && legend.Position.Width + last.Width > 100);
+				}
+				Assert.Same(items[11].Object, chart.HitTest((int)((last.X + last.Width / 2) * 3.99), (int)((last.Y + last.Height / 2) * 2.99)).Object);
+			}
+		}
+
+		[Fact]
+		public void LegendDockedToAChartAreaLiesInItsPlottingAreaOrBesideIt()
+		{
+			Chart chart = CreateChart(SeriesChartType.StackedColumn, new double[] { 1 });
+			Legend legend = chart.Legends.Add("Legend");
+			legend.DockToChartArea = "Default";
+			chart.Series[0].Color = Color.Red;
+			using(Bitmap image = chart.GetImage())
+			{
+				// Inside: the area keeps the whole chart, the legend's mark is painted over its plotting area
+				RectangleF plot = chart.ChartAreas[0].PlotAreaPosition;
+				RectangleF item = PaintRegions(chart, ChartElementType.LegendItem)[0].Bounds;
+				Assert.Equal(100, chart.ChartAreas[0].Position.Width);
+				Assert.Equal(plot.Right, legend.Position.Right(), 3);
+				Assert.Equal(plot.Y, legend.Position.Y, 3);
+				Assert.Equal(Color.Red.ToArgb(), PixelAt(image, item.X + 2, item.Y + item.Height / 2).ToArgb());
+				Assert.Equal(ChartElementType.LegendItem, chart.HitTest((int)((item.X + 2) * 3.99), (int)((item.Y + item.Height / 2) * 2.99)).ChartElementType);
+			}
+			legend.DockInsideChartArea = false;
+			chart.GetImage().Dispose();
+			Assert.Equal(legend.Position.X, chart.ChartAreas[0].Position.Right(), 3);
 		}
 
 		[Fact]

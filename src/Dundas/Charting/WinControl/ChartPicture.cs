@@ -225,7 +225,7 @@ namespace Dundas.Charting.WinControl
 			}
 			foreach(Legend legend in this.legends)
 			{
-				if(legend.Enabled)
+				if(legend.Enabled && (!legend.DockInsideChartArea || this.chartAreas.GetIndex(legend.DockToChartArea) < 0))
 				{
 					legend.Paint(chartGraph);
 				}
@@ -237,6 +237,21 @@ namespace Dundas.Charting.WinControl
 					this.OnPrePaint(area, new ChartPaintEventArgs(chartGraph, this.common, area.Position));
 					area.Paint(chartGraph);
 					this.OnPostPaint(area, new ChartPaintEventArgs(chartGraph, this.common, area.Position));
+				}
+			}
+			// Legends docked inside a chart area are laid out in its plotting area and painted
+			// over it
+			foreach(Legend legend in this.legends)
+			{
+				int index = this.chartAreas.GetIndex(legend.DockToChartArea);
+				if(legend.Enabled && legend.DockInsideChartArea && index >= 0)
+				{
+					RectangleF plot = this.chartAreas[index].PlotAreaPosition;
+					if(legend.Position.Auto)
+					{
+						Dock(legend.Position, plot, (int)legend.Docking, legend.GetSize(chartGraph, plot.Size), legend.Alignment);
+					}
+					legend.Paint(chartGraph);
 				}
 			}
 			this.annotations.Paint(chartGraph);
@@ -258,7 +273,7 @@ namespace Dundas.Charting.WinControl
 		/// chart takes its side of the picture and the frame the rest, a toolbar inside the
 		/// chart its side inside the frame; titles and legends are docked to the sides of the
 		/// free space, the chart areas that are placed automatically share what remains, one
-		/// under another.
+		/// under another, and leave room for the legends docked outside them.
 		/// </summary>
 		internal void ResizeElements(ChartGraphics chartGraph)
 		{
@@ -276,14 +291,19 @@ namespace Dundas.Charting.WinControl
 				if(title.Visible && title.Position.Auto)
 				{
 					SizeF size = chartGraph.MeasureStringRel(title.Text, title.Font);
-					free = Dock(title.Position, free, (int)title.Docking, size);
+					// At the top or bottom the title takes the whole side and its text is aligned in it
+					if(title.Docking == Docking.Top || title.Docking == Docking.Bottom)
+					{
+						size.Width = free.Width;
+					}
+					free = Dock(title.Position, free, (int)title.Docking, size, title.GetSideAlignment());
 				}
 			}
 			foreach(Legend legend in this.legends)
 			{
-				if(legend.Enabled && legend.Position.Auto)
+				if(legend.Enabled && legend.Position.Auto && this.chartAreas.GetIndex(legend.DockToChartArea) < 0)
 				{
-					free = Dock(legend.Position, free, (int)legend.Docking, legend.GetSize(chartGraph));
+					free = Dock(legend.Position, free, (int)legend.Docking, legend.GetSize(chartGraph, free.Size), legend.Alignment);
 				}
 			}
 
@@ -300,30 +320,42 @@ namespace Dundas.Charting.WinControl
 			{
 				((ChartArea)autoAreas[index]).Position.SetPositionNoAuto(free.X, free.Y + index * areaHeight, free.Width, areaHeight);
 			}
+			foreach(Legend legend in this.legends)
+			{
+				int index = this.chartAreas.GetIndex(legend.DockToChartArea);
+				if(legend.Enabled && legend.Position.Auto && index >= 0 && !legend.DockInsideChartArea && this.chartAreas[index].Position.Auto)
+				{
+					RectangleF area = this.chartAreas[index].Position.ToRectangleF();
+					area = Dock(legend.Position, area, (int)legend.Docking, legend.GetSize(chartGraph, area.Size), legend.Alignment);
+					this.chartAreas[index].Position.SetPositionNoAuto(area.X, area.Y, area.Width, area.Height);
+				}
+			}
 		}
 
 		/// <summary>
 		/// Docks an element of the given size to a side of the free space (0 top, 1 right,
-		/// 2 bottom, 3 left) and returns the space that remains. An element docked to the left
-		/// or right takes its own height at the top of that side.
+		/// 2 bottom, 3 left) and returns the space that remains. The element takes its own
+		/// size, near (at the top or left), centred or far along that side.
 		/// </summary>
-		private static RectangleF Dock(ElementPosition position, RectangleF free, int docking, SizeF size)
+		private static RectangleF Dock(ElementPosition position, RectangleF free, int docking, SizeF size, StringAlignment alignment)
 		{
 			float width = Math.Min(size.Width + 2, free.Width);
 			float height = Math.Min(size.Height + 2, free.Height);
+			float x = free.X + (free.Width - width) * (int)alignment / 2;
+			float y = free.Y + (free.Height - height) * (int)alignment / 2;
 			switch(docking)
 			{
 				case 0:
-					position.SetPositionNoAuto(free.X, free.Y, free.Width, height);
+					position.SetPositionNoAuto(x, free.Y, width, height);
 					return new RectangleF(free.X, free.Y + height, free.Width, free.Height - height);
 				case 1:
-					position.SetPositionNoAuto(free.Right - width, free.Y, width, height);
+					position.SetPositionNoAuto(free.Right - width, y, width, height);
 					return new RectangleF(free.X, free.Y, free.Width - width, free.Height);
 				case 2:
-					position.SetPositionNoAuto(free.X, free.Bottom - height, free.Width, height);
+					position.SetPositionNoAuto(x, free.Bottom - height, width, height);
 					return new RectangleF(free.X, free.Y, free.Width, free.Height - height);
 				default:
-					position.SetPositionNoAuto(free.X, free.Y, width, height);
+					position.SetPositionNoAuto(free.X, y, width, height);
 					return new RectangleF(free.X + width, free.Y, free.Width - width, free.Height);
 			}
 		}

@@ -168,24 +168,43 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// Size of the legend in percents: the widest item and one line an item.
+		/// Size of the legend in percents in the space given: its rows and columns of cells.
+		/// Docked to the left or right, a table takes as many rows as the height holds.
 		/// </summary>
-		internal SizeF GetSize(ChartGraphics graph)
+		internal SizeF GetSize(ChartGraphics graph, SizeF space)
 		{
-			float width = 0;
-			float height = 0;
-			foreach(LegendItem item in this.GetItems())
+			LegendItemsCollection items = this.GetItems();
+			SizeF cell;
+			int columns = this.GetColumns(graph, items, space.Width - 2, out cell);
+			if(this.LegendStyle == LegendStyle.Table && (this.docking == LegendDocking.Left || this.docking == LegendDocking.Right))
 			{
-				SizeF size = graph.MeasureStringRel(item.Name, this.font);
-				width = Math.Max(width, size.Width);
-				height += size.Height;
+				int rows = Math.Max(1, (int)((space.Height - 2) / cell.Height));
+				columns = Math.Max(1, (items.Count + rows - 1) / rows);
 			}
-			SizeF marker = graph.MeasureStringRel("WW", this.font);
-			return new SizeF(width + marker.Width, height);
+			return new SizeF(columns * cell.Width, (items.Count + columns - 1) / columns * cell.Height);
 		}
 
 		/// <summary>
-		/// Paints the legend box with a color mark and the name of each item.
+		/// Columns of the items in a legend of the given width: one for Column, all the items
+		/// for Row, as many as the width holds for Table; and the cell of an item, as wide as
+		/// the widest item with its mark and as high as the highest.
+		/// </summary>
+		private int GetColumns(ChartGraphics graph, LegendItemsCollection items, float width, out SizeF cell)
+		{
+			SizeF marker = graph.MeasureStringRel("WW", this.font);
+			cell = new SizeF(marker.Width, 0);
+			foreach(LegendItem item in items)
+			{
+				SizeF size = graph.MeasureStringRel(item.Name, this.font);
+				cell = new SizeF(Math.Max(cell.Width, size.Width + marker.Width), Math.Max(cell.Height, size.Height));
+			}
+			int columns = (this.LegendStyle == LegendStyle.Column) ? 1 : (this.LegendStyle == LegendStyle.Row) ? items.Count : (int)(width / cell.Width);
+			return Math.Max(1, Math.Min(columns, items.Count));
+		}
+
+		/// <summary>
+		/// Paints the legend box with a color mark and the name of each item, in the
+		/// columns of its style.
 		/// </summary>
 		internal void Paint(ChartGraphics graph)
 		{
@@ -193,15 +212,19 @@ namespace Dundas.Charting.WinControl
 			graph.FillRectangleRel(position, this.backColor, this.borderColor, 1, ChartDashStyle.Solid);
 			this.common.HotRegionsList.AddHotRegion(position, this, ChartElementType.LegendArea, this);
 			SizeF marker = graph.MeasureStringRel("WW", this.font);
-			float y = position.Y + 1;
-			foreach(LegendItem item in this.GetItems())
+			LegendItemsCollection items = this.GetItems();
+			SizeF cell;
+			int columns = this.GetColumns(graph, items, position.Width, out cell);
+			int index = 0;
+			foreach(LegendItem item in items)
 			{
+				float x = position.X + index % columns * cell.Width;
+				float y = position.Y + 1 + index++ / columns * cell.Height;
 				SizeF size = graph.MeasureStringRel(item.Name, this.font);
-				RectangleF mark = new RectangleF(position.X + marker.Width * 0.2F, y + size.Height * 0.25F, marker.Width * 0.5F, size.Height * 0.5F);
+				RectangleF mark = new RectangleF(x + marker.Width * 0.2F, y + size.Height * 0.25F, marker.Width * 0.5F, size.Height * 0.5F);
 				graph.FillRectangleRel(mark, item.Color, Color.Black, 1, ChartDashStyle.Solid);
-				graph.DrawStringRel(item.Name, this.font, this.fontColor, new RectangleF(position.X + marker.Width, y, size.Width + 1, size.Height), StringFormat.GenericDefault);
-				this.common.HotRegionsList.AddHotRegion(new RectangleF(position.X, y, position.Width, size.Height), item, ChartElementType.LegendItem, this);
-				y += size.Height;
+				graph.DrawStringRel(item.Name, this.font, this.fontColor, new RectangleF(x + marker.Width, y, size.Width + 1, size.Height), StringFormat.GenericDefault);
+				this.common.HotRegionsList.AddHotRegion(new RectangleF(x, y, cell.Width, size.Height), item, ChartElementType.LegendItem, this);
 			}
 		}
 

@@ -106,13 +106,24 @@ namespace Dundas.Charting.WinControl
 		#region Painting
 
 		/// <summary>
-		/// Paints the title text centred in its position.
+		/// Place of the title along its side, as the property dialog sets its Alignment: near
+		/// (left or top) for a Left alignment, far for a Right one, centred otherwise.
+		/// </summary>
+		internal StringAlignment GetSideAlignment()
+		{
+			string alignment = this.Alignment.ToString();
+			return alignment.EndsWith("Left") ? StringAlignment.Near : alignment.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Center;
+		}
+
+		/// <summary>
+		/// Paints the title text in its position, placed across it by its alignment and
+		/// centred up and down.
 		/// </summary>
 		internal void Paint(ChartGraphics graph)
 		{
 			using(StringFormat format = new StringFormat())
 			{
-				format.Alignment = StringAlignment.Center;
+				format.Alignment = this.GetSideAlignment();
 				format.LineAlignment = StringAlignment.Center;
 				graph.DrawStringRel(this.text, this.font, this.color, this.Position.ToRectangleF(), format);
 			}
