@@ -106,14 +106,25 @@ namespace Dundas.Charting.WinControl
 		#region Painting
 
 		/// <summary>
-		/// Paints the title's background, border and shadow, then its text centred in its position.
+		/// Place of the title along its side, as the property dialog sets its Alignment: near
+		/// (left or top) for a Left alignment, far for a Right one, centred otherwise.
+		/// </summary>
+		internal StringAlignment GetSideAlignment()
+		{
+			string alignment = this.Alignment.ToString();
+			return alignment.EndsWith("Left") ? StringAlignment.Near : alignment.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Center;
+		}
+
+		/// <summary>
+		/// Paints the title's background, border and shadow, then its text in its position,
+		/// placed across it by its alignment and centred up and down.
 		/// </summary>
 		internal void Paint(ChartGraphics graph)
 		{
 			graph.FillRectangle(this.Position.ToRectangleF(), this.BackColor, this.BackHatchStyle, this.BackImage, this.BackImageMode, this.BackImageTranspColor, this.BackImageAlign, this.BackGradientType, this.BackGradientEndColor, this.BorderColor, this.BorderWidth, this.BorderStyle, this.ShadowColor, this.ShadowOffset, System.Drawing.Drawing2D.PenAlignment.Inset, BarDrawingStyle.Default, true);
 			using(StringFormat format = new StringFormat())
 			{
-				format.Alignment = StringAlignment.Center;
+				format.Alignment = this.GetSideAlignment();
 				format.LineAlignment = StringAlignment.Center;
 				graph.DrawStringRel(this.text, this.font, this.color, this.Position.ToRectangleF(), format);
 			}
