@@ -114,7 +114,17 @@ namespace WinChart.Tests
 
 			// The label is painted over its column, the column over the plotting area
 			Point label = Pixel(chart, axisX.GetPosition(1), axisY.GetPosition(2));
-			Assert.Equal(ChartElementType.DataPointLabel, chart.HitTest(label.X, label.Y).ChartElementType);
+			HitTestResult labelHit = chart.HitTest(label.X, label.Y);
+			Assert.Equal(ChartElementType.DataPointLabel, labelHit.ChartElementType);
+			Assert.Same(chart.Series["S0"], labelHit.Series);
+			Assert.Equal(0, labelHit.PointIndex);
+			// Clicks on the labels of two points select the second point, not the series
+			chart.SelectionManager.EnableSelection = true;
+			chart.SelectionManager.SelectObject += delegate { };
+			Point next = Pixel(chart, axisX.GetPosition(2), axisY.GetPosition(3));
+			chart.ForwardMouseDown(new MouseEventArgs(MouseButtons.Left, 1, label.X, label.Y, 0));
+			chart.ForwardMouseDown(new MouseEventArgs(MouseButtons.Left, 1, next.X, next.Y, 0));
+			Assert.Same(chart.Series["S0"].Points[1], chart.SelectionManager.GetSelectedObject());
 			Point plot = Pixel(chart, axisX.GetPosition(1.5), axisY.GetPosition(9));
 			Assert.Equal(ChartElementType.PlottingArea, chart.HitTest(plot.X, plot.Y).ChartElementType);
 

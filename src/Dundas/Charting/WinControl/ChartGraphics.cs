@@ -311,7 +311,7 @@ namespace Dundas.Charting.WinControl
 			}
 			RectangleF rect = backPosition.IsEmpty ? new RectangleF(position.X - 25, position.Y - 5, 50, 10) : backPosition;
 			DrawStringRel(text, font, brush.Color, rect, format, angle);
-			common.HotRegionsList.AddHotRegion(rect, point, ChartElementType.DataPointLabel, series);
+			common.HotRegionsList.AddHotRegion(rect, point, ChartElementType.DataPointLabel, series, pointIndex);
 		}
 
 		#endregion

@@ -68,9 +68,9 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Records the rectangle (in percents) of another chart element.
 		/// </summary>
-		internal void AddHotRegion(RectangleF rectangle, object element, ChartElementType type, object owner)
+		internal void AddHotRegion(RectangleF rectangle, object element, ChartElementType type, object owner, int pointIndex = -1)
 		{
-			HotRegion region = this.CreateRegion(element, type, owner, -1);
+			HotRegion region = this.CreateRegion(element, type, owner, pointIndex);
 			region.Bounds = rectangle;
 			this.regionList.Add(region);
 		}
