@@ -69,6 +69,27 @@ namespace WinChart.Tests
 				Click(legendButton);
 				Assert.False(chart.Legends[0].Enabled);
 				Assert.False(((ToolBoxButton)legendButton).Pushed);
+
+				// Its grip dragged onto the second column, mid-height, floats it there, painted over
+				// the column; dragged with its top at 88% of the height, it docks at the bottom
+				Control bar = chart.UI.Toolbar.ctbControl;
+				Action<int> dragGrip = y =>
+				{
+					chart.ForwardMouseDown(new MouseEventArgs(MouseButtons.Left, 1, bar.Left - 4, bar.Top, 0));
+					chart.ForwardMouseMove(new MouseEventArgs(MouseButtons.Left, 1, 260, y, 0));
+					chart.ForwardMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 260, y, 0));
+				};
+				dragGrip(150);
+				chart.Refresh();
+				Assert.False(chart.UI.Toolbar.Position.Auto);
+				using(Bitmap image = new Bitmap(chart.Width, chart.Height))
+				{
+					chart.DrawToBitmap(image, new Rectangle(0, 0, chart.Width, chart.Height));
+					Assert.Equal(ControlPaint.Dark(bar.BackColor).ToArgb(), image.GetPixel(bar.Left - 5, bar.Top + 3).ToArgb());
+				}
+				dragGrip(265);
+				Assert.True(chart.UI.Toolbar.Position.Auto);
+				Assert.Equal(ToolbarDocking.Bottom, chart.UI.Toolbar.Docking);
 			}
 		}
 

@@ -214,7 +214,6 @@ namespace Dundas.Charting.WinControl
 			chartGraph.FillRectangleRel(new RectangleF(0, 0, 100, 100), this.BackColor, Color.Empty, 0, ChartDashStyle.NotSet);
 
 			this.ResizeElements(chartGraph);
-			this.ui.Toolbar.Paint(chartGraph, true);
 
 			foreach(Title title in this.titles)
 			{
@@ -240,6 +239,7 @@ namespace Dundas.Charting.WinControl
 				}
 			}
 			this.annotations.Paint(chartGraph);
+			this.ui.Toolbar.Paint(chartGraph, true);
 
 			// Border skin framing the chart, drawn last so that its rounded opening trims the
 			// corners of the elements laid out inside it

@@ -1076,7 +1076,7 @@ namespace Dundas.Charting.WinControl
 					RectangleF borderWidth = this.GetBorderWidth(chart.Common.graph);
 
 					// Estimated toolbar height in percent, used as the bottom limit below.
-					float height = this.cbarControl.Height*100F/chart.Width+borderWidth.Y+borderWidth.Width;
+					float height = this.cbarControl.Height*100F/chart.Height+borderWidth.Y+borderWidth.Height;
 					if(newPosition.X < 0)
 						newPosition.X = 0;
 					// X is kept between 0 and 80 percent of the chart width.
