@@ -201,9 +201,13 @@ namespace WinChart.Tests
 				};
 				pickerTimer.Start();
 				Field<Button>(form, "InsertButton").PerformClick();
+				// With the caret inside a keyword, the new one goes after that keyword
+				text.SelectionStart = 9;
+				pickerTimer.Start();
+				Field<Button>(form, "InsertButton").PerformClick();
 				Field<Button>(form, "OkButton").PerformClick();
 			});
-			Assert.Equal("Sales #VAL{N2}", editor.EditValue(context, service, series.Label));
+			Assert.Equal("Sales #VAL{N2}#VAL{N2}", editor.EditValue(context, service, series.Label));
 		}
 
 		[Fact]

@@ -237,14 +237,14 @@ namespace Dundas.Charting.WinControl.Design
 			if(result == DialogResult.OK)
 			{
 				// A positive length means the caret is inside a formula, and the new expression is
-				// inserted after that formula's selection.
+				// inserted after that formula.
 				if(this.formulaStringLength > 0)
 				{	
 					// if a formula is selected, the cursor is inside it
 					// and we should move it to the end.
-					this.FormattingRichTextBox.SelectionStart = this.FormattingRichTextBox.SelectionStart + this.FormattingRichTextBox.SelectionLength;
+					this.FormattingRichTextBox.SelectionStart = this.formulaStringStart + this.formulaStringLength;
 					this.FormattingRichTextBox.SelectionLength = 0;
-					this.FormattingRichTextBox.SelectedText = "#" + editor.keyword;
+					this.FormattingRichTextBox.SelectedText = editor.keyword;
 				}
 				else
 				{	
