@@ -215,7 +215,6 @@ namespace Dundas.Charting.WinControl
 			chartGraph.FillRectangle(new RectangleF(0, 0, 100, 100), this.BackColor, chart.BackHatchStyle, chart.BackImage, chart.BackImageMode, chart.BackImageTranspColor, chart.BackImageAlign, chart.BackGradientType, chart.BackGradientEndColor, chart.BorderLineColor, chart.BorderLineWidth, chart.BorderLineStyle, Color.Empty, 0, System.Drawing.Drawing2D.PenAlignment.Inset, BarDrawingStyle.Default, true);
 
 			this.ResizeElements(chartGraph);
-			this.ui.Toolbar.Paint(chartGraph, true);
 
 			foreach(Title title in this.titles)
 			{
@@ -256,6 +255,7 @@ namespace Dundas.Charting.WinControl
 				}
 			}
 			this.annotations.Paint(chartGraph);
+			this.ui.Toolbar.Paint(chartGraph, true);
 
 			// Border skin framing the chart, drawn last so that its rounded opening trims the
 			// corners of the elements laid out inside it
