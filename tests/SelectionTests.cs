@@ -47,6 +47,19 @@ namespace WinChart.Tests
 			return Pixel(chart, rectangle.X + rectangle.Width / 2, rectangle.Y + rectangle.Height / 2);
 		}
 
+		private static long Hash(Bitmap image)
+		{
+			long hash = 0;
+			for(int x = 0; x < image.Width; x++)
+			{
+				for(int y = 0; y < image.Height; y++)
+				{
+					hash = hash * 31 + image.GetPixel(x, y).ToArgb();
+				}
+			}
+			return hash;
+		}
+
 		[Fact]
 		public void HitTestFindsTheElementsUnderThePoint()
 		{
@@ -125,6 +138,16 @@ namespace WinChart.Tests
 			chart.ForwardMouseDown(new MouseEventArgs(MouseButtons.Left, 1, label.X, label.Y, 0));
 			chart.ForwardMouseDown(new MouseEventArgs(MouseButtons.Left, 1, next.X, next.Y, 0));
 			Assert.Same(chart.Series["S0"].Points[1], chart.SelectionManager.GetSelectedObject());
+			// The selected label is marked: the selection draws over the picture
+			using(Bitmap plain = chart.GetImage())
+			using(Bitmap marked = chart.GetImage())
+			{
+				using(Graphics graph = Graphics.FromImage(marked))
+				{
+					chart.SelectionManager.DrawSelection(graph);
+				}
+				Assert.NotEqual(Hash(plain), Hash(marked));
+			}
 			Point plot = Pixel(chart, axisX.GetPosition(1.5), axisY.GetPosition(9));
 			Assert.Equal(ChartElementType.PlottingArea, chart.HitTest(plot.X, plot.Y).ChartElementType);
 

@@ -132,13 +132,13 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// Name of the series of a data point's region.
+		/// Name of the series of a data point's or a point label's region.
 		/// </summary>
 		internal string Series
 		{
 			get
 			{
-				return seriesRef as string;
+				return (seriesRef is Series) ? ((Series)seriesRef).Name : seriesRef as string;
 			}
 		}
 
