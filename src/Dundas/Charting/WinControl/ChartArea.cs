@@ -256,7 +256,12 @@ namespace Dundas.Charting.WinControl
 		/// </summary>
 		internal bool _3DSceneEnabled
 		{
-			get { return this.area3DStyle.ChartType != null && this.GetChart() != null && this.GetChart().GetChartType(this.area3DStyle.ChartType).CircularChartArea; }
+			get
+			{
+				string chartType = this.area3DStyle.ChartType;
+				Chart chart = this.GetChart();
+				return chartType != null && chart != null && chart.GetChartType(chartType).CircularChartArea;
+			}
 		}
 
 		#endregion
