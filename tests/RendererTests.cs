@@ -301,6 +301,7 @@ namespace WinChart.Tests
 		{
 			Chart chart = CreateChart(SeriesChartType.StackedColumn, new double[] { 1, 2 });
 			chart.Titles.Add("Title").Text = "Exported";
+			chart.Series[0].Label = "#SER #VALX{F1}: #VAL{N2} #VALY{x";
 			foreach(ChartImageFormat format in new[] { ChartImageFormat.Png, ChartImageFormat.Jpeg, ChartImageFormat.Bmp })
 			{
 				using(MemoryStream stream = new MemoryStream())
@@ -323,6 +324,7 @@ namespace WinChart.Tests
 			svg.LoadXml(text.ToString());
 			Assert.Equal("svg", svg.DocumentElement.LocalName);
 			Assert.Contains("Exported", svg.DocumentElement.InnerText);
+			Assert.Contains("S0 2.0: 2.00 2{x", svg.DocumentElement.InnerText);
 			Assert.True(svg.GetElementsByTagName("path").Count > 2);
 
 			int painted = 0;

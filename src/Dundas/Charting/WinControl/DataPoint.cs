@@ -238,11 +238,11 @@ namespace Dundas.Charting.WinControl
 			string result = text;
 			for(int index = this.yValue.Length; index > 1; index--)
 			{
-				result = result.Replace("#VALY" + index.ToString(CultureInfo.InvariantCulture), this.yValue[index - 1].ToString(CultureInfo.CurrentCulture));
+				result = ReplaceFormattedKeyword(result, "#VALY" + index.ToString(CultureInfo.InvariantCulture), this.yValue[index - 1]);
 			}
-			result = result.Replace("#VALX", this.xValue.ToString(CultureInfo.CurrentCulture));
-			result = result.Replace("#VALY", this.yValue[0].ToString(CultureInfo.CurrentCulture));
-			result = result.Replace("#VAL", this.yValue[0].ToString(CultureInfo.CurrentCulture));
+			result = ReplaceFormattedKeyword(result, "#VALX", this.xValue);
+			result = ReplaceFormattedKeyword(result, "#VALY", this.yValue[0]);
+			result = ReplaceFormattedKeyword(result, "#VAL", this.yValue[0]);
 			result = result.Replace("#AXISLABEL", this.AxisLabel);
 			if(this.series != null)
 			{
@@ -251,6 +251,30 @@ namespace Dundas.Charting.WinControl
 				result = result.Replace("#INDEX", this.series.Points.IndexOf(this).ToString(CultureInfo.InvariantCulture));
 			}
 			return result;
+		}
+
+		/// <summary>
+		/// Replaces a value keyword in a text, with the format in braces that follows it, such as
+		/// #VAL{N2}, by the value formatted that way.
+		/// </summary>
+		private static string ReplaceFormattedKeyword(string text, string keyword, double value)
+		{
+			int index = text.IndexOf(keyword, StringComparison.Ordinal);
+			while(index >= 0)
+			{
+				int end = index + keyword.Length;
+				string format = string.Empty;
+				int closingBrace = (end < text.Length && text[end] == '{') ? text.IndexOf('}', end) : -1;
+				if(closingBrace > 0)
+				{
+					format = text.Substring(end + 1, closingBrace - end - 1);
+					end = closingBrace + 1;
+				}
+				string valueText = value.ToString(format, CultureInfo.CurrentCulture);
+				text = text.Substring(0, index) + valueText + text.Substring(end);
+				index = text.IndexOf(keyword, index + valueText.Length, StringComparison.Ordinal);
+			}
+			return text;
 		}
 
 		#endregion
