@@ -142,10 +142,13 @@ namespace App.ChartStyling
 					ChartImage cstCharts = (ChartImage)serviceContainer.GetService(typeof(ChartImage));
 					if(cstCharts != null)
 					{
-						// The cast assumes the instance is a single Series; a multi-selection
-						// array or an action list reaches this line only if a service container
-						// was found, so those paths depend on this cast succeeding.
-						Series series = (Series)context.Instance;
+						// A multi-selection array uses its first series; an action list has no
+						// series, so the list stays empty.
+						Series series = context.Instance as Series;
+						if(series == null && context.Instance is System.Array && ((Array)context.Instance).Length > 0)
+							series = ((Array)context.Instance).GetValue(0) as Series;
+						if(series == null)
+							return new TypeConverter.StandardValuesCollection(arrayList);
 						string ca = series.ChartArea;
 						Axis axis = null;
 						// The property name decides which axis pair is searched; any other
