@@ -179,11 +179,11 @@ namespace App.ChartStyling
             KeywordEditorForm2 pickerForm = new KeywordEditorForm2(keywordList, string.Empty, maxYValueIndex);
             if (pickerForm.ShowDialog() == DialogResult.OK)
             {
-                // If the caret is inside a keyword, the new keyword goes after the current
-                // selection so the existing keyword is left whole.
+                // If the caret is inside a keyword, the new keyword goes after that
+                // keyword so the existing keyword is left whole.
                 if (selectedKeywordLength > 0)
                 {
-                    keywordsTextBox.SelectionStart = keywordsTextBox.SelectionStart + keywordsTextBox.SelectionLength;
+                    keywordsTextBox.SelectionStart = selectedKeywordStart + selectedKeywordLength;
                     keywordsTextBox.SelectionLength = 0;
                     keywordsTextBox.SelectedText = StringDecoder.a("") + pickerForm.keyword;
                 }
