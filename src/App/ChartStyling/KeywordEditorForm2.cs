@@ -363,10 +363,11 @@ namespace App.ChartStyling
 				}
 			}
 
-			if(this.keyword.Length == 0)
+			if(this.keyword.Length == 0 || this.applicableKeywords == null)
 			{
 				// Select the first item in the list
-				this.listBoxKeywords.SelectedIndex = 0;
+				if(this.listBoxKeywords.Items.Count > 0)
+					this.listBoxKeywords.SelectedIndex = 0;
 				this.comboBoxFormat.SelectedIndex = 0;
 				return;
 			}
