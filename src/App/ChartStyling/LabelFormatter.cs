@@ -85,7 +85,7 @@ namespace App.ChartStyling
         {
 
             // Init format string
-            string format = valueFormat;
+            string format = valueFormat ?? "";
 
             // Get original text
             string text = "";
