@@ -363,7 +363,7 @@ namespace	App.ChartStyling
 						ser.IsVisible())
 					{
 						barColors = StackedChartType.GetStackGroupName(ser);
-						barColors = StringDecoder.a("ᓈᓁᓈ") + ser.XAxisType.ToString() + ser.XSubAxisName + StringDecoder.a("ᓈᓂᓈ") + ser.YAxisType.ToString() + ser.YSubAxisName + StringDecoder.a("ᓈᓈ");
+						barColors = StringDecoder.a("ᓈᓁᓈ") + ser.XAxisType.ToString() + ser.XSubAxisName + StringDecoder.a("ᓈᓂᓈ") + ser.YAxisType.ToString() + ser.YSubAxisName + StringDecoder.a("ᓈᓈ") + barColors;
 						ser[StringDecoder.a("ᒼᓝᓊᓌᓔᓎᓍᒰᓛᓘᓞᓙᒷᓊᓖᓎ")] = barColors;
 					}
 				}
@@ -399,7 +399,7 @@ namespace	App.ChartStyling
 				{
 					this.Paint3D( selection, graph, ce, area, border, seriesToDraw );
 				}
-				return;
+				goto DeleteTemporaryAttribute;
 			}
 
 
@@ -759,6 +759,7 @@ namespace	App.ChartStyling
 			//*******************************************************************
 			//** If there are more the one bar group we delete temporary attribute
 			//*******************************************************************
+			DeleteTemporaryAttribute:
 			if(axisHasMoreThenOneGroup)
 			{
 				foreach(Series ser in ce.DataManager.Series)
@@ -771,7 +772,7 @@ namespace	App.ChartStyling
 						// Removes the temporary axis part again. Everything up to and including
 						// the two-character separator is cut off, and the attribute is deleted
 						// when nothing is left.
-						int index = tempStr.IndexOf(StringDecoder.a("ᓈᓈ"));
+						int index = tempStr.IndexOf(StringDecoder.a("ᓈᓈ"), StringComparison.Ordinal);
 						if(index >= 0)
 						{
 							tempStr = tempStr.Substring(index+2);
@@ -1397,6 +1398,8 @@ namespace	App.ChartStyling
 					Axis	x = area.GetAxis( AxisName.X, series.XAxisType, series.XSubAxisName );
 					Axis	y = area.GetAxis( AxisName.Y, series.YAxisType, series.YSubAxisName );							                
 					
+					this.CurrentSeriesKey = StackedChartType.GetStackGroupName( series );
+
 					double posY =  GetYValue( ce, area, series, dataPoint.Point, dataPoint.Index - 1, 0 );
 
 					if(y.Logarithmic)
@@ -1408,7 +1411,7 @@ namespace	App.ChartStyling
 			
 					// y2_prev is the base of the segment: the cumulative value minus the segment's
 					// own value.
-					double y2_prev = posY - GetYValue( ce, area, series, dataPoint.Point, dataPoint.Index - 1, -1);
+					double y2_prev = GetYValue( ce, area, series, dataPoint.Point, dataPoint.Index - 1, 0 ) - GetYValue( ce, area, series, dataPoint.Point, dataPoint.Index - 1, -1);
 
 										
 					double	y3 = dataPoint.Depth;
