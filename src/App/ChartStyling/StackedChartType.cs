@@ -353,7 +353,7 @@ namespace App.ChartStyling
 				{
 					Draw3D(backPaint, graph, common, area, borderPaint, seriesToDraw);
 				}
-				return;
+				goto RestoreStackGroupNames;
 			}
 
 			// Get all series of this chart type
@@ -687,6 +687,7 @@ namespace App.ChartStyling
 			}
 
 			// Restore the original stack group names
+			RestoreStackGroupNames:
 			if(differentChartTypes)
 			{
 				foreach( Series currentSeries in common.DataManager.Series)
@@ -703,7 +704,7 @@ namespace App.ChartStyling
 					// Cuts the name after the first occurrence of the separator added before
 					// drawing. A name that was empty is removed as an attribute rather than stored
 					// empty, so the series goes back to having no group.
-					int separatorIndex = currentSeriesName.IndexOf(StringDecoder.Decode("ᓈᓈ"));
+					int separatorIndex = currentSeriesName.IndexOf(StringDecoder.Decode("ᓈᓈ"), StringComparison.Ordinal);
 					if( separatorIndex >= 0 )
 					{
 						currentSeriesName = currentSeriesName.Substring(separatorIndex + 2);
