@@ -392,7 +392,7 @@ namespace Dundas.Charting.WinControl
 				// Adjust the interval
 				if(this.LabelStyle.IntervalOffset != 0.0 && primaryXAxisSeries == null)
 				{
-					startLabel += AdjustIntervalStart(startLabel, this.LabelStyle.IntervalOffset, interType, primaryXAxisSeries, 0, DateTimeIntervalType.Number, true, false);
+					startLabel += GetIntervalSize(startLabel, this.LabelStyle.IntervalOffset, interType, primaryXAxisSeries, 0, DateTimeIntervalType.Number, true);
 				}
 
 				// Date and time values or indexed series
