@@ -473,7 +473,7 @@ namespace Dundas.Charting.WinControl.Commands
 					// The chart type comes from the XML type element and must parse as a
 					// SeriesChartType name.
 					ser.Type			= (SeriesChartType)Enum.Parse(typeof(SeriesChartType), type, true);
-					ser.XValueIndexed	= ser.XValueIndexed;
+					ser.XValueIndexed	= inputSeries.XValueIndexed;
 					
 					// Setting series order
 					if( "area,range".IndexOf(type.ToLower() ) != -1 )
