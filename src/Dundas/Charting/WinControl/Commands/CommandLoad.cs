@@ -225,7 +225,7 @@ namespace Dundas.Charting.WinControl.Commands
 			
 			// All properties are excluded from the non-serializable list so Reset can cover
 			// everything the content mode picks.
-			chart.Serializer.NonSerializableContent = "*.*";
+			chart.Serializer.NonSerializableContent = string.Empty;
 
 			if(chart.Serializer.SerializableContent.Length == 0 ) 
 			{
