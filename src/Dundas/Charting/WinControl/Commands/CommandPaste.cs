@@ -37,7 +37,7 @@ namespace Dundas.Charting.WinControl.Commands
 			IDataObject clipData = Clipboard.GetDataObject();		
 			
 			// try to load data table
-			object dataTable = clipData.GetData( DataFormats.CommaSeparatedValue );
+			object dataTable = clipData != null ? clipData.GetData( DataFormats.CommaSeparatedValue ) : null;
 			if( dataTable != null && dataTable is System.IO.MemoryStream )
 			{
 				System.IO.MemoryStream ms = ((System.IO.MemoryStream)dataTable);
