@@ -72,7 +72,7 @@ namespace WinChart.Tests
 			Assert.Equal("0.6", point["PointWidth"]);
 			Assert.False(point.IsAttributeSet("PointWidth"));
 			Assert.Equal("Label=x\\=y", point.CustomAttributes);
-			Assert.Equal("PointWidth=0.6, Label=a,b", new CustomAttributes(series).GetAttributeString());
+			Assert.Equal("PointWidth=0.6, Label=a\\,b", new CustomAttributes(series).GetAttributeString());
 
 			point.DeleteAttribute("Label");
 			Assert.Equal("a,b", point["Label"]);

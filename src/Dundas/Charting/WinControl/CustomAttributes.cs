@@ -110,12 +110,12 @@ namespace Dundas.Charting.WinControl
 						// Replace reserved chars
 						string strAttributeValue = strNameValue[1].Replace(
 							SR.KeySCReplacedReservedChartAsterix,
-							",");
-						// Placeholders in the value are turned back into literal separators before
+							SR.KeySCReplacedReservedChartBackComma);
+						// Placeholders in the value are turned back into escaped separators before
 						// it is written out.
 						strAttributeValue = strAttributeValue.Replace(
 							SR.KeySCReplacedReservedChartAsterixEqual,
-							SR.DescriptionAttributeSeparatorAssignment);
+							SR.KeySCReplacedReservedChartBackEqual);
 
 						// Add name/value pair to the result string
 						strResult += strNameValue[0] + SR.DescriptionAttributeSeparatorAssignment + strAttributeValue;
