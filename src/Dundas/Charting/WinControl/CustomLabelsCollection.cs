@@ -278,6 +278,12 @@ namespace Dundas.Charting.WinControl
 					tempValue = endValue;
 				}
 
+				// A step that does not move forward ends the loop.
+				if(tempValue <= currentValue)
+				{
+					break;
+				}
+
 				// Text comes from the midpoint of the span, e.g. 9 for the 8-10 label. Number
 				// intervals are formatted as Double and every other type as DateTime. OwnerAxis is
 				// dereferenced here, so it must be set whenever at least one label is generated.
