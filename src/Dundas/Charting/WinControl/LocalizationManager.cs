@@ -268,7 +268,7 @@ namespace Dundas.Charting.WinControl
             }
 
             //Enable Designer translation.
-            this.Enabled = true;
+            this.isEnabled = true;
 
             if (this.xmlTranslation.DocumentElement == null)
                 return;
