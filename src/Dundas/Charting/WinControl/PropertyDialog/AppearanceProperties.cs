@@ -132,9 +132,8 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			{
 				stringValue = converter.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, this.lineColor);
 				// For line-like series types the series Color is the drawn line, so the border
-				// color goes to Color. This list also has ThreeLineBreak, which the background
-				// check in SetContext does not, so keep the two lists in step on purpose when
-				// changing either one.
+				// color goes to Color. This list matches the background check in SetContext, so
+				// keep the two lists in step when changing either one.
 				if(SmartClientSerializerHelper.GetPropertyValue(element, (short)(ElementProperties.Color)) != null && 
 					element is Series && 
 					(	((Series)element).Type == SeriesChartType.Line || 
@@ -143,8 +142,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 					((Series)element).Type == SeriesChartType.Polar || 
 					((Series)element).Type == SeriesChartType.Spline || 
 					((Series)element).Type == SeriesChartType.StepLine || 
-					((Series)element).Type == SeriesChartType.Stock || 
-					((Series)element).Type == SeriesChartType.ThreeLineBreak )
+					((Series)element).Type == SeriesChartType.Stock )
 					)
 				{
 					SmartClientSerializerHelper.SetPropertyValue(element, (short)(ElementProperties.Color), stringValue, null);
