@@ -219,9 +219,6 @@ namespace Dundas.Charting.WinControl.PropertyDialog
                 {                    
                     // Apply title changes                    
                     axis.Title = this.GetSampleAxis().Title;
-                    
-                    // Reset title changed flag
-                    this.titleChanged = false;
                 }
                 if (this.fontChanged) {
                     // Each target axis gets its own Font clone, so the axes never share one
