@@ -300,6 +300,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				// Initialize the attribute name and the corresponding enum name type
 
 				this.labelStyleAttributeName = "LabelStyle";
+				this.supportPosition = true;
 				// The attribute name picks which position control is shown. "LabelStyle" uses the
 				// radio buttons. Bar, pie, funnel and pyramid use a combo box filled from the
 				// matching enum. An empty name turns position editing off.
@@ -606,6 +607,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				// Initialize the attribute name and the corresponding enum name type
 
 				this.labelStyleAttributeName = "LabelStyle";
+				this.supportPosition = true;
 				Type enumNameType = typeof(Utilities.LabelAlignmentAttribute);
 
 				if((selectedSeries.Type == SeriesChartType.Bar) || 
