@@ -193,6 +193,8 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			this.chart = chart;
             this.context = context;
 
+			this.loadingData = true;
+
 			// Reset page controls
 			this.radioButtonStyleNone.Checked = true;
 			this.series = null;
