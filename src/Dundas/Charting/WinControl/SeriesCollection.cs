@@ -454,9 +454,9 @@ namespace Dundas.Charting.WinControl
 			// Set flag for animation recalculation
 			if(this.chart != null && this.chart.currentAnimation != null)
 			{
-				// Every collection change clears this flag on the running animation, including
+				// Every collection change sets this flag on the running animation, including
 				// changes that redraw only one area.
-				this.chart.currentAnimation.recalculateDataPointPositions = false;
+				this.chart.currentAnimation.recalculateDataPointPositions = true;
 			}
 		}
 
