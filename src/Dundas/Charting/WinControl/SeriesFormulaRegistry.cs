@@ -182,7 +182,9 @@ namespace Dundas.Charting.WinControl
 		internal string GetFormulaParams(Series formulaSeries)
 		{
 			ArrayList formulaInfo = null;
-			foreach (Series series in seriesTable.Keys)
+			Series[] keyArray = new Series[seriesTable.Count];
+			seriesTable.Keys.CopyTo(keyArray, 0);
+			foreach (Series series in keyArray)
 			{
 				formulaInfo = GetFormulaInfoArray(series, true);
 				foreach (FormulaInfo info in formulaInfo)
