@@ -81,13 +81,8 @@ namespace Dundas.Charting.WinControl.ToolBox
 
             set 
             {
-                // Release old image, if any.
-                if (this.listImage != null)
-                {
-                    // Replacing an image disposes the one held before, so an Image obtained
-                    // earlier from this getter becomes unusable after the next set.
-                    this.listImage.Dispose();
-                }
+                // Keep the old image, if any, for release once the new one is built.
+                Image oldImage = this.listImage;
 
                 // Resize the new image (if any) to 16x16.
                 if (value == null) 
@@ -107,6 +102,14 @@ namespace Dundas.Charting.WinControl.ToolBox
                     this.listImage = value.Clone() as Image;
                 }
 
+                // Release old image, if any.
+                if (oldImage != null)
+                {
+                    // Replacing an image disposes the one held before, so an Image obtained
+                    // earlier from this getter becomes unusable after the next set.
+                    oldImage.Dispose();
+                }
+
                 // The event is raised on every set, including when the image is cleared to null.
                 this.RaiseImageChangedEvent();
             }
@@ -124,11 +127,8 @@ namespace Dundas.Charting.WinControl.ToolBox
             }
             set 
             {
-                // Release old image, if any.
-                if ( this.iconImage != null ) 
-                {
-                    this.iconImage.Dispose();
-                }
+                // Keep the old image, if any, for release once the new one is built.
+                Image oldImage = this.iconImage;
 
                 // Resize the new image (if any) to 32x32.
                 if ( value == null ) 
@@ -144,6 +144,12 @@ namespace Dundas.Charting.WinControl.ToolBox
                 else 
                 {
                     this.iconImage = value.Clone() as Image;
+                }
+
+                // Release old image, if any.
+                if ( oldImage != null ) 
+                {
+                    oldImage.Dispose();
                 }
 
                 this.RaiseImageChangedEvent();
@@ -163,11 +169,8 @@ namespace Dundas.Charting.WinControl.ToolBox
             
             set 
             {
-                // Release old image, if any.
-                if ( this.thumbnailImage != null ) 
-                {
-                    this.thumbnailImage.Dispose();
-                }
+                // Keep the old image, if any, for release once the new one is built.
+                Image oldImage = this.thumbnailImage;
 
                 // Resize the new image (if any) to 128x128.
                 if ( value == null ) 
@@ -183,6 +186,12 @@ namespace Dundas.Charting.WinControl.ToolBox
                 else 
                 {
                     this.thumbnailImage = value.Clone() as Image;
+                }
+
+                // Release old image, if any.
+                if ( oldImage != null ) 
+                {
+                    oldImage.Dispose();
                 }
 
                 this.RaiseImageChangedEvent();
