@@ -143,14 +143,14 @@ namespace Dundas.Charting.WinControl
 		}
 
 		/// <summary>
-		/// True for a region recorded in relative coordinates (percents of the picture), which
-		/// the selection markers turn into pixels.
+		/// True for a region recorded in pixels. The regions are recorded in relative
+		/// coordinates (percents of the picture), which the selection markers turn into pixels.
 		/// </summary>
 		internal bool IsAbsolute
 		{
 			get
 			{
-				return true;
+				return false;
 			}
 		}
 

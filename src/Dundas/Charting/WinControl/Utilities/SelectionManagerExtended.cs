@@ -553,11 +553,11 @@ namespace Dundas.Charting.WinControl.Utilities
                             if ((CLabel != null) && (selectedCLabel != null)
                                 && (CLabel.GetAxis() == selectedCLabel.GetAxis()))
                             {
-                                if (IgnoreIndex && region.Object == null)
+                                if (IgnoreIndex)
                                     result.Add(region);
 
                                 else if ((CLabel.From == selectedCLabel.From) && (CLabel.To == selectedCLabel.To)
-                                    && (CLabel.RowIndex == selectedCLabel.RowIndex) && (region.Object == null))
+                                    && (CLabel.RowIndex == selectedCLabel.RowIndex))
                                     result.Add(region);
                             }
 
@@ -599,7 +599,7 @@ namespace Dundas.Charting.WinControl.Utilities
 
             // Relative regions are converted to absolute pixels so they match the other
             // coordinates.
-            if (region.IsAbsolute)
+            if (!region.IsAbsolute)
                 hrtBounds = Graph.GetAbsoluteRectangle(hrtBounds);
 
             if (SelectedContext.ChartElementType == ChartElementType.AxisLabels)
@@ -673,9 +673,9 @@ namespace Dundas.Charting.WinControl.Utilities
 
                         if (chartArea.Area3DStyle.Enable3D &&
                              (chartType.Contains(StringDecoder.Decode("ᒫᓊᓛ")) ||
-                             chartType.Contains(StringDecoder.Decode("ᒬᓘᓕᓞᓖᓗ"))) ||
+                             chartType.Contains(StringDecoder.Decode("ᒬᓘᓕᓞᓖᓗ")) ||
                              chartType.Contains(StringDecoder.Decode("ᒵᓒᓗᓎ")) ||
-                             chartType.Contains(StringDecoder.Decode("ᒼᓙᓕᓒᓗᓎ")))
+                             chartType.Contains(StringDecoder.Decode("ᒼᓙᓕᓒᓗᓎ"))))
                         {
 
                             // In this branch a single marker at the projected point is used. A NaN
