@@ -388,9 +388,9 @@ namespace Dundas.Charting.WinControl.Utilities
 				// Derived annotation types, such as text, callout, group, image, line, polyline,
 				// polygon and rectangle, fall into this block first if they derive from
 				// Annotation. So for an id listed both here and in their own later block, the
-				// value here is returned. For id -14719, a callout gets BottomCenter from here,
-				// not the BottomLeft on line 431. Move a subtype block above this one if it must
-				// take priority.
+				// value here is returned. Callouts skip this block for ids 6243, 6242 and -14719,
+				// and line annotations for -14719, so their own blocks answer those ids. Move a
+				// subtype block above this one if it must take priority.
 				if(propertyId==21674){return null;}
 				if(propertyId==12145){return "NotSet";}
 				if(propertyId==-11863){return true;}
@@ -424,8 +424,8 @@ namespace Dundas.Charting.WinControl.Utilities
 				// already matched them.
 				if(propertyId==-1614){return double.NaN;}
 				if(propertyId==-1613){return double.NaN;}
-				if(propertyId==6243){return 0.0;}
-				if(propertyId==6242){return 0.0;}
+				if(propertyId==6243 && !(obj is CalloutAnnotation)){return 0.0;}
+				if(propertyId==6242 && !(obj is CalloutAnnotation)){return 0.0;}
 				if(propertyId==8432){return true;}
 				if(propertyId==-1730){return true;}
 				if(propertyId==-24397){return true;}
@@ -433,7 +433,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				if(propertyId==5533){return true;}
 				if(propertyId==-10099){return true;}
 				if(propertyId==-8514){return "";}
-				if(propertyId==-14719){return ContentAlignment.BottomCenter;}
+				if(propertyId==-14719 && !(obj is CalloutAnnotation) && !(obj is LineAnnotation)){return ContentAlignment.BottomCenter;}
 			}
 			// ************************************************************************
 			//** AnnotationSmartLabelsStyle
