@@ -81,7 +81,8 @@ namespace Dundas.Charting.WinControl.Utilities
                 {
                     // Because of all the complex conversion templates become inconsistent,
                     // and consequential deserializing might throw some exceptions.
-                    if (xmlParentNode.FirstChild.Attributes["_Template_"] != null)
+                    if (xmlParentNode.FirstChild != null &&
+                        xmlParentNode.FirstChild.Attributes["_Template_"] != null)
                     {
                         // For collections we need to use deserialization in a little bit different manner, 
                         // because template loaded by PropertyGrid with all three will apply the main template to all 
