@@ -110,6 +110,19 @@ namespace WinChart.Tests
 			CustomLabel monday = chart.ChartAreas[0].AxisX.CustomLabels[1];
 			Assert.Equal(new object[] { "Mon", 0.5, 1.5 }, new object[] { monday.Text, monday.From, monday.To });
 			Assert.Equal("Tue", chart.ChartAreas[0].AxisX.CustomLabels[2].Text);
+
+			// A series on another axis stacks apart, and painting gives back its attributes as they were
+			chart.Series[2].YAxisType = AxisType.Secondary;
+			string attributes = chart.Series[2].CustomAttributes;
+			chart.GetImage().Dispose();
+			chart.GetImage().Dispose();
+			Assert.Equal(attributes, chart.Series[2].CustomAttributes);
+			foreach(Series series in chart.Series)
+			{
+				series.Type = SeriesChartType.StackedColumn;
+			}
+			chart.GetImage().Dispose();
+			Assert.Equal(attributes, chart.Series[2].CustomAttributes);
 		}
 
 		[Fact]
@@ -126,6 +139,11 @@ namespace WinChart.Tests
 			Assert.Equal(new[] { 0.0, 30.0, 5.0 }, new[] { axisY.ActualMinimum, axisY.ActualMaximum, axisY.ActualInterval });
 			Assert.Contains("25.0", LabelTexts(axisY));
 			Assert.Equal(new[] { "1", "Two", "3" }, LabelTexts(axisX).GetRange(1, 3).ToArray());
+			// An interval offset moves the first label that far from the axis minimum
+			axisY.Minimum = 10;
+			axisY.LabelStyle.IntervalOffset = 2.5;
+			chart.GetImage().Dispose();
+			Assert.Equal("12.5", LabelTexts(axisY)[0]);
 
 			// Custom labels set before the labels are generated take their place
 			Chart custom = CreateChart(SeriesChartType.StackedColumn, new double[] { 12, 26, 3 });

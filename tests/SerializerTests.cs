@@ -208,6 +208,16 @@ namespace WinChart.Tests
 			Assert.DoesNotContain("AntiAliasing", xml);
 			chart.AntiAliasing = AntiAliasing.Text;
 			Assert.Contains("AntiAliasing=\"Text\"", SaveXml(chart));
+
+			// A callout's own defaults are left out, and an offset of 0 is written and read back
+			CalloutAnnotation callout = new CalloutAnnotation();
+			callout.AnchorOffsetX = 0;
+			chart.Annotations.Add(callout);
+			xml = SaveXml(chart);
+			Assert.DoesNotContain("AnchorAlignment", xml);
+			Chart loaded = new Chart();
+			loaded.Serializer.Load(ToStream(xml));
+			Assert.Equal(new[] { 0.0, 3.0 }, new[] { loaded.Annotations[0].AnchorOffsetX, loaded.Annotations[0].AnchorOffsetY });
 		}
 
 		[Fact]
