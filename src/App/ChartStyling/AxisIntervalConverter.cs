@@ -56,7 +56,7 @@ namespace App.ChartStyling
 					}
 					else
 					{
-						System.Reflection.MethodInfo	methInfo = context.Instance.GetType().GetMethod(StringDecoder.a("ᒰᓎᓝᒪᓡᓒᓜ"));
+						System.Reflection.MethodInfo	methInfo = context.Instance.GetType().GetMethod(StringDecoder.Decode("ᒰᓎᓝᒪᓡᓒᓜ"));
 						if(methInfo != null)
 						{
 							axisRef = (Axis)methInfo.Invoke(context.Instance, null);
@@ -85,7 +85,7 @@ namespace App.ChartStyling
 						}
 						else
 						{
-							return DateTime.FromOADate((double)value).ToString(StringDecoder.a("ᓐ"), System.Globalization.CultureInfo.CurrentCulture);
+							return DateTime.FromOADate((double)value).ToString(StringDecoder.Decode("ᓐ"), System.Globalization.CultureInfo.CurrentCulture);
 						}
 					}
 				}
@@ -119,7 +119,7 @@ namespace App.ChartStyling
 				// Get date and time interval type property of the parent element.
 				DateTimeIntervalType intervalType = DateTimeIntervalType.Auto;
 
-				System.Reflection.PropertyInfo prInfo = context.Instance.GetType().GetProperty(StringDecoder.a("ᓒᓗᓝᓎᓛᓟᓊᓕᒽᓢᓙᓎ"));
+				System.Reflection.PropertyInfo prInfo = context.Instance.GetType().GetProperty(StringDecoder.Decode("ᓒᓗᓝᓎᓛᓟᓊᓕᒽᓢᓙᓎ"));
 				if(prInfo != null)
 				{
 					intervalType = (DateTimeIntervalType)prInfo.GetValue(context.Instance, null);
@@ -134,7 +134,7 @@ namespace App.ChartStyling
 					}
 					else
 					{
-						System.Reflection.MethodInfo	methInfo = context.Instance.GetType().GetMethod(StringDecoder.a("ᒰᓎᓝᒪᓡᓒᓜ"));
+						System.Reflection.MethodInfo	methInfo = context.Instance.GetType().GetMethod(StringDecoder.Decode("ᒰᓎᓝᒪᓡᓒᓜ"));
 						if(methInfo != null)
 						{
 							axisRef = (Axis)methInfo.Invoke(context.Instance, null);
@@ -231,7 +231,7 @@ namespace App.ChartStyling
 							axis.ValueType == ChartValueTypes.Date)
 						{
 							DateTime	valueDateTime = DateTime.FromOADate((double)value);
-							return valueDateTime.ToString(StringDecoder.a("ᓐ"), System.Globalization.CultureInfo.CurrentCulture);
+							return valueDateTime.ToString(StringDecoder.Decode("ᓐ"), System.Globalization.CultureInfo.CurrentCulture);
 						}
 					}
 					else if(axis.IntervalType != DateTimeIntervalType.Number)
@@ -243,7 +243,7 @@ namespace App.ChartStyling
 						}
 						else
 						{
-							return DateTime.FromOADate((double)value).ToString(StringDecoder.a("ᓐ"), System.Globalization.CultureInfo.CurrentCulture);
+							return DateTime.FromOADate((double)value).ToString(StringDecoder.Decode("ᓐ"), System.Globalization.CultureInfo.CurrentCulture);
 						}
 					}
 				}
@@ -400,7 +400,7 @@ namespace App.ChartStyling
 			{
 				if(double.IsNaN(doubleValue))
 				{
-					return StringDecoder.a("ᒪᓞᓝᓘ");
+					return StringDecoder.Decode("ᒪᓞᓝᓘ");
 				}
 				// The limits are matched exactly, so a value only near MinValue or MaxValue still
 				// shows as a number.
@@ -435,7 +435,7 @@ namespace App.ChartStyling
 
 				// Names are compared case-insensitively with the invariant culture, so "min" and
 				// "MIN" both map to double.MinValue.
-				if(String.Compare( stringValue, StringDecoder.a("ᒪᒾᒽᒸ"), true, CultureInfo.InvariantCulture) == 0)
+				if(String.Compare( stringValue, StringDecoder.Decode("ᒪᒾᒽᒸ"), true, CultureInfo.InvariantCulture) == 0)
 				{
 					return double.NaN;
 				}

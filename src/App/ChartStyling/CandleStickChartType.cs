@@ -19,7 +19,7 @@ namespace App.ChartStyling
         {
             get
             {
-                return StringDecoder.a("");
+                return StringDecoder.Decode("");
             }
         }
 
@@ -29,7 +29,7 @@ namespace App.ChartStyling
         /// </summary>
         public override Image GetImage(ChartTypeRegistry registry)
         {
-            return (Image)registry.ResourceManager.GetObject(Name + StringDecoder.a("ᒬᓑᓊᓛᓝᒽᓢᓙᓎ"));
+            return (Image)registry.ResourceManager.GetObject(Name + StringDecoder.Decode("ᒬᓑᓊᓛᓝᒽᓢᓙᓎ"));
         }
     }
 }

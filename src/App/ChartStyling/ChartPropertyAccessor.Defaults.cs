@@ -66,7 +66,7 @@ namespace App.ChartStyling {
 				// call, so a caller comparing against it should compare by value, not by
 				// reference.
 				if(propertyId == -12312) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.a("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == 32523) {
 					return Dundas.Charting.WinControl.ChartHatchStyle.None;
@@ -125,7 +125,7 @@ namespace App.ChartStyling {
 					return "";
 				}
 				if(propertyId == -30864) {
-					return StringDecoder.a("ᒭᓎᓏᓊᓞᓕᓝ");
+					return StringDecoder.Decode("ᒭᓎᓏᓊᓞᓕᓝ");
 				}
 				if(propertyId == 21346) {
 					return Dundas.Charting.WinControl.ChartValueTypes.Auto;
@@ -163,10 +163,10 @@ namespace App.ChartStyling {
 					return true;
 				}
 				if(propertyId == 28227) {
-					return StringDecoder.a("ᒬᓘᓕᓞᓖᓗ");
+					return StringDecoder.Decode("ᒬᓘᓕᓞᓖᓗ");
 				}
 				if(propertyId == -28848) {
-					return StringDecoder.a("ᒭᓎᓏᓊᓞᓕᓝ");
+					return StringDecoder.Decode("ᒭᓎᓏᓊᓞᓕᓝ");
 				}
 				if(propertyId == -25710) {
 					return "";
@@ -300,7 +300,7 @@ namespace App.ChartStyling {
 					return null;
 				}
 				if(propertyId == 28132) {
-					return StringDecoder.a("ᒷᓘᓝᒼᓎᓝ");
+					return StringDecoder.Decode("ᒷᓘᓝᒼᓎᓝ");
 				}
 				if(propertyId == -6201) {
 					return true;
@@ -380,7 +380,7 @@ namespace App.ChartStyling {
 				// The Legend uses code 11358 for its font, while -12312 in this block returns
 				// null.
 				if(propertyId == 11358) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.a("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == -10723) {
 					return System.Drawing.Color.Black;
@@ -459,7 +459,7 @@ namespace App.ChartStyling {
 				}
 				// This default is an encoded literal decoded at run time, not plain text.
 				if(propertyId == -12192) {
-					return StringDecoder.a("ᒌᒵᒮᒰᒮᒷᒭᒽᒮᓁᒽ");
+					return StringDecoder.Decode("ᒌᒵᒮᒰᒮᒷᒭᒽᒮᓁᒽ");
 				}
 				if(propertyId == 6871) {
 					return System.Drawing.Color.Empty;
@@ -634,10 +634,10 @@ namespace App.ChartStyling {
 				}
 				if(propertyId == 21674) {
 					// Title is the only block where 21674 returns a string instead of null.
-					return StringDecoder.a("ᒬᓑᓊᓛᓝᒉᒽᓒᓝᓕᓎ");
+					return StringDecoder.Decode("ᒬᓑᓊᓛᓝᒉᒽᓒᓝᓕᓎ");
 				}
 				if(propertyId == 28132) {
-					return StringDecoder.a("ᒷᓘᓝᒼᓎᓝ");
+					return StringDecoder.Decode("ᒷᓘᓝᒼᓎᓝ");
 				}
 				if(propertyId == -6201) {
 					return true;
@@ -685,7 +685,7 @@ namespace App.ChartStyling {
 					return Dundas.Charting.WinControl.ChartHatchStyle.None;
 				}
 				if(propertyId == 11358) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.a("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == -4670) {
 					return System.Drawing.Color.Black;
@@ -754,7 +754,7 @@ namespace App.ChartStyling {
 					return true;
 				}
 				if(propertyId == -13803) {
-					return StringDecoder.a("ᒷᓘᓝᒼᓎᓝ");
+					return StringDecoder.Decode("ᒷᓘᓝᒼᓎᓝ");
 				}
 				if(propertyId == 22654) {
 					return Dundas.Charting.WinControl.AreaAlignOrientation.Vertical;
@@ -900,7 +900,7 @@ namespace App.ChartStyling {
 					return System.Drawing.StringAlignment.Center;
 				}
 				if(propertyId == -12312) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.a("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == -6776) {
 					return System.Drawing.Color.Black;
@@ -1033,7 +1033,7 @@ namespace App.ChartStyling {
 					return System.Drawing.StringAlignment.Near;
 				}
 				if(propertyId == -12312) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.a("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == 16504) {
 					return 0;
@@ -1056,7 +1056,7 @@ namespace App.ChartStyling {
 					return Dundas.Charting.WinControl.DateTimeIntervalType.NotSet;
 				}
 				if(propertyId == 11358) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.a("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == -10723) {
 					return System.Drawing.Color.Black;

@@ -63,14 +63,14 @@ namespace App.ChartStyling
 					else
 					{
 						
-						prInfo = e.Context.Instance.GetType().GetProperty(StringDecoder.a("ᒯᓛᓊᓖᓎᒫᓊᓌᓔᒬᓘᓕᓘᓛ"));
+						prInfo = e.Context.Instance.GetType().GetProperty(StringDecoder.Decode("ᒯᓛᓊᓖᓎᒫᓊᓌᓔᒬᓘᓕᓘᓛ"));
 						if(prInfo != null)
 						{
 							backColor = (Color)prInfo.GetValue(e.Context.Instance, null);
 						}
 						else
 						{
-							prInfo = e.Context.Instance.GetType().GetProperty(StringDecoder.a("ᒬᓘᓕᓘᓛ"));
+							prInfo = e.Context.Instance.GetType().GetProperty(StringDecoder.Decode("ᒬᓘᓕᓘᓛ"));
 							if(prInfo != null)
 							{
 								backColor = (Color)prInfo.GetValue(e.Context.Instance, null);
@@ -78,14 +78,14 @@ namespace App.ChartStyling
 						}
 					}
 
-					prInfo = e.Context.Instance.GetType().GetProperty(StringDecoder.a("ᒫᓊᓌᓔᒰᓛᓊᓍᓒᓎᓗᓝᒮᓗᓍᒬᓘᓕᓘᓛ"));
+					prInfo = e.Context.Instance.GetType().GetProperty(StringDecoder.Decode("ᒫᓊᓌᓔᒰᓛᓊᓍᓒᓎᓗᓝᒮᓗᓍᒬᓘᓕᓘᓛ"));
 					if(prInfo != null)
 					{
 						foreColor = (Color)prInfo.GetValue(e.Context.Instance, null);
 					}
 					else
 					{
-						prInfo = e.Context.Instance.GetType().GetProperty(StringDecoder.a("ᒯᓛᓊᓖᓎᒫᓊᓌᓔᒰᓛᓊᓍᓒᓎᓗᓝᒮᓗᓍᒬᓘᓕᓘᓛ"));
+						prInfo = e.Context.Instance.GetType().GetProperty(StringDecoder.Decode("ᒯᓛᓊᓖᓎᒫᓊᓌᓔᒰᓛᓊᓍᓒᓎᓗᓝᒮᓗᓍᒬᓘᓕᓘᓛ"));
 						if(prInfo != null)
 						{
 							foreColor = (Color)prInfo.GetValue(e.Context.Instance, null);

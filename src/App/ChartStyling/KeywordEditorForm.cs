@@ -91,10 +91,10 @@ namespace App.ChartStyling
             this.keywordsGroupBox.SuspendLayout();
             this.SuspendLayout();
             this.keywordsTextBox.Location = new Point(16, 24);
-            this.keywordsTextBox.Name = StringDecoder.a("");
+            this.keywordsTextBox.Name = StringDecoder.Decode("");
             this.keywordsTextBox.Size = new Size(320, 72);
             this.keywordsTextBox.TabIndex = 0;
-            this.keywordsTextBox.Text = StringDecoder.a("");
+            this.keywordsTextBox.Text = StringDecoder.Decode("");
             this.keywordsTextBox.WordWrap = false;
             this.keywordsTextBox.SelectionChanged += new EventHandler(this.keywordsTextBox_SelectionChanged);
             this.keywordsTextBox.KeyDown += new KeyEventHandler(this.keywordsTextBox_KeyDown);
@@ -104,42 +104,42 @@ namespace App.ChartStyling
             this.keywordsGroupBox.Controls.Add(this.insertButton);
             this.keywordsGroupBox.Controls.Add(this.keywordsTextBox);
             this.keywordsGroupBox.Location = new Point(8, 64);
-            this.keywordsGroupBox.Name = StringDecoder.a("");
+            this.keywordsGroupBox.Name = StringDecoder.Decode("");
             this.keywordsGroupBox.Size = new Size(520, 104);
             this.keywordsGroupBox.TabIndex = 1;
             this.keywordsGroupBox.TabStop = false;
-            this.keywordsGroupBox.Text = StringDecoder.a("");
+            this.keywordsGroupBox.Text = StringDecoder.Decode("");
             this.editButton.Enabled = false;
             this.editButton.Location = new Point(352, 64);
-            this.editButton.Name = StringDecoder.a("");
+            this.editButton.Name = StringDecoder.Decode("");
             this.editButton.Size = new Size(152, 23);
             this.editButton.TabIndex = 2;
-            this.editButton.Text = StringDecoder.a("");
+            this.editButton.Text = StringDecoder.Decode("");
             this.editButton.Click += new EventHandler(this.editButton_Click);
             this.insertButton.Location = new Point(352, 32);
-            this.insertButton.Name = StringDecoder.a("");
+            this.insertButton.Name = StringDecoder.Decode("");
             this.insertButton.Size = new Size(152, 23);
             this.insertButton.TabIndex = 1;
-            this.insertButton.Text = StringDecoder.a("");
+            this.insertButton.Text = StringDecoder.Decode("");
             this.insertButton.Click += new EventHandler(this.insertButton_Click);
             this.okButton.DialogResult = DialogResult.OK;
             this.okButton.Location = new Point(176, 180);
-            this.okButton.Name = StringDecoder.a("");
+            this.okButton.Name = StringDecoder.Decode("");
             this.okButton.Size = new Size(75, 23);
             this.okButton.TabIndex = 2;
-            this.okButton.Text = StringDecoder.a("");
+            this.okButton.Text = StringDecoder.Decode("");
             this.okButton.Click += new EventHandler(this.okButton_Click);
             this.cancelButton.DialogResult = DialogResult.Cancel;
             this.cancelButton.Location = new Point(288, 180);
-            this.cancelButton.Name = StringDecoder.a("");
+            this.cancelButton.Name = StringDecoder.Decode("");
             this.cancelButton.Size = new Size(75, 23);
             this.cancelButton.TabIndex = 3;
-            this.cancelButton.Text = StringDecoder.a("");
+            this.cancelButton.Text = StringDecoder.Decode("");
             this.descriptionLabel.Location = new Point(8, 8);
-            this.descriptionLabel.Name = StringDecoder.a("");
+            this.descriptionLabel.Name = StringDecoder.Decode("");
             this.descriptionLabel.Size = new Size(528, 48);
             this.descriptionLabel.TabIndex = 0;
-            this.descriptionLabel.Text = StringDecoder.a("");
+            this.descriptionLabel.Text = StringDecoder.Decode("");
             this.AutoScaleBaseSize = new Size(5, 13);
             this.CancelButton = this.cancelButton;
             this.ClientSize = new Size(538, 215);
@@ -150,11 +150,11 @@ namespace App.ChartStyling
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = StringDecoder.a("");
+            this.Name = StringDecoder.Decode("");
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = StringDecoder.a("");
+            this.Text = StringDecoder.Decode("");
             this.Load += new EventHandler(this.KeywordEditorForm_Load);
             this.keywordsGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -162,7 +162,7 @@ namespace App.ChartStyling
 
         private void KeywordEditorForm_Load(object sender, EventArgs e)
         {
-            descriptionLabel.Text = descriptionLabel.Text.Replace(StringDecoder.a(""), StringDecoder.a(""));
+            descriptionLabel.Text = descriptionLabel.Text.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
             // The keyword list must be filled before the RTF is built, because colouring walks
             // this list.
             keywordList = this.GetApplicableKeywords();
@@ -185,7 +185,7 @@ namespace App.ChartStyling
                 {
                     keywordsTextBox.SelectionStart = selectedKeywordStart + selectedKeywordLength;
                     keywordsTextBox.SelectionLength = 0;
-                    keywordsTextBox.SelectedText = StringDecoder.a("") + pickerForm.keyword;
+                    keywordsTextBox.SelectedText = StringDecoder.Decode("") + pickerForm.keyword;
                 }
                 else
                 {
@@ -264,7 +264,7 @@ namespace App.ChartStyling
             if (e.KeyChar == '{' && keywordsTextBox.SelectionColor == Color.Blue)
             {
                 e.Handled = true;
-                keywordsTextBox.SelectedText = StringDecoder.a("");
+                keywordsTextBox.SelectedText = StringDecoder.Decode("");
                 keywordsTextBox.SelectionStart = keywordsTextBox.SelectionStart - 1;
             }
         }
@@ -286,18 +286,18 @@ namespace App.ChartStyling
         private void okButton_Click(object sender, EventArgs e)
         {
             resultText = keywordsTextBox.Text;
-            resultText = resultText.Replace(StringDecoder.a(""), StringDecoder.a(""));
-            resultText = resultText.Replace(StringDecoder.a(""), StringDecoder.a(""));
+            resultText = resultText.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
+            resultText = resultText.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
         }
 
         private string GetRtfText(string text)
         {
             string rtf = string.Empty;
-            rtf = StringDecoder.a("");
-            rtf += StringDecoder.a("");
-            rtf += StringDecoder.a("");
+            rtf = StringDecoder.Decode("");
+            rtf += StringDecoder.Decode("");
+            rtf += StringDecoder.Decode("");
             rtf += this.GetColoredText(text);
-            rtf += StringDecoder.a("");
+            rtf += StringDecoder.Decode("");
             return rtf;
         }
 
@@ -313,7 +313,7 @@ namespace App.ChartStyling
             selectedKeywordStart = -1;
             selectedKeywordLength = 0;
             int selectionPosition = keywordsTextBox.SelectionStart;
-            result = result.Replace(StringDecoder.a(""), StringDecoder.a(""));
+            result = result.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
             int backslashCount = 0;
             int index;
             // Each backslash before the caret gains a character once escaped, so the caret
@@ -325,7 +325,7 @@ namespace App.ChartStyling
                     ++backslashCount;
             }
             selectionPosition += backslashCount;
-            result = result.Replace(StringDecoder.a(""), StringDecoder.a(""));
+            result = result.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
             foreach (Dundas.Charting.WinControl.Utilities.KeywordInfo keywordInfo in keywordList)
             {
                 string[] keywords = keywordInfo.GetKeywords();
@@ -352,7 +352,7 @@ namespace App.ChartStyling
                             if (keywordInfo.SupportsFormatting && result.Length > startIndex + keywordLength && result[startIndex + keywordLength] == '{')
                             {
                                 ++keywordLength;
-                                int closingBraceIndex = result.IndexOf(StringDecoder.a(""), startIndex + keywordLength);
+                                int closingBraceIndex = result.IndexOf(StringDecoder.Decode(""), startIndex + keywordLength);
                                 if (closingBraceIndex >= 0)
                                     keywordLength = keywordLength + closingBraceIndex - startIndex - keywordLength + 1;
                             }
@@ -362,25 +362,25 @@ namespace App.ChartStyling
                             bool isSelected = selectionPosition > startIndex && selectionPosition <= startIndex + keywordLength;
                             string prefix = result.Substring(0, startIndex);
                             string emptyText = string.Empty;
-                            string colorTag = emptyText + StringDecoder.a("");
+                            string colorTag = emptyText + StringDecoder.Decode("");
                             if (isSelected)
                             {
                                 keywordInfoText = keywordInfo.Name;
-                                keywordInfoText = keywordInfoText + StringDecoder.a("") + startIndex.ToString();
+                                keywordInfoText = keywordInfoText + StringDecoder.Decode("") + startIndex.ToString();
                                 selectedKeywordStart = startIndex;
                                 // Removes the escaping shift so the stored start is a plain text
                                 // offset usable with Substring on the box text.
                                 selectedKeywordStart -= selectionPosition - keywordsTextBox.SelectionStart;
                                 selectedKeywordLength = keywordLength;
-                                colorTag += StringDecoder.a("");
+                                colorTag += StringDecoder.Decode("");
                             }
-                            string underlineTag = colorTag + StringDecoder.a("");
-                            string hiddenTag = underlineTag + StringDecoder.a("");
+                            string underlineTag = colorTag + StringDecoder.Decode("");
+                            string hiddenTag = underlineTag + StringDecoder.Decode("");
                             string keywordBody = hiddenTag + result.Substring(startIndex + 1, keywordLength - 1);
-                            string closeColorTag = keywordBody + StringDecoder.a("");
+                            string closeColorTag = keywordBody + StringDecoder.Decode("");
                             if (isSelected)
-                                closeColorTag += StringDecoder.a("");
-                            string rtfKeyword = closeColorTag + StringDecoder.a("") + StringDecoder.a("");
+                                closeColorTag += StringDecoder.Decode("");
+                            string rtfKeyword = closeColorTag + StringDecoder.Decode("") + StringDecoder.Decode("");
                             string combined = prefix + rtfKeyword;
                             string replaced = combined + result.Substring(startIndex + keywordLength);
                             result = replaced;
@@ -403,12 +403,12 @@ namespace App.ChartStyling
                 editButton.Enabled = true;
             else
                 editButton.Enabled = false;
-            result = result.Replace(StringDecoder.a(""), StringDecoder.a(""));
-            result = result.Replace(StringDecoder.a(""), StringDecoder.a(""));
-            result = result.Replace(StringDecoder.a(""), StringDecoder.a(""));
-            result = result.Replace(StringDecoder.a(""), StringDecoder.a(""));
-            result = result.Replace(StringDecoder.a(""), StringDecoder.a(""));
-            result = result.Replace(StringDecoder.a(""), StringDecoder.a(""));
+            result = result.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
+            result = result.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
+            result = result.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
+            result = result.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
+            result = result.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
+            result = result.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
             return result;
         }
 

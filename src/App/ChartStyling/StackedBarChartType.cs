@@ -62,7 +62,7 @@ namespace	App.ChartStyling
 		{
 			get
 			{
-				return StringDecoder.a("ᒼᓝᓊᓌᓔᓎᓍᒫᓊᓛ");
+				return StringDecoder.Decode("ᒼᓝᓊᓌᓔᓎᓍᒫᓊᓛ");
 			}
 		}
 
@@ -73,7 +73,7 @@ namespace	App.ChartStyling
 		/// <returns>Chart type icon</returns>
 		public virtual System.Drawing.Image GetImage(ChartTypeRegistry registry)
 		{
-			return (System.Drawing.Image)registry.ResourceManager.GetObject(this.Name + StringDecoder.a("ᒬᓑᓊᓛᓝᒽᓢᓙᓎ"));
+			return (System.Drawing.Image)registry.ResourceManager.GetObject(this.Name + StringDecoder.Decode("ᒬᓑᓊᓛᓝᒽᓢᓙᓎ"));
 		}
 
 		/// <summary>
@@ -363,8 +363,8 @@ namespace	App.ChartStyling
 						ser.IsVisible())
 					{
 						barColors = StackedChartType.GetStackGroupName(ser);
-						barColors = StringDecoder.a("ᓈᓁᓈ") + ser.XAxisType.ToString() + ser.XSubAxisName + StringDecoder.a("ᓈᓂᓈ") + ser.YAxisType.ToString() + ser.YSubAxisName + StringDecoder.a("ᓈᓈ") + barColors;
-						ser[StringDecoder.a("ᒼᓝᓊᓌᓔᓎᓍᒰᓛᓘᓞᓙᒷᓊᓖᓎ")] = barColors;
+						barColors = StringDecoder.Decode("ᓈᓁᓈ") + ser.XAxisType.ToString() + ser.XSubAxisName + StringDecoder.Decode("ᓈᓂᓈ") + ser.YAxisType.ToString() + ser.YSubAxisName + StringDecoder.Decode("ᓈᓈ") + barColors;
+						ser[StringDecoder.Decode("ᒼᓝᓊᓌᓔᓎᓍᒰᓛᓘᓞᓙᒷᓊᓖᓎ")] = barColors;
 					}
 				}
 			}
@@ -772,18 +772,18 @@ namespace	App.ChartStyling
 						// Removes the temporary axis part again. Everything up to and including
 						// the two-character separator is cut off, and the attribute is deleted
 						// when nothing is left.
-						int index = tempStr.IndexOf(StringDecoder.a("ᓈᓈ"), StringComparison.Ordinal);
+						int index = tempStr.IndexOf(StringDecoder.Decode("ᓈᓈ"), StringComparison.Ordinal);
 						if(index >= 0)
 						{
 							tempStr = tempStr.Substring(index+2);
 						}
 						if(tempStr.Length>0)
 						{
-							ser[StringDecoder.a("ᒼᓝᓊᓌᓔᓎᓍᒰᓛᓘᓞᓙᒷᓊᓖᓎ")] = tempStr;
+							ser[StringDecoder.Decode("ᒼᓝᓊᓌᓔᓎᓍᒰᓛᓘᓞᓙᒷᓊᓖᓎ")] = tempStr;
 						}
 						else
 						{
-							ser.DeleteAttribute(StringDecoder.a("ᒼᓝᓊᓌᓔᓎᓍᒰᓛᓘᓞᓙᒷᓊᓖᓎ"));
+							ser.DeleteAttribute(StringDecoder.Decode("ᒼᓝᓊᓌᓔᓎᓍᒰᓛᓘᓞᓙᒷᓊᓖᓎ"));
 						}
 					}
 				}
@@ -874,24 +874,24 @@ namespace	App.ChartStyling
 					string labelPosFromAttrib = "";
 					// A position set on the point overrides one set on the series. An unrecognised
 					// value leaves the label centred.
-					if(point.IsAttributeSet(StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")))
+					if(point.IsAttributeSet(StringDecoder.Decode("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")))
 					{
-						labelPosFromAttrib = point[StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
+						labelPosFromAttrib = point[StringDecoder.Decode("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
 					}
-					else if(series.IsAttributeSet(StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")))
+					else if(series.IsAttributeSet(StringDecoder.Decode("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")))
 					{
-						labelPosFromAttrib = series[StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
+						labelPosFromAttrib = series[StringDecoder.Decode("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
 					}
 
 					if (labelPosFromAttrib != null && labelPosFromAttrib.Length > 0)
 					{
-						if (string.Compare(labelPosFromAttrib, StringDecoder.a("ᒵᓎᓏᓝ"), true, CultureInfo.InvariantCulture) == 0)
+						if (string.Compare(labelPosFromAttrib, StringDecoder.Decode("ᒵᓎᓏᓝ"), true, CultureInfo.InvariantCulture) == 0)
 							labelDrawingStyle = BarValueLabelDrawingStyle.Left;
-						else if (string.Compare(labelPosFromAttrib, StringDecoder.a("ᒻᓒᓐᓑᓝ"), true, CultureInfo.InvariantCulture) == 0)
+						else if (string.Compare(labelPosFromAttrib, StringDecoder.Decode("ᒻᓒᓐᓑᓝ"), true, CultureInfo.InvariantCulture) == 0)
 							labelDrawingStyle = BarValueLabelDrawingStyle.Right;
-						else if (string.Compare(labelPosFromAttrib, StringDecoder.a("ᒬᓎᓗᓝᓎᓛ"), true, CultureInfo.InvariantCulture) == 0)
+						else if (string.Compare(labelPosFromAttrib, StringDecoder.Decode("ᒬᓎᓗᓝᓎᓛ"), true, CultureInfo.InvariantCulture) == 0)
 							labelDrawingStyle = BarValueLabelDrawingStyle.Center;
-						else if (string.Compare(labelPosFromAttrib, StringDecoder.a("ᒸᓞᓝᓜᓒᓍᓎ"), true, CultureInfo.InvariantCulture) == 0)
+						else if (string.Compare(labelPosFromAttrib, StringDecoder.Decode("ᒸᓞᓝᓜᓒᓍᓎ"), true, CultureInfo.InvariantCulture) == 0)
 							labelDrawingStyle = BarValueLabelDrawingStyle.Outside;
 					}
 
@@ -1518,24 +1518,24 @@ namespace	App.ChartStyling
 				BarValueLabelDrawingStyle		labelDrawingStyle = BarValueLabelDrawingStyle.Center;
 					
 				string labelPosFromAttrib = "";
-				if(point.IsAttributeSet(StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")))
+				if(point.IsAttributeSet(StringDecoder.Decode("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")))
 				{
-					labelPosFromAttrib = point[StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
+					labelPosFromAttrib = point[StringDecoder.Decode("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
 				}
-				else if(series.IsAttributeSet(StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")))
+				else if(series.IsAttributeSet(StringDecoder.Decode("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")))
 				{
-					labelPosFromAttrib = series[StringDecoder.a("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
+					labelPosFromAttrib = series[StringDecoder.Decode("ᒫᓊᓛᒵᓊᓋᓎᓕᒼᓝᓢᓕᓎ")];
 				}
 
 				if (labelPosFromAttrib != null && labelPosFromAttrib.Length > 0)
 				{
-					if (string.Compare(labelPosFromAttrib, StringDecoder.a("ᒵᓎᓏᓝ"), true, CultureInfo.InvariantCulture) == 0)
+					if (string.Compare(labelPosFromAttrib, StringDecoder.Decode("ᒵᓎᓏᓝ"), true, CultureInfo.InvariantCulture) == 0)
 						labelDrawingStyle = BarValueLabelDrawingStyle.Left;
-					else if (string.Compare(labelPosFromAttrib, StringDecoder.a("ᒻᓒᓐᓑᓝ"), true, CultureInfo.InvariantCulture) == 0)
+					else if (string.Compare(labelPosFromAttrib, StringDecoder.Decode("ᒻᓒᓐᓑᓝ"), true, CultureInfo.InvariantCulture) == 0)
 						labelDrawingStyle = BarValueLabelDrawingStyle.Right;
-					else if (string.Compare(labelPosFromAttrib, StringDecoder.a("ᒬᓎᓗᓝᓎᓛ"), true, CultureInfo.InvariantCulture) == 0)
+					else if (string.Compare(labelPosFromAttrib, StringDecoder.Decode("ᒬᓎᓗᓝᓎᓛ"), true, CultureInfo.InvariantCulture) == 0)
 						labelDrawingStyle = BarValueLabelDrawingStyle.Center;
-					else if (string.Compare(labelPosFromAttrib, StringDecoder.a("ᒸᓞᓝᓜᓒᓍᓎ"), true, CultureInfo.InvariantCulture) == 0)
+					else if (string.Compare(labelPosFromAttrib, StringDecoder.Decode("ᒸᓞᓝᓜᓒᓍᓎ"), true, CultureInfo.InvariantCulture) == 0)
 						labelDrawingStyle = BarValueLabelDrawingStyle.Outside;
 				}
 
@@ -1755,20 +1755,20 @@ namespace	App.ChartStyling
 			//*******************************************************************
 			string	emptyPointValue = "";
 			// An empty-point value set on EmptyPointStyle overrides one set on the series itself.
-			if(point.series.EmptyPointStyle.IsAttributeSet(StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")))
+			if(point.series.EmptyPointStyle.IsAttributeSet(StringDecoder.Decode("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")))
 			{
-				emptyPointValue = point.series.EmptyPointStyle[StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")];
+				emptyPointValue = point.series.EmptyPointStyle[StringDecoder.Decode("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")];
 			}
-			else if(point.series.IsAttributeSet(StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")))
+			else if(point.series.IsAttributeSet(StringDecoder.Decode("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")))
 			{
-				emptyPointValue = point.series[StringDecoder.a("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")];
+				emptyPointValue = point.series[StringDecoder.Decode("ᒮᓖᓙᓝᓢᒹᓘᓒᓗᓝᒿᓊᓕᓞᓎ")];
 			}
 
 			//*******************************************************************
 			//** If empty points should be inserted as zero or not inserted
 			//*******************************************************************
-			if(string.Compare(emptyPointValue, StringDecoder.a("ᓃᓎᓛᓘ"), false, CultureInfo.InvariantCulture) == 0 ||
-				string.Compare(emptyPointValue, StringDecoder.a(""), false, CultureInfo.InvariantCulture) == 0)
+			if(string.Compare(emptyPointValue, StringDecoder.Decode("ᓃᓎᓛᓘ"), false, CultureInfo.InvariantCulture) == 0 ||
+				string.Compare(emptyPointValue, StringDecoder.Decode(""), false, CultureInfo.InvariantCulture) == 0)
 				return 0;
 			
 			//*******************************************************************

@@ -21,23 +21,10 @@ namespace App.ChartStyling
 		}
 
 		/// <summary>
-		/// Returns the string as it is given.
-		/// </summary>
-		internal static string a(string text)
-		{
-			return text;
-		}
-
-		/// <summary>
 		/// Text resources of the labels; the decode methods return their argument unchanged.
 		/// </summary>
 		internal static class TextResources
 		{
-			internal static string a(string text)
-			{
-				return text;
-			}
-
 			internal static string Decode(string text)
 			{
 				return text;

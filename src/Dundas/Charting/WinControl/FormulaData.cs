@@ -27,7 +27,7 @@ namespace Dundas.Charting.WinControl
                     // cannot go out of range.
                     if (series[i].Points.Count != series[i + 1].Points.Count)
                     {
-                        string[] messageParts = new string[] { StringDecoder.TextResources.a("ᒼᓎᓛᓒᓎᓜᒉᒐ"), series[i].Name, StringDecoder.TextResources.a("ᒐᒉᓊᓗᓍᒉᒼᓎᓛᓒᓎᓜᒉᒐ"), series[i + 1].Name, StringDecoder.TextResources.a("ᒐᒉᒶᒾᒼᒽᒉᓋᓎᒉᓊᓕᓒᓐᓗᓎᓍᒉᓝᓘᒉᓙᓎᓛᓏᓘᓛᓖᒉᓝᓑᓎᒉᓘᓙᓎᓛᓊᓝᓒᓘᓗᒗᒉᒽᓑᓎᒉᓜᓎᓛᓒᓎᓜᒉᓌᓞᓛᓛᓎᓗᓝᓕᓢᒉᓑᓊᓟᓎᒉᓊᒉᓍᓒᓏᓏᓎᓛᓎᓗᓝᒉᓗᓞᓖᓋᓎᓛᒉᓘᓏᒉᓍᓊᓝᓊᒉᓙᓘᓒᓗᓝᓜᒗ") };
+                        string[] messageParts = new string[] { StringDecoder.TextResources.Decode("ᒼᓎᓛᓒᓎᓜᒉᒐ"), series[i].Name, StringDecoder.TextResources.Decode("ᒐᒉᓊᓗᓍᒉᒼᓎᓛᓒᓎᓜᒉᒐ"), series[i + 1].Name, StringDecoder.TextResources.Decode("ᒐᒉᒶᒾᒼᒽᒉᓋᓎᒉᓊᓕᓒᓐᓗᓎᓍᒉᓝᓘᒉᓙᓎᓛᓏᓘᓛᓖᒉᓝᓑᓎᒉᓘᓙᓎᓛᓊᓝᓒᓘᓗᒗᒉᒽᓑᓎᒉᓜᓎᓛᓒᓎᓜᒉᓌᓞᓛᓛᓎᓗᓝᓕᓢᒉᓑᓊᓟᓎᒉᓊᒉᓍᓒᓏᓏᓎᓛᓎᓗᓝᒉᓗᓞᓖᓋᓎᓛᒉᓘᓏᒉᓍᓊᓝᓊᒉᓙᓘᓒᓗᓝᓜᒗ") };
                         throw new ArgumentException(string.Concat(messageParts));
                     }
                     for (int j = 0; j < series[i].Points.Count; j++)
@@ -35,7 +35,7 @@ namespace Dundas.Charting.WinControl
                         // Exact double comparison: 1.0 and 0.9999999 count as misaligned.
                         if (series[i].Points[j].XValue != series[i + 1].Points[j].XValue)
                         {
-                            string[] valueMessageParts = new string[] { StringDecoder.TextResources.a("ᒼᓎᓛᓒᓎᓜᒉᒐ"), series[i].Name, StringDecoder.TextResources.a("ᒐᒉᓊᓗᓍᒉᒼᓎᓛᓒᓎᓜᒉᒐ"), series[i + 1].Name, StringDecoder.TextResources.a("ᒐᒉᒶᒾᒼᒽᒉᓋᓎᒉᓊᓕᓒᓐᓗᓎᓍᒉᓝᓘᒉᓙᓎᓛᓏᓘᓛᓖᒉᓝᓑᓎᒉᓘᓙᓎᓛᓊᓝᓒᓘᓗᒗᒉᒽᓑᓎᒉᓜᓎᓛᓒᓎᓜᒉᓌᓞᓛᓛᓎᓗᓝᓕᓢᒉᓑᓊᓟᓎᒉᓍᓒᓏᓏᓎᓛᓎᓗᓝᒉᓁᒉᓟᓊᓕᓞᓎᓜᒗ") };
+                            string[] valueMessageParts = new string[] { StringDecoder.TextResources.Decode("ᒼᓎᓛᓒᓎᓜᒉᒐ"), series[i].Name, StringDecoder.TextResources.Decode("ᒐᒉᓊᓗᓍᒉᒼᓎᓛᓒᓎᓜᒉᒐ"), series[i + 1].Name, StringDecoder.TextResources.Decode("ᒐᒉᒶᒾᒼᒽᒉᓋᓎᒉᓊᓕᓒᓐᓗᓎᓍᒉᓝᓘᒉᓙᓎᓛᓏᓘᓛᓖᒉᓝᓑᓎᒉᓘᓙᓎᓛᓊᓝᓒᓘᓗᒗᒉᒽᓑᓎᒉᓜᓎᓛᓒᓎᓜᒉᓌᓞᓛᓛᓎᓗᓝᓕᓢᒉᓑᓊᓟᓎᒉᓍᓒᓏᓏᓎᓛᓎᓗᓝᒉᓁᒉᓟᓊᓕᓞᓎᓜᒗ") };
                             throw new ArgumentException(string.Concat(valueMessageParts));
                         }
                     }
