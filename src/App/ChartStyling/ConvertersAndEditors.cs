@@ -213,7 +213,7 @@ namespace App.ChartStyling {
         /// single argument. If the method is missing or returns null, this throws rather than
         /// returning an empty list. The list is not exclusive, so a typed name is still accepted.
         /// </summary>
-        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) { SeriesProvider provider = null; ArrayList names = new ArrayList(); if (context != null && context.Instance != null) { MethodInfo method = context.Instance.GetType().GetMethod(StringDecoder.Decode("ᒰᓎᓝᒼᓎᓛᓟᓒᓌᓎ")); if (method != null) { object[] args = new object[1]; args[0] = typeof(SeriesProvider); provider = (SeriesProvider)method.Invoke(context.Instance, args); } if (provider != null) { foreach (Dundas.Charting.WinControl.Series series in provider.a()) { names.Add(series.Name); } } else { throw new InvalidOperationException(StringDecoder.Decode("ᒸᓋᓓᓎᓌᓝᒉᒋ") + context.Instance.GetType().ToString() + StringDecoder.Decode("ᒋᒉᓞᓜᓎᓜᒉᒼᓎᓛᓒᓎᓜᒷᓊᓖᓎᒬᓘᓗᓟᓎᓛᓝᓎᓛᒉᓊᓗᓍᒉᓍᓘᒉᓗᓘᓝᒉᓙᓛᓘᓟᓒᓍᓎᒉᓊᓌᓌᓎᓜᓜᒉᓝᓘᒉᓝᓑᓎᒉᒭᓊᓝᓊᒶᓊᓗᓊᓐᓎᓛᒉᓜᓎᓛᓟᓒᓌᓎᒗ")); } } return new TypeConverter.StandardValuesCollection(names); }
+        public override TypeConverter.StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) { SeriesProvider provider = null; ArrayList names = new ArrayList(); if (context != null && context.Instance != null) { MethodInfo method = context.Instance.GetType().GetMethod(StringDecoder.Decode("ᒰᓎᓝᒼᓎᓛᓟᓒᓌᓎ")); if (method != null) { object[] args = new object[1]; args[0] = typeof(SeriesProvider); provider = (SeriesProvider)method.Invoke(context.Instance, args); } if (provider != null) { foreach (Dundas.Charting.WinControl.Series series in provider.GetSeries()) { names.Add(series.Name); } } else { throw new InvalidOperationException(StringDecoder.Decode("ᒸᓋᓓᓎᓌᓝᒉᒋ") + context.Instance.GetType().ToString() + StringDecoder.Decode("ᒋᒉᓞᓜᓎᓜᒉᒼᓎᓛᓒᓎᓜᒷᓊᓖᓎᒬᓘᓗᓟᓎᓛᓝᓎᓛᒉᓊᓗᓍᒉᓍᓘᒉᓗᓘᓝᒉᓙᓛᓘᓟᓒᓍᓎᒉᓊᓌᓌᓎᓜᓜᒉᓝᓘᒉᓝᓑᓎᒉᒭᓊᓝᓊᒶᓊᓗᓊᓐᓎᓛᒉᓜᓎᓛᓟᓒᓌᓎᒗ")); } } return new TypeConverter.StandardValuesCollection(names); }
     }
     internal class DropDownValueEditor : System.Drawing.Design.UITypeEditor {
         private IWindowsFormsEditorService editorService;
@@ -222,25 +222,25 @@ namespace App.ChartStyling {
                 this.editorService = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
                 if (this.editorService != null) {
                     ValueDropDown dropDown = new ValueDropDown();
-                    dropDown.a(new EventHandler(this.CloseEditor));
+                    dropDown.SetCloseHandler(new EventHandler(this.CloseEditor));
                     // A byte is widened to int for the drop-down and cast back afterwards, so a
                     // byte property receives a byte again.
                     bool isInt = true;
                     if (value is int) {
-                        dropDown.a((int)value);
+                        dropDown.SetValue((int)value);
                     }
                     else if (value is byte) {
                         isInt = false;
-                        dropDown.a((int)((byte)value));
+                        dropDown.SetValue((int)((byte)value));
                     }
                     // This call returns only after the drop-down is closed, either by the user or
                     // by CloseEditor, which the drop-down raises through the registered handler.
                     this.editorService.DropDownControl(dropDown);
                     if (isInt) {
-                        value = dropDown.b();
+                        value = dropDown.GetValue();
                     }
                     else {
-                        value = (byte)dropDown.b();
+                        value = (byte)dropDown.GetValue();
                     }
                 }
             }

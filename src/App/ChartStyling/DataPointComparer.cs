@@ -19,9 +19,9 @@ namespace App.ChartStyling
 			this.selection = selection;
 			// The view point stays all NaN unless this call succeeds, and then Compare falls back
 			// to the area's own flags.
-			if (area.a(ref coord))
+			if (area.HasCenterOfProjection(ref coord))
 			{
-				this.viewPoint = ((ChartArea3D)area).a(coord);
+				this.viewPoint = ((ChartArea3D)area).GetCenterOfProjection(coord);
 				// X and Y are swapped, so viewPoint.X is compared with Offset plus half of Z, and
 				// viewPoint.Y with X and Depth.
 				float x = this.viewPoint.X;
@@ -60,7 +60,7 @@ namespace App.ChartStyling
 					double firstMax = Math.Max(first.X, first.Depth);
 					double secondMin = Math.Min(second.X, second.Depth);
 					double secondMax = Math.Max(second.X, second.Depth);
-					if (((ChartArea3D)this.area).a())
+					if (((ChartArea3D)this.area).DrawsPointsFromTheEnd())
 					{
 						if (firstMin <= (double)this.viewPoint.Y && secondMin <= (double)this.viewPoint.Y)
 						{
@@ -84,7 +84,7 @@ namespace App.ChartStyling
 						result *= -1;
 					}
 				}
-				else if (!((ChartArea3D)this.area).d())
+				else if (!((ChartArea3D)this.area).DrawsStackedPartsFromTheEnd())
 				{
 					result *= -1;
 				}
@@ -98,7 +98,7 @@ namespace App.ChartStyling
 						result *= -1;
 					}
 				}
-				else if (((ChartArea3D)this.area).a())
+				else if (((ChartArea3D)this.area).DrawsPointsFromTheEnd())
 				{
 					result *= -1;
 				}

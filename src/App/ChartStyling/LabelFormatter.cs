@@ -48,9 +48,9 @@ namespace App.ChartStyling
             // Calculate new label text
             string text = LabelFormatter.FormatValue(chart, pointOrAxisLabel, itemValue, valueFormat, valueType, element);
 
-            // The text can only be replaced for data points, and only when chart.e() returns true.
+            // The text can only be replaced for data points, and only when chart.HasDataPointLabelTextHandler() returns true.
             // Axis labels always keep the formatted text.
-            if (chart.e() && element == Dundas.Charting.WinControl.ChartElementType.DataPoint)
+            if (chart.HasDataPointLabelTextHandler() && element == Dundas.Charting.WinControl.ChartElementType.DataPoint)
             {
                 // Callers pass false to get the formatted text without handlers being given a
                 // chance to change it.
@@ -60,7 +60,7 @@ namespace App.ChartStyling
                     Dundas.Charting.WinControl.DataPointLabelTextEventArgs eventArgs = new Dundas.Charting.WinControl.DataPointLabelTextEventArgs(text, (Dundas.Charting.WinControl.DataPoint)pointOrAxisLabel);
                     // Handlers receive the formatted text together with the data point, and they
                     // may assign a new value to Text.
-                    chart.a(eventArgs);
+                    chart.OnDataPointLabelText(eventArgs);
                     // Whatever the handlers leave in Text becomes the final label, including an
                     // empty string.
                     text = eventArgs.Text;

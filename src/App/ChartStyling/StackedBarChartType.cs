@@ -1230,7 +1230,7 @@ namespace	App.ChartStyling
 					}
 
 					// tmpDouble is the end of the stack, and negYValue is the base of this
-					// segment. Both are then converted by y.a.
+					// segment. Both are then converted by y.GetLogValue.
 					double tmpDouble = GetYValue( ce, area, series, task.Point, task.Index - 1, 0);
 
 					double negYValue = tmpDouble - GetYValue( ce, area, series, task.Point, task.Index - 1, -1);

@@ -204,7 +204,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// True when a handler of the data point label text event is attached.
 		/// </summary>
-		internal bool e()
+		internal bool HasDataPointLabelTextHandler()
 		{
 			return this.DataPointLabelText != null;
 		}
@@ -212,7 +212,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Raises the data point label text event.
 		/// </summary>
-		internal void a(DataPointLabelTextEventArgs e)
+		internal void OnDataPointLabelText(DataPointLabelTextEventArgs e)
 		{
 			if(this.DataPointLabelText != null)
 			{

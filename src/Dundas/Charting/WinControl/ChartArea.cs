@@ -357,7 +357,7 @@ namespace Dundas.Charting.WinControl
 		/// True when the scene has a center of projection (it is seen in perspective), so that
 		/// the drawing order depends on where the points are from it.
 		/// </summary>
-		internal bool a(ref COPCoordinates coordinates)
+		internal bool HasCenterOfProjection(ref COPCoordinates coordinates)
 		{
 			return !this.area3DStyle.RightAngleAxes && this.area3DStyle.Perspective != 0;
 		}
@@ -366,7 +366,7 @@ namespace Dundas.Charting.WinControl
 		/// The center of projection in relative coordinates: its coordinate along the value
 		/// axis as X, its coordinate along the category axis as Y.
 		/// </summary>
-		internal Point3D a(COPCoordinates coordinates)
+		internal Point3D GetCenterOfProjection(COPCoordinates coordinates)
 		{
 			RectangleF plot = this.plotAreaPosition;
 			float horizontal = (float)(plot.X + plot.Width / 2 - Math.Sin(this.area3DStyle.YAngle * Math.PI / 180) * plot.Width);
@@ -378,7 +378,7 @@ namespace Dundas.Charting.WinControl
 		/// True when the points along the category axis are drawn from its end to its start:
 		/// the depth of the scene recedes towards its start (left for columns, down for bars).
 		/// </summary>
-		internal bool a()
+		internal bool DrawsPointsFromTheEnd()
 		{
 			return this.switchValueAxes ? this.area3DStyle.XAngle < 0 : this.area3DStyle.YAngle < 0;
 		}
@@ -387,7 +387,7 @@ namespace Dundas.Charting.WinControl
 		/// True when the stacked parts of a point are drawn from the value axis' end down to its
 		/// start: the depth recedes upwards for columns, to the left for bars.
 		/// </summary>
-		internal bool d()
+		internal bool DrawsStackedPartsFromTheEnd()
 		{
 			return this.switchValueAxes ? this.area3DStyle.YAngle <= 0 : this.area3DStyle.XAngle >= 0;
 		}

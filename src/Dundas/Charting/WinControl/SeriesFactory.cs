@@ -13,7 +13,7 @@ namespace Dundas.Charting.WinControl
 		/// A new series for the named chart area of the chart, drawn by the chart type of the
 		/// area's first series; the chart names it when it is added.
 		/// </summary>
-		internal static Series a(Chart chart, object chartAreaName)
+		internal static Series CreateSeries(Chart chart, object chartAreaName)
 		{
 			Series series = new Series();
 			series.ChartArea = (string)chartAreaName;

@@ -30,7 +30,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Series of the chart, in their order; none while the container holds no chart.
 		/// </summary>
-		internal List<Series> a()
+		internal List<Series> GetSeries()
 		{
 			List<Series> result = new List<Series>();
 			Chart chart = (Chart)this.serviceContainer.GetService(typeof(Chart));

@@ -455,7 +455,7 @@ namespace Dundas.Charting.WinControl.Design {
                 try {
                     // Any failure is shown to the user and then thrown again. The throw aborts the
                     // transaction, so the series is never added.
-                    Series seriesInfo = SeriesFactory.a(this.Chart, (context as ChartArea).Name);
+                    Series seriesInfo = SeriesFactory.CreateSeries(this.Chart, (context as ChartArea).Name);
                     this.Chart.Series.Add(seriesInfo);
                     return true;
                 }
@@ -487,13 +487,13 @@ namespace Dundas.Charting.WinControl.Design {
             PropertyDescriptor descriptor = this.selectedItemInfo.Descriptor;
             PropertyValueEditor collectionEditor = new PropertyValueEditor();
             // The editor is told the position of the selected item within its collection.
-            collectionEditor.a(this.selectedItemInfo.Index);
+            collectionEditor.SetSelectedIndex(this.selectedItemInfo.Index);
 
             object value = descriptor.GetValue(this.selectedItemInfo.EditableObject);
             // The designer site is supplied only for collection values, not for arrays such as the
             // Axes of an area.
             if (!(value is Array)) {
-                collectionEditor.a(this.Chart.Site);
+                collectionEditor.SetSite(this.Chart.Site);
             }
 
             collectionEditor.EditValue((ITypeDescriptorContext)new TypeDescriptorContextImpl(this, descriptor), this, descriptor.GetValue(this.selectedItemInfo.EditableObject));

@@ -31,7 +31,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Sets the index of the item to select in the editor.
 		/// </summary>
-		internal void a(int index)
+		internal void SetSelectedIndex(int index)
 		{
 			this.selectedIndex = index;
 		}
@@ -39,7 +39,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Sets the designer site whose services the editor uses.
 		/// </summary>
-		internal void a(ISite site)
+		internal void SetSite(ISite site)
 		{
 			this.site = site;
 		}

@@ -38,7 +38,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Sets the handler that closes the drop-down.
 		/// </summary>
-		internal void a(EventHandler closeHandler)
+		internal void SetCloseHandler(EventHandler closeHandler)
 		{
 			this.closeHandler = closeHandler;
 		}
@@ -46,7 +46,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Sets the number shown.
 		/// </summary>
-		internal void a(int value)
+		internal void SetValue(int value)
 		{
 			this.valueBox.Value = value;
 		}
@@ -54,7 +54,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// The number edited.
 		/// </summary>
-		internal int b()
+		internal int GetValue()
 		{
 			return (int)this.valueBox.Value;
 		}

@@ -130,7 +130,7 @@ namespace Dundas.Charting.WinControl.Design
 			}
 			if(chart.Series.Count == 0)
 			{
-				chart.Series.Add(SeriesFactory.a(chart, chart.ChartAreas[0].Name));
+				chart.Series.Add(SeriesFactory.CreateSeries(chart, chart.ChartAreas[0].Name));
 			}
 		}
 
@@ -197,7 +197,7 @@ namespace Dundas.Charting.WinControl.Design
 		private bool AddSeriesCallBack(object context)
 		{
 			string areaName = (this.Chart.ChartAreas.Count > 0) ? this.Chart.ChartAreas[0].Name : string.Empty;
-			this.Chart.Series.Add(SeriesFactory.a(this.Chart, areaName));
+			this.Chart.Series.Add(SeriesFactory.CreateSeries(this.Chart, areaName));
 			return true;
 		}
 
