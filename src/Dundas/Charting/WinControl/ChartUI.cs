@@ -8,7 +8,6 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Globalization;
-using DC01 = Dundas.Charting;
 
 
 
@@ -20,7 +19,7 @@ namespace Dundas.Charting.WinControl
 	/// <summary>
 	/// Chart UI (toolbar and context menus ) objects.
 	/// </summary>
-	public partial class ChartUI : DC01.IChartElementWithMigration, IDisposable
+	public partial class ChartUI : IChartElementWithMigration, IDisposable
 	{
 		//
 		// private member data
@@ -167,8 +166,8 @@ namespace Dundas.Charting.WinControl
 				if(value != null)
 				{
 					this.contextMenuAttributes = value;
-					((DC01.IChartElementWithMigration)this.contextMenuAttributes).Parent = this;
-					((DC01.IChartElementWithMigration)this.contextMenuAttributes).Chart = this.Chart;
+					((IChartElementWithMigration)this.contextMenuAttributes).Parent = this;
+					((IChartElementWithMigration)this.contextMenuAttributes).Chart = this.Chart;
 				}
 			}
 		}
@@ -198,8 +197,8 @@ namespace Dundas.Charting.WinControl
 				if(value != null)
 				{
 					this.toolbarAttributes = value;
-					((DC01.IChartElementWithMigration)this.toolbarAttributes).Parent = this;
-					((DC01.IChartElementWithMigration)this.toolbarAttributes).Chart = this.Chart;
+					((IChartElementWithMigration)this.toolbarAttributes).Parent = this;
+					((IChartElementWithMigration)this.toolbarAttributes).Chart = this.Chart;
 				}
 			}
 		}
@@ -327,12 +326,12 @@ namespace Dundas.Charting.WinControl
 		{
 			get 
 			{ 
-				return ((DC01.IChartElementWithMigration)this).Chart; 
+				return ((IChartElementWithMigration)this).Chart; 
 			}
 			
 			set 
 			{ 
-				((DC01.IChartElementWithMigration)this).Chart = value;
+				((IChartElementWithMigration)this).Chart = value;
 			}
 		}
 
@@ -1030,7 +1029,7 @@ namespace Dundas.Charting.WinControl
 		#region IChartElementWithMigration interface members
 
 		// Parent
-		DC01.IChartElementWithMigration DC01.IChartElementWithMigration.Parent
+		IChartElementWithMigration IChartElementWithMigration.Parent
 		{
 			get
 			{
@@ -1044,7 +1043,7 @@ namespace Dundas.Charting.WinControl
 		}
 
 		// ChartPicture
-		ChartPicture DC01.IChartElementWithMigration.Chart
+		ChartPicture IChartElementWithMigration.Chart
 		{
 			get
 			{
@@ -1056,9 +1055,9 @@ namespace Dundas.Charting.WinControl
 				// The chart is handed down to the commands, toolbar and context menu, so none of
 				// those fields may be null when this runs.
 				this.chartControl = value;
-				((DC01.IChartElementWithMigration)this.commandList).Chart = value;
-				((DC01.IChartElementWithMigration)this.toolbarAttributes).Chart = value;
-				((DC01.IChartElementWithMigration)this.contextMenuAttributes).Chart = value;
+				((IChartElementWithMigration)this.commandList).Chart = value;
+				((IChartElementWithMigration)this.toolbarAttributes).Chart = value;
+				((IChartElementWithMigration)this.contextMenuAttributes).Chart = value;
 			}
 		}
 		#endregion IChartElementWithMigration interface members

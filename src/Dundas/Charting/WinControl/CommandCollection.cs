@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using DC01 = Dundas.Charting;
 
 namespace Dundas.Charting.WinControl
 {

@@ -1,5 +1,4 @@
 using System;
-using DC01 = Dundas.Charting;
 
 namespace Dundas.Charting.WinControl
 {
@@ -8,12 +7,12 @@ namespace Dundas.Charting.WinControl
 	/// class should have to be able to react to CommandMessage messages.
 	/// <seealso href="T_Dundas_Charting_WinControl_CommandMessage">CommandMessage enumeration</seealso>
 	/// </summary>
-	public class CommandElement : DC01.IChartElementWithMigration, IDisposable
+	public class CommandElement : IChartElementWithMigration, IDisposable
 	{
 		/// <summary>
 		/// Parent chart element.
 		/// </summary>
-		DC01.IChartElementWithMigration	parent;
+		IChartElementWithMigration	parent;
 
 		/// <summary>
 		/// Reference to the <see cref="ChartPicture">ChartPicture</see>.
@@ -38,7 +37,7 @@ namespace Dundas.Charting.WinControl
 		/// Gets or sets the parent <see cref="Dundas.Charting.WinControl.ChartElement">chart element</see> of this object.
 		/// Object/element that contains current chart element.
 		/// </summary>
-		DC01.IChartElementWithMigration DC01.IChartElementWithMigration.Parent
+		IChartElementWithMigration IChartElementWithMigration.Parent
 		{
 			get
 			{
@@ -53,7 +52,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Reference to the <see cref="ChartPicture">ChartPicture</see>.
 		/// </summary>
-		ChartPicture DC01.IChartElementWithMigration.Chart
+		ChartPicture IChartElementWithMigration.Chart
 		{
 			get
 			{

@@ -1,5 +1,4 @@
 using System;
-using DC01 = Dundas.Charting;
 using System.Collections;
 
 namespace Dundas.Charting.WinControl
@@ -15,12 +14,12 @@ namespace Dundas.Charting.WinControl
 	public class CommandElementCollection :
 		System.Collections.CollectionBase,
 		IDisposable,
-		DC01.IChartElementWithMigration
+		IChartElementWithMigration
 	{
 		/// <summary>
 		/// Object that stores chart element. Parent element or object.
 		/// </summary>
-		DC01.IChartElementWithMigration	parent;
+		IChartElementWithMigration	parent;
 		/// <summary>
 		/// <see cref="ChartPicture">ChartPicture</see> object.
 		/// </summary>
@@ -39,7 +38,7 @@ namespace Dundas.Charting.WinControl
 		/// The parent <see cref="Dundas.Charting.WinControl.ChartElement">chart element</see> of a CommandElementCollection object could be a reference to a
 		/// <see cref="Dundas.Charting.WinControl.ChartPicture">ChartPicture</see> object. In this case, the ChartPicture object is itself and could be the
 		/// root element for other chart elements.</param>
-		internal CommandElementCollection(DC01.IChartElementWithMigration parent)
+		internal CommandElementCollection(IChartElementWithMigration parent)
 		{
 			this.parent = parent;
 		}
@@ -49,7 +48,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Gets or sets the parent <see cref="Dundas.Charting.WinControl.ChartElement">chart element</see> of this object.
 		/// </summary>
-		DC01.IChartElementWithMigration DC01.IChartElementWithMigration.Parent
+		IChartElementWithMigration IChartElementWithMigration.Parent
 		{
 			get
 			{
@@ -65,7 +64,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Reference to the <see cref="ChartPicture">ChartPicture</see>.
 		/// </summary>
-		ChartPicture DC01.IChartElementWithMigration.Chart
+		ChartPicture IChartElementWithMigration.Chart
 		{
 			get
 			{
@@ -76,7 +75,7 @@ namespace Dundas.Charting.WinControl
 				this.chart = value;
 				// Setting the chart on the collection is passed down to every item, so each item
 				// fires its own add or remove notification.
-				foreach(DC01.IChartElementWithMigration item in this)
+				foreach(IChartElementWithMigration item in this)
 					item.Chart = value;
 			}
 		}
@@ -242,8 +241,8 @@ namespace Dundas.Charting.WinControl
 			// are inserted without being attached to this collection.
 			if(!this.isEndingEdit)
 			{
-				((DC01.IChartElementWithMigration)value).Parent = this;
-				((DC01.IChartElementWithMigration)value).Chart = ((DC01.IChartElementWithMigration)this).Chart;
+				((IChartElementWithMigration)value).Parent = this;
+				((IChartElementWithMigration)value).Chart = ((IChartElementWithMigration)this).Chart;
 				// With messages disabled the chart still redraws, but it is not flagged as
 				// changed.
 				if(!this.disableMessages)
@@ -264,8 +263,8 @@ namespace Dundas.Charting.WinControl
 
 			if(!this.isEndingEdit && !this.disableMessages)
 			{
-				((DC01.IChartElementWithMigration)value).Chart = null;
-				((DC01.IChartElementWithMigration)value).Parent = null;
+				((IChartElementWithMigration)value).Chart = null;
+				((IChartElementWithMigration)value).Parent = null;
 				this.isChartChanged = true;
 				this.Invalidate();
 			}
@@ -288,10 +287,10 @@ namespace Dundas.Charting.WinControl
 			// in remove order and the new one is attached in insert order.
 			if(!this.isEndingEdit && oldValue != newValue)
 			{
-				((DC01.IChartElementWithMigration)oldValue).Chart = null;
-				((DC01.IChartElementWithMigration)oldValue).Parent = null;
-				((DC01.IChartElementWithMigration)newValue).Parent = this;
-				((DC01.IChartElementWithMigration)newValue).Chart = ((DC01.IChartElementWithMigration)this).Chart;
+				((IChartElementWithMigration)oldValue).Chart = null;
+				((IChartElementWithMigration)oldValue).Parent = null;
+				((IChartElementWithMigration)newValue).Parent = this;
+				((IChartElementWithMigration)newValue).Chart = ((IChartElementWithMigration)this).Chart;
 				this.isChartChanged = true;
 				this.Invalidate();
 			}

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DC01 = Dundas.Charting;
 
 namespace Dundas.Charting.WinControl
 {
@@ -112,7 +111,7 @@ namespace Dundas.Charting.WinControl
 	public class CommandUIItemCollection : CommandElementCollection
 	{
 		// Toolbar or context menu of the items
-		private DC01.IChartElementWithMigration owner;
+		private IChartElementWithMigration owner;
 
 		// Set when the items differ from the default ones
 		private bool isModified = false;
@@ -120,7 +119,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Items of the toolbar or context menu; a collection without one only lists items.
 		/// </summary>
-		internal CommandUIItemCollection(DC01.IChartElementWithMigration owner) : base(owner)
+		internal CommandUIItemCollection(IChartElementWithMigration owner) : base(owner)
 		{
 			this.owner = owner;
 		}

@@ -7,7 +7,6 @@ using System.Drawing.Design;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DC01 = Dundas.Charting;
 
 namespace Dundas.Charting.WinControl
 {
@@ -15,11 +14,11 @@ namespace Dundas.Charting.WinControl
 	/// <summary>
 	/// Exposes the <see cref="ContextMenu"/> type that allows manipulating the chart's context menu.
 	/// </summary>
-	public class ContextMenuAttributes : DC01.IChartElementWithMigration
+	public class ContextMenuAttributes : IChartElementWithMigration
 	{
 		#region Fields
 		// Chart parent
-		private DC01.IChartElementWithMigration parent = null;
+		private IChartElementWithMigration parent = null;
 
 		// Reference to the Chart object
 		private ChartPicture chart = null;
@@ -47,9 +46,9 @@ namespace Dundas.Charting.WinControl
 		/// Constructor.
 		/// </summary>
 		/// <param name="parent">Parent object.</param>
-		internal ContextMenuAttributes(DC01.IChartElementWithMigration parent) : this()
+		internal ContextMenuAttributes(IChartElementWithMigration parent) : this()
 		{
-			((DC01.IChartElementWithMigration)this).Parent = parent;
+			((IChartElementWithMigration)this).Parent = parent;
 		}
 		#endregion
 		#region Properties
@@ -285,9 +284,9 @@ namespace Dundas.Charting.WinControl
             {
                 // This is null while no chart picture is attached, and callers must allow for
                 // that.
-                if (((DC01.IChartElementWithMigration)this).Chart != null)
+                if (((IChartElementWithMigration)this).Chart != null)
                 {
-                    return ((DC01.IChartElementWithMigration)this).Chart.UI;
+                    return ((IChartElementWithMigration)this).Chart.UI;
                 }
                 return null;
             }
@@ -338,7 +337,7 @@ namespace Dundas.Charting.WinControl
 		/// <summary>
 		/// Setting the parent only stores it. Unlike setting Chart, it triggers nothing else.
 		/// </summary>
-		DC01.IChartElementWithMigration DC01.IChartElementWithMigration.Parent
+		IChartElementWithMigration IChartElementWithMigration.Parent
 		{
 			get
 			{
@@ -350,7 +349,7 @@ namespace Dundas.Charting.WinControl
 			}
 		}
 
-		ChartPicture DC01.IChartElementWithMigration.Chart
+		ChartPicture IChartElementWithMigration.Chart
 		{
 			get
 			{
@@ -362,7 +361,7 @@ namespace Dundas.Charting.WinControl
                 // The defaults are added before the collection is given the chart, so the
                 // collection holds them by the time it receives the chart reference.
                 this.SetMenus();
-                ((DC01.IChartElementWithMigration)this.menuItems).Chart = value;
+                ((IChartElementWithMigration)this.menuItems).Chart = value;
 			}
 		}
 		#endregion

@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
-using DC01 = Dundas.Charting;
 #region AnchorPointValueConverter class
 
 namespace Dundas.Charting.WinControl.Design
