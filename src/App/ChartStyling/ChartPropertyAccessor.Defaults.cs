@@ -66,7 +66,7 @@ namespace App.ChartStyling {
 				// call, so a caller comparing against it should compare by value, not by
 				// reference.
 				if(propertyId == -12312) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString(null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == 32523) {
 					return Dundas.Charting.WinControl.ChartHatchStyle.None;
@@ -380,7 +380,7 @@ namespace App.ChartStyling {
 				// The Legend uses code 11358 for its font, while -12312 in this block returns
 				// null.
 				if(propertyId == 11358) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString(null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == -10723) {
 					return System.Drawing.Color.Black;
@@ -685,7 +685,7 @@ namespace App.ChartStyling {
 					return Dundas.Charting.WinControl.ChartHatchStyle.None;
 				}
 				if(propertyId == 11358) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString(null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == -4670) {
 					return System.Drawing.Color.Black;
@@ -900,7 +900,7 @@ namespace App.ChartStyling {
 					return System.Drawing.StringAlignment.Center;
 				}
 				if(propertyId == -12312) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString(null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == -6776) {
 					return System.Drawing.Color.Black;
@@ -1033,7 +1033,7 @@ namespace App.ChartStyling {
 					return System.Drawing.StringAlignment.Near;
 				}
 				if(propertyId == -12312) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString(null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == 16504) {
 					return 0;
@@ -1056,7 +1056,7 @@ namespace App.ChartStyling {
 					return Dundas.Charting.WinControl.DateTimeIntervalType.NotSet;
 				}
 				if(propertyId == 11358) {
-					return fontConverter.ConvertFromString((System.ComponentModel.ITypeDescriptorContext) null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
+					return fontConverter.ConvertFromString(null,System.Globalization.CultureInfo.InvariantCulture,StringDecoder.Decode("ᒶᓒᓌᓛᓘᓜᓘᓏᓝᒉᒼᓊᓗᓜᒉᒼᓎᓛᓒᓏᒕᒉᒡᓙᓝ"));
 				}
 				if(propertyId == -10723) {
 					return System.Drawing.Color.Black;

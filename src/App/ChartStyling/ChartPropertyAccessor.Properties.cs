@@ -328,7 +328,7 @@ namespace App.ChartStyling
                     {
                         // The item's value for id 21674 must be a string that matches name
                         // exactly, with case counting. Any other value or type never matches.
-                        object itemName = Read(item, (short)21674);
+                        object itemName = Read(item, 21674);
                         if (((itemName is string )&& ((string)itemName == name)))
                         {
                             // The flag is set before removal so the caller can tell that the

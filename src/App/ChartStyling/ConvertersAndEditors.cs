@@ -202,7 +202,7 @@ namespace App.ChartStyling {
             // Sorting gives the choices a stable alphabetical order whatever the registry's key
             // order.
             types.Sort();
-            return new TypeConverter.StandardValuesCollection((System.Collections.ICollection)types);
+            return new TypeConverter.StandardValuesCollection(types);
         }
     }
     internal class SeriesNameConverter : StringConverter {
@@ -231,7 +231,7 @@ namespace App.ChartStyling {
                     }
                     else if (value is byte) {
                         isInt = false;
-                        dropDown.SetValue((int)((byte)value));
+                        dropDown.SetValue((byte)value);
                     }
                     // This call returns only after the drop-down is closed, either by the user or
                     // by CloseEditor, which the drop-down raises through the registered handler.

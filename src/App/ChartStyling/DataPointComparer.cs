@@ -21,7 +21,7 @@ namespace App.ChartStyling
 			// to the area's own flags.
 			if (area.HasCenterOfProjection(ref coord))
 			{
-				this.viewPoint = ((ChartArea3D)area).GetCenterOfProjection(coord);
+				this.viewPoint = area.GetCenterOfProjection(coord);
 				// X and Y are swapped, so viewPoint.X is compared with Offset plus half of Z, and
 				// viewPoint.Y with X and Depth.
 				float x = this.viewPoint.X;
@@ -60,7 +60,7 @@ namespace App.ChartStyling
 					double firstMax = Math.Max(first.X, first.Depth);
 					double secondMin = Math.Min(second.X, second.Depth);
 					double secondMax = Math.Max(second.X, second.Depth);
-					if (((ChartArea3D)this.area).DrawsPointsFromTheEnd())
+					if (this.area.DrawsPointsFromTheEnd())
 					{
 						if (firstMin <= (double)this.viewPoint.Y && secondMin <= (double)this.viewPoint.Y)
 						{
@@ -84,7 +84,7 @@ namespace App.ChartStyling
 						result *= -1;
 					}
 				}
-				else if (!((ChartArea3D)this.area).DrawsStackedPartsFromTheEnd())
+				else if (!this.area.DrawsStackedPartsFromTheEnd())
 				{
 					result *= -1;
 				}
@@ -93,12 +93,12 @@ namespace App.ChartStyling
 			{
 				if (!float.IsNaN(this.viewPoint.X))
 				{
-					if (first.Offset + (double)first.Z / 2.0 >= (double)this.viewPoint.X && second.Offset + (double)second.Z / 2.0 >= (double)this.viewPoint.X)
+					if (first.Offset + first.Z / 2.0 >= (double)this.viewPoint.X && second.Offset + second.Z / 2.0 >= (double)this.viewPoint.X)
 					{
 						result *= -1;
 					}
 				}
-				else if (((ChartArea3D)this.area).DrawsPointsFromTheEnd())
+				else if (this.area.DrawsPointsFromTheEnd())
 				{
 					result *= -1;
 				}

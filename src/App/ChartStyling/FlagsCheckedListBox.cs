@@ -32,7 +32,7 @@ namespace App.ChartStyling
                 throw new System.ArgumentException(StringDecoder.Decode("ᒾᒲᒉᓝᓢᓙᓎᒉᓎᓍᓒᓝᓘᓛᒉᓖᓊᓢᒉᓋᓎᒉᓜᓎᓝᒉᓏᓘᓛᒉᓝᓑᓎᒉᓎᓗᓞᓖᓎᓛᓊᓝᓒᓘᓗᓜᒉᓘᓗᓕᓢᒗ"));
             }
             // The int casts below only hold for an int-backed enumeration.
-            if ((object)System.Enum.GetUnderlyingType(this.enumType) != (object)typeof(int))
+            if (System.Enum.GetUnderlyingType(this.enumType) != (object)typeof(int))
             {
                 throw new System.ArgumentException(StringDecoder.Decode("ᒾᒲᒉᓝᓢᓙᓎᒉᓎᓍᓒᓝᓘᓛᒉᓖᓊᓢᒉᓋᓎᒉᓜᓎᓝᒉᓏᓘᓛᒉᓝᓑᓎᒉᓎᓗᓞᓖᓎᓛᓊᓝᓒᓘᓗᓜᒉᓠᓒᓝᓑᒉᒲᓗᓝᒜᒛᒉᓞᓗᓍᓎᓛᓕᓢᓒᓗᓐᒉᓝᓢᓙᓎᒉᓘᓗᓕᓢᒗ"));
             }
@@ -52,7 +52,7 @@ namespace App.ChartStyling
                     // A member counts as ticked only when all its bits are present, so with flags
                     // 0b0110 a composite member 0b0011 stays unticked while 0b0010 is ticked.
                     bool isChecked = (flags & value) == value;
-                    this.Items.Add((object)System.Enum.GetName(this.enumType, enumValue), isChecked);
+                    this.Items.Add(System.Enum.GetName(this.enumType, enumValue), isChecked);
                 }
             }
         }

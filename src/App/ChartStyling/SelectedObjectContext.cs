@@ -225,7 +225,7 @@ namespace App.ChartStyling
 										if (istResult is Dundas.Charting.WinControl.LegendItem)
 										{
 											newContext.LegendItem = (Dundas.Charting.WinControl.LegendItem) istResult;
-											newContext.Legend = (Dundas.Charting.WinControl.Legend) newContext.LegendItem.Legend;
+											newContext.Legend = newContext.LegendItem.Legend;
 											newContext.ElementType = Dundas.Charting.WinControl.ContextElementType.Legend;
 											// A legend item is linked to a series by name. An
 											// empty name means no series, and a failed lookup is

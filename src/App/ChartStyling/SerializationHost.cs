@@ -102,7 +102,7 @@ namespace App.ChartStyling
 		{
 			PropertyDescriptor descriptor = (obj != null) ? TypeDescriptor.GetProperties(obj)[propertyName] : null;
 			SerializationVisibilityAttribute attribute = (descriptor != null) ? (SerializationVisibilityAttribute)descriptor.Attributes[typeof(SerializationVisibilityAttribute)] : null;
-			return (attribute != null) ? attribute.Visibility : (SerializationVisibility?)null;
+			return (attribute != null) ? attribute.Visibility : null;
 		}
 
 		/// <summary>

@@ -279,7 +279,7 @@ namespace	App.ChartStyling
 			// The plot rectangle is widened to whole pixels: the left and top are floored and the
 			// right and bottom are ceiled. This keeps partly covered edge pixels inside the clip.
 			// For example, X 10.4 with Right 50.2 becomes X 10 with Width 41.
-			RectangleF rootRectangle = graph.GetAbsoluteRectangle(((ChartElement)area).Position.ToRectangleF());
+			RectangleF rootRectangle = graph.GetAbsoluteRectangle(area.Position.ToRectangleF());
 			float right = (float)Math.Ceiling(rootRectangle.Right);
 			float bottom = (float)Math.Ceiling(rootRectangle.Bottom);
 			rootRectangle.X = (float)Math.Floor(rootRectangle.X);
@@ -406,7 +406,7 @@ namespace	App.ChartStyling
 			//*******************************************************************
 			//** Get all axes for ChartType
 			//*******************************************************************
-			string[] axes = (string[])((ChartAreaAxes)area).GetAxesNames(this.Name).ToArray( typeof( string ) );
+			string[] axes = (string[])area.GetAxesNames(this.Name).ToArray( typeof( string ) );
 
 			//*******************************************************************
 			//** Get maximum of data points number in all series
@@ -476,7 +476,7 @@ namespace	App.ChartStyling
 								{
 									//if only one point-> get interval from scaleview
 									bool adjust = false;
-									ArrayList al = ((ChartAreaAxes)area).GetAxesNames(Name);
+									ArrayList al = area.GetAxesNames(Name);
 									area.RecalculateAxesScale(al, x.Logarithmic, x.LogarithmBase, true, out adjust);
 									if(!double.IsNaN(x.intervalData.Interval) && x.intervalData.IntervalType != DateTimeIntervalType.NotSet)
 									{
@@ -493,7 +493,7 @@ namespace	App.ChartStyling
 								}
 								else
 								{
-									dx = ((ChartAreaAxes)area).GetPointsInterval(x.Logarithmic, x.LogarithmBase);
+									dx = area.GetPointsInterval(x.Logarithmic, x.LogarithmBase);
 								}
 							}//if	
 
@@ -509,7 +509,7 @@ namespace	App.ChartStyling
 								//*******************************************************************
 								//** Fire customize event
 								//*******************************************************************
-								ce.Chart.CallOnPrePaint(ser, new ChartPaintEventArgs(graph, ce, ((ChartElement)area).Position));
+								ce.Chart.CallOnPrePaint(ser, new ChartPaintEventArgs(graph, ce, area.Position));
 							}
 
 							//*******************************************************************
@@ -659,12 +659,12 @@ namespace	App.ChartStyling
 									bool	partialyOut = false;
 									// Clipping is set only for bars that cross the plot area, and
 									// it is reset after the bar is drawn.
-									if( rect.Y < ((ChartElement)area).Position.Y ||
-										rect.Bottom > ((ChartElement)area).Position.Bottom() ||
-										rect.X < ((ChartElement)area).Position.X ||
-										rect.Right > ((ChartElement)area).Position.Right() )
+									if( rect.Y < area.Position.Y ||
+										rect.Bottom > area.Position.Bottom() ||
+										rect.X < area.Position.X ||
+										rect.Right > area.Position.Right() )
 									{
-										graph.SetClip(((ChartElement)area).Position.ToRectangleF());
+										graph.SetClip(area.Position.ToRectangleF());
 										partialyOut = true;
 									}
 
@@ -705,7 +705,7 @@ namespace	App.ChartStyling
 										RectangleF	shapeRect = new RectangleF(rect.Location,rect.Size);
 										if(partialyOut && !negativeValue)
 										{										
-											shapeRect.Intersect( ((ChartElement)area).Position.ToRectangleF() );
+											shapeRect.Intersect( area.Position.ToRectangleF() );
 										}
 										// Draw point label
 										this.DrawPointLabel( ce, graph, area, point, pointIndex, ser, shapeRect );
@@ -735,7 +735,7 @@ namespace	App.ChartStyling
 								//** Fire customize event
 								//*******************************************************************
 								if(!selection)
-									ce.Chart.CallOnPostPaint(ser, new ChartPaintEventArgs(graph, ce, ((ChartElement)area).Position));
+									ce.Chart.CallOnPostPaint(ser, new ChartPaintEventArgs(graph, ce, area.Position));
 							}
 
 							// The stack totals are updated whether or not the bar was drawn. A
@@ -1111,7 +1111,7 @@ namespace	App.ChartStyling
 				this, 
 				selection, 
 				COPCoordinates.X | COPCoordinates.Y, 
-				(IComparer) new DataPointComparer( area, selection, COPCoordinates.X | COPCoordinates.Y ),
+				new DataPointComparer( area, selection, COPCoordinates.X | COPCoordinates.Y ),
 				0,
 				false
 				);
@@ -1312,21 +1312,21 @@ namespace	App.ChartStyling
 								if( !((tmpDouble > y.ViewMaximum) && (negYValue > y.ViewMaximum)) )
 								{
 									// Clip values that are partialy out of chart area
-									if(	rect.Bottom > ((ChartElement)area).Position.Y &&
-										rect.Y < ((ChartElement)area).Position.Bottom() )
+									if(	rect.Bottom > area.Position.Y &&
+										rect.Y < area.Position.Bottom() )
 									{
 										// Only the vertical extent is clipped, by trimming the bar
 										// to the top and bottom of the plot area. A bar trimmed to
 										// zero height is not drawn.
-										if(	rect.Y < ((ChartElement)area).Position.Y)
+										if(	rect.Y < area.Position.Y)
 										{
-											rect.Height -= ((ChartElement)area).Position.Y - rect.Y;
-											rect.Y = ((ChartElement)area).Position.Y;
+											rect.Height -= area.Position.Y - rect.Y;
+											rect.Y = area.Position.Y;
 										}
 									
-										if(	rect.Bottom > ((ChartElement)area).Position.Bottom() )
+										if(	rect.Bottom > area.Position.Bottom() )
 										{
-											rect.Height -= rect.Bottom - ((ChartElement)area).Position.Bottom();
+											rect.Height -= rect.Bottom - area.Position.Bottom();
 										}										
 									
 										if(rect.Height < 0) 
@@ -1552,12 +1552,12 @@ namespace	App.ChartStyling
 					if (prevYPos < yPos)
 					{
 						labelPosition.X = rect.Right;
-						labelPosition.Width = ((ChartElement)area).Position.Right() - rect.Right;
+						labelPosition.Width = area.Position.Right() - rect.Right;
 					}
 					else
 					{
-						labelPosition.X = ((ChartElement)area).Position.X;
-						labelPosition.Width = rect.X - ((ChartElement)area).Position.X;
+						labelPosition.X = area.Position.X;
+						labelPosition.Width = rect.X - area.Position.X;
 					}
 					labelPosition.Y = rect.Y - (float)width/2;
 					labelPosition.Height = rect.Height + (float)width;
@@ -1727,7 +1727,7 @@ namespace	App.ChartStyling
 					finally
 					{
 						if( valueNameBrush != null )
-						((IDisposable)valueNameBrush).Dispose();
+						valueNameBrush.Dispose();
 
 					}
 				}

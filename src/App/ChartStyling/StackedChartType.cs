@@ -231,7 +231,7 @@ namespace App.ChartStyling
 			IsPainting = true;
 
 			// Round rectangle values
-			RectangleF absPlotAreaRect = graph.GetAbsoluteRectangle( ((ChartElement)area).Position.ToRectangleF() );
+			RectangleF absPlotAreaRect = graph.GetAbsoluteRectangle( area.Position.ToRectangleF() );
 			float				rightSide;
 			float				bottomSide;
 			// Right and bottom are taken before X and Y are floored, because flooring X and Y
@@ -248,9 +248,9 @@ namespace App.ChartStyling
 			// Three passes run in this order: shadows, then column bodies, then labels. Every
 			// shadow lies under every column, and labels sit on top of all columns. In 3D only the
 			// second pass draws.
-			Draw( false, graph, common, area, true, false, (Series)seriesToDraw );
-			Draw( false, graph, common, area, false, false, (Series)seriesToDraw );
-			Draw( false, graph, common, area, false, true, (Series)seriesToDraw );
+			Draw( false, graph, common, area, true, false, seriesToDraw );
+			Draw( false, graph, common, area, false, false, seriesToDraw );
+			Draw( false, graph, common, area, false, true, seriesToDraw );
 
 			graph.ResetClip();
 		}
@@ -357,7 +357,7 @@ namespace App.ChartStyling
 			}
 
 			// Get all series of this chart type
-			string[] axesNamesToUse = (string[])((ChartAreaAxes)area).GetAxesNames(Name).ToArray(typeof(string));
+			string[] axesNamesToUse = (string[])area.GetAxesNames(Name).ToArray(typeof(string));
 
 			// Get the number of points to process
 			int serviesesToProcess = common.DataManager.Series.GetNumberOfPoints( axesNamesToUse );
@@ -420,7 +420,7 @@ namespace App.ChartStyling
 									currentSeries.XValueType == ChartValueTypes.Time)
 								{
 									// Recalculate axis interval
-									ArrayList usedAxesNames = ((ChartAreaAxes)area).GetAxesNames(Name);
+									ArrayList usedAxesNames = area.GetAxesNames(Name);
 									// A single date or time point gives no spacing to measure, so
 									// the interval comes from the recalculated axis scale.
 									area.RecalculateAxesScale(usedAxesNames, AxisX2.Logarithmic, AxisX2.LogarithmBase, true, out logCustomIntervalReached);

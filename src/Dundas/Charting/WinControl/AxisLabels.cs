@@ -127,7 +127,7 @@ namespace Dundas.Charting.WinControl
 			// Build sub-axis
 			foreach(SubAxis subAxis in ((Axis)this).SubAxes)
 			{
-				((AxisLabels)subAxis).GenerateLabels(true);
+				subAxis.GenerateLabels(true);
 			}
 
 
@@ -334,7 +334,7 @@ namespace Dundas.Charting.WinControl
 					foreach (DataPoint point in this.Chart.Series[xAxisSeriesIndex].Points)
 					{
 						// Skip sub labels
-						while (((CustomLabel)this.CustomLabels[pointIndex]).RowIndex > 0)
+						while (this.CustomLabels[pointIndex].RowIndex > 0)
 						{
 							++pointIndex;
 						}
@@ -497,7 +497,7 @@ namespace Dundas.Charting.WinControl
                     int loopCounter = 0;
                     // The loop steps in decimal to avoid drift from repeated double addition. With
                     // pos = 0 the loop stops 1.5 intervals before the maximum.
-                    for (pos3 = startLabel - (double)pos * this.LabelStyle.Interval; pos3 < calcMaximum - 1.5 * this.LabelStyle.Interval * (1 - pos); pos3 = (double)((decimal)pos3 + (decimal)this.LabelStyle.Interval))
+                    for (pos3 = startLabel - pos * this.LabelStyle.Interval; pos3 < calcMaximum - 1.5 * this.LabelStyle.Interval * (1 - pos); pos3 = (double)((decimal)pos3 + (decimal)this.LabelStyle.Interval))
 					{
 						// Stop if loop counter has been exceed it's limits
 						if(++loopCounter > 10000)

@@ -194,7 +194,7 @@ namespace Dundas.Charting.WinControl
 			{
 				using( Graphics graph = Graphics.FromImage( image ) )
 				{
-					this.Paint( graph,false, RenderingType.Svg, svgTextWriter, (Stream)null, documentTitle, resizable, preserveAspectRatio );
+					this.Paint( graph,false, RenderingType.Svg, svgTextWriter, null, documentTitle, resizable, preserveAspectRatio );
 				}
 			}
             // Restore soft shadows setting
@@ -677,7 +677,7 @@ namespace Dundas.Charting.WinControl
 											// An empty Y member slot gets today's date as an OLE
 											// date when the first valid series uses DateTime X
 											// values, otherwise 0.
-											yValue[i2] = ((Series)validSeries[0]).ShouldUseDateTimeAsXAxisValue() ? (double)System.DateTime.Now.Date.ToOADate() : (double) 0;
+											yValue[i2] = ((Series)validSeries[0]).ShouldUseDateTimeAsXAxisValue() ? (double)System.DateTime.Now.Date.ToOADate() : 0;
 										}
 									}
 								}

@@ -241,7 +241,7 @@ namespace Dundas.Charting.WinControl
 			}
 			// After the chart UI, whose click may have begun an annotation's placement: a
 			// press outside the toolbar goes to the annotation being placed
-			if(this.ui.hitTestResult.Object != (object)this.ui.Toolbar)
+			if(this.ui.hitTestResult.Object != this.ui.Toolbar)
 			{
 				this.annotations.OnMouseDown(e);
 			}

@@ -66,7 +66,7 @@ namespace Dundas.Charting.WinControl
 				{
 					return;
 				}
-				SerializationHost newSerializer = (value == SerializationFormat.Binary) ? (SerializationHost)new PropertyBinarySerializer() : new SmartClientXmlFormatSerializer();
+				SerializationHost newSerializer = (value == SerializationFormat.Binary) ? new PropertyBinarySerializer() : new SmartClientXmlFormatSerializer();
 				newSerializer.IgnoreUnknownAttributes = this.serializer.IgnoreUnknownAttributes;
 				newSerializer.TemplateMode = this.serializer.TemplateMode;
 				newSerializer.ResetWhenLoading = this.serializer.ResetWhenLoading;

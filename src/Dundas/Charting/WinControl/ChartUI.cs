@@ -726,7 +726,7 @@ namespace Dundas.Charting.WinControl
 				}
 
 				// Right-clicking the toolbar does not open the chart context menu.
-				if(this.hitTestResult.Object != (object)this.Toolbar)
+				if(this.hitTestResult.Object != this.Toolbar)
 				{
 					this.ContextMenu.Show();
 				}

@@ -165,7 +165,7 @@ namespace Dundas.Charting.WinControl
             {
                 // This is reached only when at least one command passed the filters.
                 contextMenu.Show(
-                    (Control)this.ParentChart.Chart,
+                    this.ParentChart.Chart,
                     new Point(
                     this.ParentChart.MouseDownEventArgs.X + 1,
                     this.ParentChart.MouseDownEventArgs.Y + 1));

@@ -947,7 +947,7 @@ namespace Dundas.Charting.WinControl
             {
                 // The move grip sits on the left, so only the left margin grows. The 7 px grip is
                 // converted to relative size first.
-                SizeF toolbarGripSize = new SizeF((float)_gripSize, (float)_gripSize);
+                SizeF toolbarGripSize = new SizeF(_gripSize, _gripSize);
                 toolbarGripSize = graphics.GetRelativeSize(toolbarGripSize);
                 width.X += toolbarGripSize.Width;
             }
@@ -1036,7 +1036,7 @@ namespace Dundas.Charting.WinControl
                 {
                     // With an automatic position, the X offset is capped at the bar width.
                     if(toolbarPosition.X > cbarControl.Width)
-                        toolbarPosition.X = (float)cbarControl.Width;
+                        toolbarPosition.X = cbarControl.Width;
                 }
 			}
 		}

@@ -570,7 +570,7 @@ namespace Dundas.Charting.WinControl.Commands
 				Series ser;
 				if (objInfo != null) 
 				{
-					ser = ((ObjectInfo)objInfo).Series;
+					ser = objInfo.Series;
 					if( this.CanApplyFormulaToSeries( ser ) )
 						return ser.YValuesPerPoint >= this.GetNeededYDepth();
 				}

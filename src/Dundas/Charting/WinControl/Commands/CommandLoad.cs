@@ -189,7 +189,7 @@ namespace Dundas.Charting.WinControl.Commands
 					((IDisposable)stream).Dispose();
 				
 				if(storageFile != null)			
-					((IDisposable)storageFile).Dispose();
+					storageFile.Dispose();
 			}
 		}
 

@@ -417,7 +417,7 @@ namespace Dundas.Charting.WinControl.Commands
             {
                 // The command name minus "SelectChart" must match a SeriesChartType member
                 // (case-insensitive), otherwise Enum.Parse throws.
-                this.chartType = (SeriesChartType)(Enum.Parse(typeof(SeriesChartType), ((ChartCommandType)this.type).ToString().Replace("SelectChart", ""), true));
+                this.chartType = (SeriesChartType)(Enum.Parse(typeof(SeriesChartType), this.type.ToString().Replace("SelectChart", ""), true));
                 string value = Series.GetChartTypeName(this.chartType).Replace("ChartType","");
                 StringBuilder builder = new StringBuilder();
                 char[] chars = value.ToCharArray();

@@ -41,9 +41,9 @@ namespace Dundas.Charting.WinControl.Commands
 				{
 					// The rest of the command name must name a ChartAppearanceStyle member,
 					// otherwise Enum.Parse throws.
-					string typeName = ((ChartCommandType)this.type).ToString().Replace("SelectPalette", "");
+					string typeName = this.type.ToString().Replace("SelectPalette", "");
 					this.colorPalette = (ChartAppearanceStyle)(Enum.Parse(typeof(ChartAppearanceStyle), typeName, true));
-					value = ((ChartAppearanceStyle)this.colorPalette).ToString();
+					value = this.colorPalette.ToString();
 				}
 				else
 				{
@@ -184,7 +184,7 @@ namespace Dundas.Charting.WinControl.Commands
 			{
 			// The "$$$" prefix tells GetImage to draw the palette preview itself instead of
 			// loading a resource.
-			return "$$$" + ((ChartCommandType)this.type).ToString();
+			return "$$$" + this.type.ToString();
 			}
 			return base.GetImageName();
 		}

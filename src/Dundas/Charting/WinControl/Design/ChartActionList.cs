@@ -496,7 +496,7 @@ namespace Dundas.Charting.WinControl.Design {
                 collectionEditor.SetSite(this.Chart.Site);
             }
 
-            collectionEditor.EditValue((ITypeDescriptorContext)new TypeDescriptorContextImpl(this, descriptor), this, descriptor.GetValue(this.selectedItemInfo.EditableObject));
+            collectionEditor.EditValue(new TypeDescriptorContextImpl(this, descriptor), this, descriptor.GetValue(this.selectedItemInfo.EditableObject));
             return true;
         }
 
@@ -679,7 +679,7 @@ namespace Dundas.Charting.WinControl.Design {
                 // more than one series.
                 return (selectedSeries != null
                     && this.Chart.ChartAreas.GetIndex(selectedSeries.ChartArea) != -1
-                    && ((ChartAreaAxes)this.Chart.ChartAreas[selectedSeries.ChartArea]).Series.Count > 1);
+                    && this.Chart.ChartAreas[selectedSeries.ChartArea].Series.Count > 1);
             }
         }
 
@@ -698,7 +698,7 @@ namespace Dundas.Charting.WinControl.Design {
                     int newSelectedIndex = 0 == selectedIndex ? 0 + 1 : 0;
                     string newChartAreaName = this.Chart.ChartAreas[newSelectedIndex].Name;
 
-                    ChartAreaAxes areaAxes = (ChartAreaAxes)selectedChartArea;
+                    ChartAreaAxes areaAxes = selectedChartArea;
                     // Series in the deleted area are moved to the chosen area before removal, so
                     // none is left pointing at an area name that no longer exists.
                     foreach (string seriesName in areaAxes.Series) {
@@ -869,7 +869,7 @@ namespace Dundas.Charting.WinControl.Design {
 
                             case ContextElementType.Legend: {
                                     info.descriptor = TypeDescriptor.GetProperties(chartObj)["Legends"];
-                                    info.index = chartObj.Legends.IndexOf((object)selectedObj);
+                                    info.index = chartObj.Legends.IndexOf(selectedObj);
                                     info.editableObject = chartObj;
                                     break;
                                 }

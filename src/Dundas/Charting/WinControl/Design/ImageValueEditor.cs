@@ -59,11 +59,11 @@ namespace Dundas.Charting.WinControl.Design
 
 						// ChartArea instance
 						else if(e.Context.Instance is ChartArea)
-							serviceContainer = ((ChartElement)(ChartArea)e.Context.Instance).GetChart().GetImageProvider();
+							serviceContainer = ((ChartArea)e.Context.Instance).GetChart().GetImageProvider();
 
 						// Legend instance
 						else if(e.Context.Instance is Legend)
-							serviceContainer = ((ChartElement)(Legend)e.Context.Instance).GetChart().GetImageProvider();
+							serviceContainer = ((Legend)e.Context.Instance).GetChart().GetImageProvider();
 
 						// LegendItem instance
 						else if(e.Context.Instance is LegendItem)
@@ -73,18 +73,18 @@ namespace Dundas.Charting.WinControl.Design
 								serviceContainer = ((LegendItem)e.Context.Instance).Chart.GetImageProvider();
 
 							if( serviceContainer == null && ((LegendItem)e.Context.Instance).Legend != null)
-								serviceContainer = ((ChartElement)((LegendItem)e.Context.Instance).Legend).GetChart().GetImageProvider();
+								serviceContainer = ((LegendItem)e.Context.Instance).Legend.GetChart().GetImageProvider();
 						}
 						// LegendCell instance
 						else if(e.Context.Instance is LegendCell)
 						{
 							if( ((LegendCell)e.Context.Instance).GetLegend() != null)
-								serviceContainer = ((ChartElement)((LegendCell)e.Context.Instance).GetLegend()).GetChart().GetImageProvider();
+								serviceContainer = ((LegendCell)e.Context.Instance).GetLegend().GetChart().GetImageProvider();
 						}
 
 						// StripLine instance
 						else if(e.Context.Instance is StripLine)
-							serviceContainer = ((ChartElement)((StripLine)e.Context.Instance).GetAxis()).GetChart().GetImageProvider();
+							serviceContainer = ((StripLine)e.Context.Instance).GetAxis().GetChart().GetImageProvider();
 
 						// BorderSkinAttributes instance
 						else if(e.Context.Instance is BorderSkinAttributes)

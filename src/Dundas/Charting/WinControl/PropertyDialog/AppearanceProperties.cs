@@ -951,7 +951,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 					finally
 					{
 						if (format != null)
-							((IDisposable)format).Dispose();
+							format.Dispose();
 					}
 				}
 				else
@@ -1015,7 +1015,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 					finally
 					{
 						if (format != null)
-							((IDisposable)format).Dispose();
+							format.Dispose();
 					}
 				}
 				else

@@ -376,7 +376,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
                                 // A bare letter such as "G" gives an empty string to parse, and a
                                 // value above the control maximum is rejected. Either exception is
                                 // swallowed, so the precision keeps its previous value.
-                                this.numericUpDownPrecision.Value = (decimal) int.Parse(format.Substring(1));
+                                this.numericUpDownPrecision.Value = int.Parse(format.Substring(1));
                             } catch {
                             }
                         }

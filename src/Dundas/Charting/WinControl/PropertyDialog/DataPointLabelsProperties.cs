@@ -594,7 +594,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
                 // Load user series settings
                 this.checkBoxShowLabels.Checked = selectedSeries.ShowLabelAsValue;
                 this.checkBoxSmartLabels.Checked = selectedSeries.SmartLabels.Enabled;
-                this.numericUpDownAngle.Value = (decimal)selectedSeries.FontAngle;
+                this.numericUpDownAngle.Value = selectedSeries.FontAngle;
                 this.labelColor.BackColor = selectedSeries.FontColor;
                 // Font and color are put on the sample series directly, because the change flags
                 // copy these values from the sample into the targets.

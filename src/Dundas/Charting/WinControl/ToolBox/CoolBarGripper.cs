@@ -200,7 +200,7 @@ namespace Dundas.Charting.WinControl.ToolBox
 				// with the mouse at (120,10) gives (115,8), and Y is then forced to 0 so the bar
 				// only slides sideways in its slot.
 				Point descOrigin = this.Owner.Owner.PointToClient(MousePosition);
-				descOrigin -= (Size)dragPositionDelta;
+				descOrigin -= dragPositionDelta;
 
 				Owner.DesiredLocation = new Point(descOrigin.X, 0);
                    
@@ -242,7 +242,7 @@ namespace Dundas.Charting.WinControl.ToolBox
 							int ind = this.Owner.Owner.Owner.Slots.IndexOf( this.Owner.Owner );
 							if (ind > 0) 
 							{
-								CoolBarSlot targetSlot = (CoolBarSlot)this.Owner.Owner.Owner.Slots[ind - 1];
+								CoolBarSlot targetSlot = this.Owner.Owner.Owner.Slots[ind - 1];
 								this.Owner.Owner.Owner.Slots.Remove(this.Owner.Owner);
 								this.Owner.Owner.Bars.Remove(this.Owner);
 								targetSlot.Bars.Add(this.Owner);
@@ -278,7 +278,7 @@ namespace Dundas.Charting.WinControl.ToolBox
 							// A lone bar in the last slot has nowhere lower to go and stays put.
 							if (ind < (this.Owner.Owner.Owner.Slots.Count - 1)) 
 							{
-								CoolBarSlot targetSlot = (CoolBarSlot)this.Owner.Owner.Owner.Slots[ind + 1];
+								CoolBarSlot targetSlot = this.Owner.Owner.Owner.Slots[ind + 1];
 								this.Owner.Owner.Owner.Slots.Remove(this.Owner.Owner);
 								this.Owner.Owner.Bars.Remove(this.Owner);
 								targetSlot.Bars.Add(this.Owner);

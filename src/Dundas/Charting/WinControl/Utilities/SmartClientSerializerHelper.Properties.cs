@@ -287,7 +287,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				// The casts do not change the result: propertyId is widened to int before it is
 				// compared, so a plain negative literal gives the same answer. Later checks use
 				// the bare literal for the same IDs.
-				if (propertyId == (short)-25377) return false;		// SmartLabels
+				if (propertyId == -25377) return false;		// SmartLabels
 			}
 
 			// Check Legend object
@@ -296,19 +296,19 @@ namespace Dundas.Charting.WinControl.Utilities
 				// The same ID is used for Position on Legend, Title, ChartArea and
 				// ToolbarAttributes. An ID only has meaning together with the type of the parent
 				// object.
-				if (propertyId == (short)-15060) return false;	// Position
+				if (propertyId == -15060) return false;	// Position
 			}
 
 			// Check Title object
 			if (obj is Title)
 			{
-				if (propertyId == (short)-15060) return false;	// Position
+				if (propertyId == -15060) return false;	// Position
 			}
 
 			// Check Annotation object
 			if (obj is Annotation)
 			{
-				if (propertyId == (short)-25377) return false;	// SmartLabels
+				if (propertyId == -25377) return false;	// SmartLabels
 			}
 
 			// Check Border3DAnnotation object
@@ -329,7 +329,7 @@ namespace Dundas.Charting.WinControl.Utilities
 				if (propertyId == 4584) return false;	// AxisX
 				if (propertyId == 19896) return false;	// AxisX2
 				if (propertyId == 19865) return false;	// AxisY2
-				if (propertyId == (short)-15060) return false;	// Position
+				if (propertyId == -15060) return false;	// Position
 				if (propertyId == 1799) return false;	// InnerPlotPosition
 			}
 
@@ -347,15 +347,15 @@ namespace Dundas.Charting.WinControl.Utilities
 			{
 				// An ID that is not listed for any matching type falls through to the default at
 				// the end and is written as an attribute.
-				if (propertyId == (short)-16600) return false;	// LabelStyle
+				if (propertyId == -16600) return false;	// LabelStyle
 			}
 
 			// Check AxisScale object
 			if (obj is AxisScale)
 			{
-				if (propertyId == (short)-6861) return false;	// ScaleBreakStyle
-				if (propertyId == (short)-9552) return false;	// View
-				if (propertyId == (short)-27157) return false;	// ScrollBar
+				if (propertyId == -6861) return false;	// ScaleBreakStyle
+				if (propertyId == -9552) return false;	// View
+				if (propertyId == -27157) return false;	// ScrollBar
 			}
 
 			// Check ChartArea3D object
@@ -367,14 +367,14 @@ namespace Dundas.Charting.WinControl.Utilities
 			// Check ChartUI object
 			if (obj is ChartUI)
 			{
-				if (propertyId == (short)-28929) return false;	// ContextMenu
+				if (propertyId == -28929) return false;	// ContextMenu
 				if (propertyId == 11450) return false;	// Toolbar
             }
 
 			// Check ToolbarAttributes object
 			if (obj is ToolbarAttributes)
 			{
-				if (propertyId == (short)-15060) return false;	// Position
+				if (propertyId == -15060) return false;	// Position
 				if (propertyId == 12554) return false;	// BorderSkin
 			}
 
@@ -561,7 +561,7 @@ namespace Dundas.Charting.WinControl.Utilities
                 {
                     // Each item's value for this ID is compared with itemName. An item whose value
                     // is not a string never matches.
-                    object itemNameVal = SmartClientSerializerHelper.GetPropertyValue(listItem, (short)21674);
+                    object itemNameVal = SmartClientSerializerHelper.GetPropertyValue(listItem, 21674);
                     if (itemNameVal is string && ((string)itemNameVal) == itemName)
                     {
                         // reusedObject tells the caller that the returned item came from the list

@@ -279,7 +279,7 @@ namespace Dundas.Charting.WinControl.Utilities
                     continue;
                 }
 
-				string elementValue = ((SerializableProperties)propertyID).ToString();
+				string elementValue = propertyID.ToString();
 				// The property is looked up by the numeric ID of its enum value, while its enum
 				// name is used as the XML name, so load and save must use the same ID mapping.
 				object propertyObject = SmartClientSerializerHelper.GetPropertyObjectByName(objectToSerialize, (short)propertyID);
