@@ -32,10 +32,8 @@ namespace App.ChartStyling
 		{
 			baseDescriptor = basePropertyDescriptor;
 
-			target = target;
 			this.target = target;
 			item = attr;
-            actionList = actionList;
             this.actionList = actionList;
 		}
 
