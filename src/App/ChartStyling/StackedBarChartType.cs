@@ -1402,16 +1402,16 @@ namespace	App.ChartStyling
 
 					double posY =  GetYValue( ce, area, series, dataPoint.Point, dataPoint.Index - 1, 0 );
 
+					// y2_prev is the base of the segment: the cumulative value minus the segment's
+					// own value.
+					double y2_prev = posY - GetYValue( ce, area, series, dataPoint.Point, dataPoint.Index - 1, -1);
+
 					if(y.Logarithmic)
 						posY = Math.Log(posY, y.LogarithmBase);				
             
 					double	xValue = dataPoint.X;										
 					double	xValue2 = (dataPoint.IsEmpty == true) ? dataPoint.Index : point.XValue;						
 
-			
-					// y2_prev is the base of the segment: the cumulative value minus the segment's
-					// own value.
-					double y2_prev = GetYValue( ce, area, series, dataPoint.Point, dataPoint.Index - 1, 0 ) - GetYValue( ce, area, series, dataPoint.Point, dataPoint.Index - 1, -1);
 
 										
 					double	y3 = dataPoint.Depth;
