@@ -141,6 +141,11 @@ namespace WinChart.Tests
 			Click(button);
 			Assert.Equal(new[] { "firing Export", "fired Export True" }, events.ToArray());
 
+			// A toolbar button not yet on a toolbar takes the command's text, not its image
+			ToolBarButton toolBarButton = new ToolBarButton();
+			chart.UI.SetCommand(toolBarButton, new CommandUI("Toggle3D", true, true, true, ""));
+			Assert.Equal(chart.UI.Commands["Toggle3D"].Text, toolBarButton.Text);
+
 			chart.UI.Toolbar.Enabled = true;
 			Command command3D = chart.UI.Commands.FindCommand(ChartCommandType.Toggle3D);
 			command3D.Shortcut = Shortcut.F3;

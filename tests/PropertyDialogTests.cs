@@ -120,6 +120,23 @@ namespace WinChart.Tests
 				Find<Button>(dialog, "buttonCancel").PerformClick();
 			});
 			Assert.Equal(LegendDocking.Bottom, chart.Legends[0].Docking);
+
+			// Placement and docking inside the area go to every legend selected
+			chart.Legends.Add("Second");
+			using(PropertyDialogForm dialog = new PropertyDialogForm())
+			{
+				dialog.SetContext(chart, new object[] { chart.Legends[0], chart.Legends[1] });
+				dialog.Show();
+				Find<RadioButton>(dialog, "radioButtonTopLeft").Checked = true;
+				Find<CheckBox>(dialog, "checkBoxPlaceInsideArea").Checked = true;
+				Find<Button>(dialog, "buttonOk").PerformClick();
+			}
+			foreach(Legend legend in chart.Legends)
+			{
+				Assert.Equal(LegendDocking.Top, legend.Docking);
+				Assert.Equal(StringAlignment.Near, legend.Alignment);
+				Assert.True(legend.DockInsideChartArea);
+			}
 		}
 
 		[Fact]
@@ -128,6 +145,7 @@ namespace WinChart.Tests
 			Chart chart = CreateChart();
 			ChartArea area = chart.ChartAreas[0];
 			area.Area3DStyle.YAngle = 10;
+			area.Area3DStyle.Light = LightStyle.None;
 			using(PropertyDialogForm dialog = new PropertyDialogForm())
 			{
 				dialog.SetContext(chart, area);
@@ -166,6 +184,7 @@ namespace WinChart.Tests
 			Assert.True(area.Area3DStyle.Enable3D);
 			Assert.Equal(40, area.Area3DStyle.YAngle);
 			Assert.Equal(20, area.Area3DStyle.XAngle);
+			Assert.Equal(LightStyle.None, area.Area3DStyle.Light);
 			Assert.Equal("N2", chart.Series[0].LabelFormat);
 			Assert.Equal(Color.Gold.ToArgb(), area.BackColor.ToArgb());
 		}

@@ -180,13 +180,21 @@ namespace WinChart.Tests
 		{
 			Chart chart = CreateChart(SeriesChartType.StackedColumn, new double[] { 10 });
 			Axis axisY = chart.ChartAreas[0].AxisY;
-			axisY.StripLines.Add(new StripLine { IntervalOffset = 0, StripWidth = 10, BackColor = Color.Yellow });
+			StripLine strip = new StripLine { IntervalOffset = 0, StripWidth = 10, BackColor = Color.Yellow };
+			axisY.StripLines.Add(strip);
 			using(Bitmap image = chart.GetImage())
 			{
 				RectangleF plot = chart.ChartAreas[0].PlotAreaPosition;
 				Color inside = image.GetPixel((int)((plot.X + 1) * 3.99), (int)(axisY.GetPosition(5) * 2.99));
 				Assert.Equal(Color.Yellow.ToArgb(), inside.ToArgb());
 			}
+
+			// Removing a strip line repaints the chart
+			int invalidated = 0;
+			chart.CreateControl();
+			chart.Invalidated += delegate { invalidated++; };
+			axisY.StripLines.Remove(strip);
+			Assert.Equal(1, invalidated);
 		}
 
 		// Pixel of a point given in percents

@@ -333,12 +333,12 @@ namespace Dundas.Charting.WinControl
                                 System.Windows.Forms.Button button = (System.Windows.Forms.Button)m_component;
                                 button.Image = this.Command.GetImage();
                             }
-                            if (m_component is System.Windows.Forms.ToolBarButton)
+                            if (m_component is System.Windows.Forms.ToolBarButton && ((System.Windows.Forms.ToolBarButton)m_component).Parent != null)
                             {
                                 System.Windows.Forms.ToolBarButton toolBarButton = (System.Windows.Forms.ToolBarButton)m_component;
                                 // A toolbar with no image list gets one here. If the toolbar sits
                                 // in a container, the new list is created in that container so it
-                                // is disposed along with it.
+                                // is disposed along with it. A button with no toolbar yet gets no image.
                                 if (toolBarButton.Parent.ImageList == null)
                                 {
                                     // Check if parent component's container is available

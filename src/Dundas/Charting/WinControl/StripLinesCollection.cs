@@ -147,9 +147,9 @@ namespace Dundas.Charting.WinControl
 		/// <param name="value">Collection of the object to remove.</param>
 		public void Remove(object value)
 		{ 
-			// Unlike RemoveAt, this does not notify the axis, and removing an item that is not
-			// present does nothing.
+			// Removing an item that is not present does nothing.
 			stripLinesCollection.Remove(value);
+			this.ValueChanged();
 		}
 
 		/// <summary>

@@ -79,9 +79,6 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			if(this.enable3DChanged)
 			{
 				area.Area3DStyle.Enable3D = this.checkBoxEnable3D.Checked;
-				// Turning 3D on or off also resets the lighting to Realistic, to match the sample
-				// chart.
-				area.Area3DStyle.Light = LightStyle.Realistic;
 			}
 
 			// Apply 3D right angle axes flag

@@ -84,9 +84,7 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 				legend.Enabled = this.checkBoxShowLegend.Checked;
 			}
 
-			// This flag is cleared after the first legend, so when the context holds several
-			// legends only the first one gets the new docking. The other flags stay set, so every
-			// selected legend gets those changes.
+			// The flags stay set until every selected legend has the changes.
 			if(placeInsideAreaChanged) 
 			{
 				// Force "automatic" legend placement
@@ -107,8 +105,6 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 					// leaves the legend docked to "Default".
 					legend.DockToChartArea = "Default";
 				}
-
-				placeInsideAreaChanged = false;
 			}
 
 		
@@ -196,8 +192,6 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 					legend.Docking = LegendDocking.Left;
 					legend.Alignment = StringAlignment.Far;
 				}
-			
-				placementChanged = false;
 			}
 		}
 
@@ -430,9 +424,8 @@ namespace Dundas.Charting.WinControl.PropertyDialog
 			// Reset flags
 			this.enabledChanged = false;
 			this.placeInsideAreaChanged = false;
-            // Only these three flags are reset after applying. placementChanged is cleared inside
-            // ApplyChanges(Legend), and only when at least one legend was applied to.
             styleChanged = false;
+            placementChanged = false;
 		}
 
 		#endregion
